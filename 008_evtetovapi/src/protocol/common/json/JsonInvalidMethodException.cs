@@ -1,0 +1,47 @@
+using System;
+
+namespace evteto.vapi.protocol.common.json
+{
+    /**
+ * Required method does not exists.
+ */
+    public sealed class JsonInvalidMethodException : Exception
+    {
+
+        /**
+         * Getter for request id.
+         *
+         * @return request id
+         */
+        public string Id { get; set; }
+
+        /**
+        * Getter for request json method.
+        *
+        * @return json method
+        */
+        public string JsonMethod { get; set; }
+
+        /**
+        * Getter for exception message.
+        *
+        * @return exception message
+        */
+        public string ExMessage { get; set; }
+
+        /**
+         * Constructor which sets all the fields.
+         * @param id request id
+         * @param jsonMethod json method
+         * @param message exception message
+         */
+        public JsonInvalidMethodException(string id, string jsonMethod, string message)
+        {
+            // The message goes only to ExMessage. The base Exception message is not set, so
+            // Message shows the default text and not this value.
+            this.Id = id;
+            this.JsonMethod = jsonMethod;
+            this.ExMessage = message;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace VimApi_65 {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public class SetExtensionCertificateRequestType {
+        
+        private ManagedObjectReference _thisField;
+        
+        private string extensionKeyField;
+        
+        private string certificatePemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ManagedObjectReference _this {
+            get {
+                return this._thisField;
+            }
+            set {
+                this._thisField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string extensionKey {
+            get {
+                return this.extensionKeyField;
+            }
+            set {
+                this.extensionKeyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string certificatePem {
+            get {
+                return this.certificatePemField;
+            }
+            set {
+                this.certificatePemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+
+namespace EvteTo.VimAutomation.Cloud.Schema {
+
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evteto.com/vcloud/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("AmqpBrokers", Namespace="http://www.evteto.com/vcloud/v1.5", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AmqpBrokersType : ResourceType {
+        
+        private AmqpBrokerConfigurationType[] amqpBrokerConfigurationField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("AmqpBrokerConfiguration")]
+        public AmqpBrokerConfigurationType[] AmqpBrokerConfiguration {
+            get {
+                return this.amqpBrokerConfigurationField;
+            }
+            set {
+                this.amqpBrokerConfigurationField = value;
+            }
+        }
+    }
+}

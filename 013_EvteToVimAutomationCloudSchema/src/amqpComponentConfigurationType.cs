@@ -1,0 +1,36 @@
+using System.Xml.Serialization;
+
+namespace EvteTo.VimAutomation.Cloud.Schema {
+
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evteto.com/vcloud/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("AmqpComponentConfiguration", Namespace="http://www.evteto.com/vcloud/v1.5", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AmqpComponentConfigurationType : ResourceType {
+        
+        private AmqpConfigListType amqpConfigListField;
+        
+        private string nameField;
+        
+        public AmqpConfigListType AmqpConfigList {
+            get {
+                return this.amqpConfigListField;
+            }
+            set {
+                this.amqpConfigListField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+    }
+}

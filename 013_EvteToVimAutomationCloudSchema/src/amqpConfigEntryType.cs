@@ -1,0 +1,37 @@
+using System.Xml.Serialization;
+
+namespace EvteTo.VimAutomation.Cloud.Schema {
+
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evteto.com/vcloud/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("AmqpConfigEntry", Namespace="http://www.evteto.com/vcloud/v1.5", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AmqpConfigEntryType {
+        
+        private string keyField;
+        
+        private string valueField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

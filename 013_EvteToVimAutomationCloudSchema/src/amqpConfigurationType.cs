@@ -1,0 +1,35 @@
+using System.Xml.Serialization;
+
+namespace EvteTo.VimAutomation.Cloud.Schema {
+
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evteto.com/vcloud/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("AmqpConfiguration", Namespace="http://www.evteto.com/vcloud/v1.5", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AmqpConfigurationType : ResourceType {
+        
+        private AmqpBrokersType amqpBrokersField;
+        
+        private AmqpComponentConfigurationsType amqpComponentConfigurationsField;
+        
+        public AmqpBrokersType AmqpBrokers {
+            get {
+                return this.amqpBrokersField;
+            }
+            set {
+                this.amqpBrokersField = value;
+            }
+        }
+        
+        public AmqpComponentConfigurationsType AmqpComponentConfigurations {
+            get {
+                return this.amqpComponentConfigurationsField;
+            }
+            set {
+                this.amqpComponentConfigurationsField = value;
+            }
+        }
+    }
+}

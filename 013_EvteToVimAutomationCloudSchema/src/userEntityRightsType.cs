@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+
+namespace EvteTo.VimAutomation.Cloud.Schema {
+
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evteto.com/vcloud/extension/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("UserEntityRights", Namespace="http://www.evteto.com/vcloud/extension/v1.5", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserEntityRightsType {
+        
+        private EntityRightsType[] entityRightsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("EntityRights")]
+        public EntityRightsType[] EntityRights {
+            get {
+                return this.entityRightsField;
+            }
+            set {
+                this.entityRightsField = value;
+            }
+        }
+    }
+}

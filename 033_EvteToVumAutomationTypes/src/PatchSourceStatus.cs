@@ -1,0 +1,25 @@
+namespace EvteTo.VumAutomation.Types
+{
+   /// <summary>
+   /// Status of a patch source URL.
+   /// </summary>
+   public enum PatchSourceStatus
+   {
+      /// <summary>
+      /// The patch source validation is in progress.
+      /// </summary>
+      Validating,
+      /// <summary>
+      /// Failed to validate.
+      /// </summary>
+      ErrorValidating,
+      /// <summary>
+      /// Successfully validated.
+      /// </summary>
+      Connected,
+      /// <summary>
+      /// No connectivity has been verified.
+      /// </summary>
+      NotConnected
+   }
+}

@@ -1,0 +1,18 @@
+namespace EvteTo.VumAutomation.Types
+{
+   /// <summary>
+   /// Indicates what part of the host or the product the patch or upgrade release applies to.
+   /// </summary>
+   public enum TargetComponent
+   {
+      /// <summary>
+      /// Indicates which host, appliance or VM part an update applies to.
+      /// </summary>
+      HOST_THIRDPARTY,
+      HOST_GENERAL,
+      VA_GENERAL,
+      VM_GENERAL,
+      VM_HARDWAREVERSION,
+      VM_TOOLS
+   }
+}

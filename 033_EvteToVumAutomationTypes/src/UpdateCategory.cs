@@ -1,0 +1,16 @@
+namespace EvteTo.VumAutomation.Types
+{
+   /// <summary>
+   /// Classifies the released release into known categories.
+   /// </summary>
+   public enum UpdateCategory
+   {
+      /// <summary>
+      /// SecurityFix is the default member.
+      /// </summary>
+      SecurityFix,
+      BugFix,
+      Enhancement,
+      Other
+   }
+}
