@@ -112,7 +112,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // The {id} placeholder in the path is filled from Id, so Id has to hold the server's
             // identifier before this call.
             AddTemplateArgument(_params, "id", Id);
-            Exchange("./api/alertdefinitions/{id}", HttpMethod.DELETE, _params: _params);
+            Exchange("./api/alertdefinitions/{id}", HttpMethod.DELETE, null, _params);
         }
 
         [EmitterInfo("Href", "/api/alertdefinitions/{id}")]
@@ -121,9 +121,8 @@ namespace EvteTo.VimAutomation.VROps.Views
         {
             Params _params = new Params();
             AddTemplateArgument(_params, "id", Id);
-            // No response body is used; the object type argument only satisfies the generic
-            // exchange call.
-            await ExchangeAsync<object>("./api/alertdefinitions/{id}", HttpMethod.DELETE, _params: _params, cancellationToken: cancellationToken);
+            // No response body is used.
+            await ExchangeAsync("./api/alertdefinitions/{id}", HttpMethod.DELETE, null, _params, cancellationToken);
         }
 
         [EmitterInfo("Href", "/api/alertdefinitions/{id}")]
@@ -143,7 +142,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // The PUT path carries no id, so the server finds the definition from the Id inside
             // the body. The result is a new view built from the server's reply, and this instance
             // is left unchanged.
-            return FromSchemaObject<AlertDefinition>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.alertDefinition>("./api/alertdefinitions", HttpMethod.PUT, _entity: ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.alertDefinition>(this), _params: _params));
+            return FromSchemaObject<AlertDefinition>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.alertDefinition>("./api/alertdefinitions", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.alertDefinition>(this), _params));
         }
 
         [EmitterInfo("Href", "/api/alertdefinitions")]
@@ -153,7 +152,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             Params _params = new Params();
             // The same request as UpdateAlertDefinition, awaited, with cancellation passed down to
             // the exchange.
-            EvteTo.VimAutomation.VROps.Schema.alertDefinition _result = await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.alertDefinition>("./api/alertdefinitions", HttpMethod.PUT, _entity: ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.alertDefinition>(this), _params: _params, cancellationToken: cancellationToken);
+            EvteTo.VimAutomation.VROps.Schema.alertDefinition _result = await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.alertDefinition>("./api/alertdefinitions", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.alertDefinition>(this), _params, cancellationToken);
             return FromSchemaObject<AlertDefinition>(Client, _result);
         }
 

@@ -103,7 +103,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // request cannot address the note.
             AddTemplateArgument(_params, "alertId", AlertId);
             AddTemplateArgument(_params, "noteId", Id);
-            Exchange("./api/alerts/{alertId}/notes/{noteId}", HttpMethod.DELETE, _params: _params);
+            Exchange("./api/alerts/{alertId}/notes/{noteId}", HttpMethod.DELETE, null, _params);
         }
 
         [EmitterInfo("Href", "/api/alerts/{alertId}/notes/{noteId}")]
@@ -114,7 +114,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             AddTemplateArgument(_params, "alertId", AlertId);
             AddTemplateArgument(_params, "noteId", Id);
             // Only success or failure matters here; any body in the reply is ignored.
-            await ExchangeAsync<object>("./api/alerts/{alertId}/notes/{noteId}", HttpMethod.DELETE, _params: _params, cancellationToken: cancellationToken);
+            await ExchangeAsync("./api/alerts/{alertId}/notes/{noteId}", HttpMethod.DELETE, null, _params, cancellationToken);
         }
 
         [EmitterInfo("Href", "/api/alerts/{alertId}/notes/{noteId}")]

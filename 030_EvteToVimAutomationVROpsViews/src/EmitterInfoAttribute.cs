@@ -10,10 +10,28 @@ namespace EvteTo.VimAutomation.VROps.Views
    {
       public string Key { get; set; }
       public string Value { get; set; }
-      public EmitterInfoAttribute(string key, string value)
+      public string Href { get; set; }
+      public string Operation { get; set; }
+      public EmitterInfoAttribute()
       {
-         Key = key;
-         Value = value;
+      }
+      public EmitterInfoAttribute(string memberName, string memberValue)
+      {
+         Key = memberName;
+         Value = memberValue;
+      }
+   }
+}
+
+namespace EvteTo.VimAutomation.VROps.Views.Emitter
+{
+   /// <summary>
+   /// The same attribute under the name <c>Emitter.EmitterInfo</c> that part of ServerApi uses.
+   /// </summary>
+   public class EmitterInfoAttribute : Views.EmitterInfoAttribute
+   {
+      public EmitterInfoAttribute(string memberName, string memberValue) : base(memberName, memberValue)
+      {
       }
    }
 }

@@ -69,10 +69,10 @@ namespace EvteTo.VimAutomation.VROps.Views
       /// Sends the request and returns the deserialized body; HttpResponseException is rethrown as
       /// the module's ViewException.
       /// </summary>
-      protected T ExchangeForMessage<T>(string url, HttpMethod method, object requestBody, Params parameters) where T : class
+      protected T ExchangeForMessage<T>(string url, HttpMethod method, object input, Params uriParams) where T : class
       {
          var urlArgs = new Dictionary<string, object>();
-         var queryUrlFragment = FormatQueryAndUrlArgs(parameters, urlArgs);
+         var queryUrlFragment = FormatQueryAndUrlArgs(uriParams, urlArgs);
 
          try
          {
@@ -80,7 +80,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             var response = Client.Exchange<T>(
                url + "?" + queryUrlFragment,
                method,
-               requestBody == null ? null : new HttpEntity(requestBody),
+               input == null ? null : new HttpEntity(input),
                urlArgs);
 
             return response.Body;
@@ -91,10 +91,10 @@ namespace EvteTo.VimAutomation.VROps.Views
          }
       }
 
-      protected async Task<T> ExchangeForMessageAsync<T>(string url, HttpMethod method, object requestBody, Params parameters, CancellationToken cancellationToken) where T : class
+      protected async Task<T> ExchangeForMessageAsync<T>(string url, HttpMethod method, object input, Params uriParams, CancellationToken cancellationToken) where T : class
       {
          var urlArgs = new Dictionary<string, object>();
-         var queryUrlFragment = FormatQueryAndUrlArgs(parameters, urlArgs);
+         var queryUrlFragment = FormatQueryAndUrlArgs(uriParams, urlArgs);
 
          try
          {
@@ -103,7 +103,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             var response = await Client.ExchangeAsync<T>(
                url + "?" + queryUrlFragment,
                method,
-               requestBody == null ? null : new HttpEntity(requestBody),
+               input == null ? null : new HttpEntity(input),
                cancellationToken,
                urlArgs);
 
@@ -115,25 +115,25 @@ namespace EvteTo.VimAutomation.VROps.Views
          }
       }
 
-      protected Task<T> ExchangeForMessageAsync<T>(string url, HttpMethod method, object requestBody, Params parameters) where T : class
+      protected Task<T> ExchangeForMessageAsync<T>(string url, HttpMethod method, object input, Params uriParams) where T : class
       {
-         return this.ExchangeForMessageAsync<T>(url, method, requestBody, parameters, CancellationToken.None);
+         return this.ExchangeForMessageAsync<T>(url, method, input, uriParams, CancellationToken.None);
       }
 
       /// <summary>
       /// Used when the reply body is not needed; only HttpClientErrorException is translated here.
       /// </summary>
-      protected void Exchange(string url, HttpMethod method, object requestBody, Params parameters)
+      protected void Exchange(string url, HttpMethod method, object input, Params uriParams)
       {
          var urlArgs = new Dictionary<string, object>();
-         var queryUrlFragment = FormatQueryAndUrlArgs(parameters, urlArgs);
+         var queryUrlFragment = FormatQueryAndUrlArgs(uriParams, urlArgs);
 
          try
          {
             Client.Exchange<HttpResponseMessage>(
                url + "?" + queryUrlFragment,
                method,
-               requestBody == null ? null : new HttpEntity(requestBody),
+               input == null ? null : new HttpEntity(input),
                urlArgs);
          }
          catch (HttpClientErrorException e)
@@ -142,24 +142,24 @@ namespace EvteTo.VimAutomation.VROps.Views
          }
       }
 
-      protected async Task ExchangeAsync(string url, HttpMethod method, object requestBody, Params parameters, CancellationToken cancellationToken)
+      protected async Task ExchangeAsync(string url, HttpMethod method, object input, Params uriParams, CancellationToken cancellationToken)
       {
          var urlArgs = new Dictionary<string, object>();
-         var queryUrlFragment = FormatQueryAndUrlArgs(parameters, urlArgs);
+         var queryUrlFragment = FormatQueryAndUrlArgs(uriParams, urlArgs);
 
          // HTTP errors are not translated here and reach the caller in Spring's own exception
          // types.
          await Client.ExchangeAsync<HttpResponseMessage>(
             url + "?" + queryUrlFragment,
             method,
-            requestBody == null ? null : new HttpEntity(requestBody),
+            input == null ? null : new HttpEntity(input),
             cancellationToken,
             urlArgs);
       }
 
-      protected Task ExchangeAsync(string url, HttpMethod method, object requestBody, Params parameters)
+      protected Task ExchangeAsync(string url, HttpMethod method, object input, Params uriParams)
       {
-         return ExchangeAsync(url, method, requestBody, parameters, CancellationToken.None);
+         return ExchangeAsync(url, method, input, uriParams, CancellationToken.None);
       }
 
       /// <summary>

@@ -13,6 +13,10 @@ namespace StandIn.Servers
          int Port(int fixedPort) => anyPort ? 0 : fixedPort;
          return new List<StandInServer> {
             // one line per stand-in server
+            new OMServer(Port(8443)),
+            new VumServer(Port(8484)),
+            new HorizonViewServer(Port(8406)),
+            new VimServer(Port(8402)),
          };
       }
 

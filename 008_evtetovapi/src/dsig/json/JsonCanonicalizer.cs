@@ -68,10 +68,9 @@ namespace evteto.vapi.dsig.json
    */
         private IDictionary<string, object> CanonicalizeJsonObject(object json)
         {
-            // Keys are sorted with the default string comparer, which orders by the current
-            // culture. Signer and verifier must therefore run under matching culture settings to
-            // get the same key order.
-            var outObject = new SortedDictionary<string, dynamic>();
+            // Keys are sorted by ordinal (code unit) order, so signer and verifier get the same
+            // key order whatever their culture settings.
+            var outObject = new SortedDictionary<string, dynamic>(StringComparer.Ordinal);
 
             foreach (dynamic item in (dynamic)json)
             {

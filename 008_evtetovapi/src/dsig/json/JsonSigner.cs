@@ -78,11 +78,9 @@ namespace evteto.vapi.dsig.json {
             try {
                 // Perform RSA signing.
                 using (var rsa = new RSACryptoServiceProvider()) {
-                    // The cast throws InvalidCastException for any key that is not an
-                    // RSACryptoServiceProvider. That exception is not ArgumentException, so the
-                    // catch below does not wrap it.
-                    RSACryptoServiceProvider privateRsaKey =
-                        (RSACryptoServiceProvider) privateKey;
+                    // Any RSA key will do (from RSA.Create(), a certificate, or a crypto service
+                    // provider); another key type throws InvalidCastException.
+                    RSA privateRsaKey = (RSA) privateKey;
                     // The key is copied including private parameters into a fresh provider, which
                     // is disposed after signing.
                     rsa.FromXmlString(privateRsaKey.ToXmlString(true));

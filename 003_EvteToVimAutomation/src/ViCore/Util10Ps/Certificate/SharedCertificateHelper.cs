@@ -184,6 +184,7 @@ namespace EvteTo.VimAutomation.ViCore.Util10Ps.Certificate
 
       private static bool IsCurrentUserAdministrator()
       {
+         if (!OperatingSystem.IsWindows()) return false; // Windows principals exist only on Windows.
          System.Threading.Thread.GetDomain().SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.WindowsPrincipal);
          return ((System.Security.Principal.WindowsPrincipal)System.Threading.Thread.CurrentPrincipal).IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
       }

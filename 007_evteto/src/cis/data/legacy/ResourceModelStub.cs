@@ -33,7 +33,7 @@ namespace evteto.cis.data.legacy {
                     _argBuilder,
                     ResourceModelDefinitions.queryInput.Value,
                     ResourceModelDefinitions.queryOutput.Value,
-                    new List<evteto.vapi.bindings.type.IType>() { new TypeReferenceImpl(new Lazy<IType>(() => StructDefinitions.invalidArgument.Value)), new TypeReferenceImpl(new Lazy<IType>(() => StructDefinitions.unauthenticated.Value)) },
+                    new List<evteto.vapi.bindings.type.IType>() { new TypeReferenceImpl(new Lazy<IType>(() => evteto.vapi.std.errors.StructDefinitions.invalidArgument.Value)), new TypeReferenceImpl(new Lazy<IType>(() => evteto.vapi.std.errors.StructDefinitions.unauthenticated.Value)) },
                     _invocationConfig,
         _progress);
             return resourceModelQueryResult;
@@ -51,7 +51,7 @@ namespace evteto.cis.data.legacy {
                     _argBuilder,
                     ResourceModelDefinitions.queryInput.Value,
                     ResourceModelDefinitions.queryOutput.Value,
-                    new List<evteto.vapi.bindings.type.IType>() { new TypeReferenceImpl(new Lazy<IType>(() => StructDefinitions.invalidArgument.Value)), new TypeReferenceImpl(new Lazy<IType>(() => StructDefinitions.unauthenticated.Value)) },
+                    new List<evteto.vapi.bindings.type.IType>() { new TypeReferenceImpl(new Lazy<IType>(() => evteto.vapi.std.errors.StructDefinitions.invalidArgument.Value)), new TypeReferenceImpl(new Lazy<IType>(() => evteto.vapi.std.errors.StructDefinitions.unauthenticated.Value)) },
                     _invocationConfig,
         _progress);
         }

@@ -217,7 +217,7 @@ namespace evteto.vapi.protocol.common.json
             // The format always gives one digit before the point, at least one after it, and an
             // exponent. This is the shape doubleValueRegex expects. For example, 1234.5 becomes
             // "1.2345E3", 0 becomes "0.0E0", and -0.015 becomes "-1.5E-2".
-            return doubleValuePrefix + DoubValue.Value.ToString("0.0############################E0");
+            return doubleValuePrefix + DoubValue.Value.ToString("0.0############################E0", System.Globalization.CultureInfo.InvariantCulture);
          }
          else if (type == DataType.BOOLEAN)
          {

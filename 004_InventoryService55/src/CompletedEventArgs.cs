@@ -1,0 +1,117 @@
+namespace InventoryService_55 {
+    using System;
+    using System.ComponentModel;
+    
+    // The completion arguments the *CompletedEventHandler delegates of Reference.cs take. Each keeps the call's
+    // results; the typed Result property comes with the DataserviceService proxy and its data types.
+    
+    public partial class CreateInventoryServiceCategoryCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreateInventoryServiceCategoryCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class CreateInventoryServiceTagCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreateInventoryServiceTagCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class EnumerateInventoryServiceCategoriesCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal EnumerateInventoryServiceCategoriesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class EnumerateInventoryServiceTagsCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal EnumerateInventoryServiceTagsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class QueryAttachableInventoryServiceTagsCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal QueryAttachableInventoryServiceTagsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class QueryAttachedInventoryServiceObjectsCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal QueryAttachedInventoryServiceObjectsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class QueryAttachedInventoryServiceTagsCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal QueryAttachedInventoryServiceTagsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class QueryInventoryServiceTagsByCategoryCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal QueryInventoryServiceTagsByCategoryCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class RetrieveAllProviderConfigsCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RetrieveAllProviderConfigsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class RetrieveProviderConfigCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RetrieveProviderConfigCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+    
+    public partial class RetrieveProviderConfigsByProductCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RetrieveProviderConfigsByProductCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+}

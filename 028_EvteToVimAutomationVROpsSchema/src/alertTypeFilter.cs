@@ -1,0 +1,62 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("alert-type-filter", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class alertTypeFilter {
+        
+        private int alertTypeField;
+        
+        private System.Nullable<int>[] alertSubTypesField;
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        public int alertType {
+            get {
+                return this.alertTypeField;
+            }
+            set {
+                this.alertTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("alertSubTypes", IsNullable=true)]
+        public System.Nullable<int>[] alertSubTypes {
+            get {
+                return this.alertSubTypesField;
+            }
+            set {
+                this.alertSubTypesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+            }
+        }
+    }
+}

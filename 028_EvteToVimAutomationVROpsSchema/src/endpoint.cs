@@ -1,0 +1,26 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("endpoint", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class endpoint {
+        
+        private string endpoint1Field;
+        
+        public string endpoint1 {
+            get {
+                return this.endpoint1Field;
+            }
+            set {
+                this.endpoint1Field = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("maintenance-schedule", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class maintenanceSchedule {
+        
+        private schedule scheduleField;
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private string idField;
+        
+        private string keyField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        public schedule schedule {
+            get {
+                return this.scheduleField;
+            }
+            set {
+                this.scheduleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+            }
+        }
+    }
+}

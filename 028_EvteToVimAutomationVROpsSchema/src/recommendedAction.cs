@@ -1,0 +1,83 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("recommended-action", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class recommendedAction {
+        
+        private string actionAdapterKindIdField;
+        
+        private string targetAdapterKindIdField;
+        
+        private string targetResourceKindIdField;
+        
+        private string targetMethodField;
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        public string actionAdapterKindId {
+            get {
+                return this.actionAdapterKindIdField;
+            }
+            set {
+                this.actionAdapterKindIdField = value;
+            }
+        }
+        
+        public string targetAdapterKindId {
+            get {
+                return this.targetAdapterKindIdField;
+            }
+            set {
+                this.targetAdapterKindIdField = value;
+            }
+        }
+        
+        public string targetResourceKindId {
+            get {
+                return this.targetResourceKindIdField;
+            }
+            set {
+                this.targetResourceKindIdField = value;
+            }
+        }
+        
+        public string targetMethod {
+            get {
+                return this.targetMethodField;
+            }
+            set {
+                this.targetMethodField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("report-definitions", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class reportDefinitions {
+        
+        private reportDefinition[] reportdefinitionField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("report-definition")]
+        public reportDefinition[] reportdefinition {
+            get {
+                return this.reportdefinitionField;
+            }
+            set {
+                this.reportdefinitionField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("resource-stat", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class resourceStat {
+        
+        private string resourceIdField;
+        
+        private stat statField;
+        
+        private linkTag[] linksField;
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        public string resourceId {
+            get {
+                return this.resourceIdField;
+            }
+            set {
+                this.resourceIdField = value;
+            }
+        }
+        
+        public stat stat {
+            get {
+                return this.statField;
+            }
+            set {
+                this.statField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("link", IsNullable=false)]
+        public linkTag[] links {
+            get {
+                return this.linksField;
+            }
+            set {
+                this.linksField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+namespace EvteTo.VimAutomation.VROps.Schema
+{
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/")]
+    [System.Xml.Serialization.XmlRootAttribute("rolepermission", Namespace="http://webservice.evteto.com/vRealizeOpsMgr/1.0/", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class rolepermission {
+        
+        private string roleNameField;
+        
+        private traversalSpecInstance[] traversalspecinstancesField;
+        
+        private linkTag[] linksField;
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private bool allowAllObjectsField;
+        
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        public string roleName {
+            get {
+                return this.roleNameField;
+            }
+            set {
+                this.roleNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("traversalspecinstances")]
+        public traversalSpecInstance[] traversalspecinstances {
+            get {
+                return this.traversalspecinstancesField;
+            }
+            set {
+                this.traversalspecinstancesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("link", IsNullable=false)]
+        public linkTag[] links {
+            get {
+                return this.linksField;
+            }
+            set {
+                this.linksField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool allowAllObjects {
+            get {
+                return this.allowAllObjectsField;
+            }
+            set {
+                this.allowAllObjectsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+            }
+        }
+    }
+}
