@@ -33,15 +33,21 @@ namespace EvteTo.Hv
         /// <summary>
         /// Creates the client of the server's endpoint protocol://server:port/path.
         /// </summary>
-        /// <param name="server">Host name or address of the server.</param>
+        /// <param name="server">Host name or address of the server, optionally with a port ("host:8443").</param>
         /// <param name="sessionSecret">An existing session to reuse, or null to log in later.</param>
         /// <param name="protocol">"https" or "http".</param>
         /// <param name="path">Path of the SOAP endpoint, e.g. "/view-vlsi/sdk".</param>
         /// <param name="timeoutMs">Milliseconds a call may take.</param>
-        /// <param name="port">The port, or -1 for the protocol's default.</param>
+        /// <param name="port">The port, or -1 for the one in the server name or else the protocol's default.</param>
         public HviClientImpl(string server, string sessionSecret, string protocol, string path, int timeoutMs, int port)
         {
-            ServiceUri = new UriBuilder(protocol, server, port, path).Uri;
+            var uriBuilder = new UriBuilder(protocol + "://" + server);
+            if (port >= 0)
+            {
+                uriBuilder.Port = port;
+            }
+            uriBuilder.Path = path;
+            ServiceUri = uriBuilder.Uri;
 
             var binding = new BasicHttpBinding(ServiceUri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             binding.AllowCookies = true;

@@ -65,7 +65,7 @@ namespace EvteTo.VimAutomation.HorizonView.Impl.V1
       /// <param name="password"></param>
       /// <param name="domain"></param>
       /// </summary>
-      public ViewServerInterop ConnectViewServer(string server, string username, SecureString password, string domain)
+      public ViewServerInterop ConnectViewServer(string server, string username, System.Security.SecureString password, string domain)
       {
          // Login runs inside the lock, so concurrent connects are serialized for the whole network
          // round trip.

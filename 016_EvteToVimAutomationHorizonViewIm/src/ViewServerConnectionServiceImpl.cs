@@ -5,6 +5,7 @@ using EvteTo.VimAutomation.HorizonView.Types.V1;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling;
 using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.Hv;
+using VimException = EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 
 namespace EvteTo.VimAutomation.HorizonView.Impl.V1
 {
@@ -261,7 +262,7 @@ namespace EvteTo.VimAutomation.HorizonView.Impl.V1
 
       private string BuildServiceUri(string server)
       {
-         var uriBuilder = new UriBuilder("https", server, -1, "view-vlsi/sdk");
+         var uriBuilder = new UriBuilder("https://" + server) { Path = "view-vlsi/sdk" };
          return uriBuilder.Uri.ToString();
       }
    }

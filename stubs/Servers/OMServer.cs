@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using EvteTo.VimAutomation.VROps.Schema;
 using Microsoft.AspNetCore.Http;
@@ -201,6 +202,16 @@ namespace StandIn.Servers
             context.Response.ContentType = "application/xml";
             var buffer = new MemoryStream();
             new XmlSerializer(reply.Body.GetType()).Serialize(buffer, reply.Body);
+            if (reply.WithoutNamespace) {
+               buffer.Position = 0;
+               var document = XDocument.Load(buffer);
+               foreach (var element in document.Descendants()) {
+                  element.Name = element.Name.LocalName;
+                  element.Attributes().Where(a => a.IsNamespaceDeclaration && a.Name.LocalName != "xsi").Remove();
+               }
+               buffer = new MemoryStream();
+               document.Save(buffer);
+            }
             await context.Response.Body.WriteAsync(buffer.ToArray());
          }
       }
@@ -233,7 +244,8 @@ namespace StandIn.Servers
             return Ok(QueryResources(query));
          }
          if (Is(parts, method, "GET", "resources", "stats")) {
-            return Ok(QueryStats(query));
+            // Stats come without an XML namespace; the client's converter puts them into the schema's.
+            return new Reply(200, QueryStats(query)) { WithoutNamespace = true };
          }
          if (Is(parts, method, "GET", "resources", "*", "properties")) {
             if (FindResource(parts[1]) == null) {
@@ -412,6 +424,9 @@ namespace StandIn.Servers
          public int Status { get; }
 
          public object Body { get; }
+
+         /// <summary>Written with its elements in no namespace.</summary>
+         public bool WithoutNamespace { get; set; }
       }
 
       private static Reply Ok(object body)

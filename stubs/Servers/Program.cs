@@ -17,6 +17,7 @@ namespace StandIn.Servers
             new VumServer(Port(8484)),
             new HorizonViewServer(Port(8406)),
             new VimServer(Port(8402)),
+            new VapiServer(Port(8408)),
          };
       }
 

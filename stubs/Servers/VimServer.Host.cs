@@ -136,15 +136,9 @@ namespace StandIn.Servers
                ("host", new ManagedObjectReference[0]));
             _networks.Add(networkRef);
          }
-         AddHostTo(networkRef, state);
-         state.Networks.Add(networkRef);
-      }
-
-      private void AddHostTo(ManagedObjectReference networkRef, HostState state)
-      {
          var network = _objects[networkRef.Value];
-         var hosts = ((ManagedObjectReference[])network.Get("host")).Append(state.Host.Ref).ToArray();
-         network.Props["host"] = hosts;
+         network.Props["host"] = ((ManagedObjectReference[])network.Get("host")).Append(state.Host.Ref).ToArray();
+         state.Networks.Add(networkRef);
       }
 
       #endregion

@@ -237,8 +237,7 @@ namespace StandIn.Servers
 
          public T Get<T>(string name)
          {
-            var element = Child(name);
-            return element == null ? default(T) : (T)GetSerializer(typeof(T), name, Namespace).Deserialize(new XmlNodeReader(element));
+            return GetAll<T>(name).FirstOrDefault();
          }
 
          public T[] GetAll<T>(string name)

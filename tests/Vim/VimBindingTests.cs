@@ -45,13 +45,13 @@ namespace EvteTo.VimAutomation.Tests.Vim
             Name = "dcToHostFolder", Type = "Datacenter", Path = "hostFolder", SelectSet = new SelectionSpec[] { new SelectionSpec { Name = "folderToChild" } }
          };
          var spec = new PropertyFilterSpec {
-            PropSet = new[] { new PropertySpec { Type = "HostSystem", PathSet = new[] { "name", "configManager" } } },
+            PropSet = new[] { new PropertySpec { Type = "HostSystem", PathSet = new[] { "name" } } },
             ObjectSet = new[] { new ObjectSpec { Obj = client.ServiceContent.RootFolder, SelectSet = new SelectionSpec[] { toChildren, toHostFolder } } }
          };
          var result = new PropertyCollector(client, client.ServiceContent.PropertyCollector).RetrievePropertiesEx(new[] { spec }, new RetrieveOptions());
          Assert.Equal(2, result.Objects.Length);
          var host = new HostSystem(client, result.Objects[0].Obj);
-         host.ConfigManager = (HostConfigManager)result.Objects[0].PropSet.Single(p => p.Name == "configManager").Val;
+         host.UpdateViewData("configManager");
          return host;
       }
 
@@ -71,6 +71,10 @@ namespace EvteTo.VimAutomation.Tests.Vim
          sessionManager.UpdateViewData();
          Assert.Equal(session.Key, sessionManager.CurrentSession.Key);
          Assert.NotEmpty(sessionManager.AcquireCloneTicket());
+
+         var other = new VimClientImpl();
+         other.Connect(_server.SdkUrl);
+         Assert.Equal(session.Key, other.LoadSession(client.SessionSecret).Key);
       }
 
       [Fact]
@@ -93,13 +97,8 @@ namespace EvteTo.VimAutomation.Tests.Vim
          networkSystem.AddVirtualSwitch("vSwitch1", spec);
          networkSystem.AddPortGroup(new HostPortGroupSpec { Name = "Backup", VlanId = 12, VswitchName = "vSwitch1", Policy = new HostNetworkPolicy() });
 
-         host.UpdateViewData("config.network");
-         var network = (HostNetworkInfo)new PropertyCollector(client, client.ServiceContent.PropertyCollector).RetrieveProperties(new[] {
-            new PropertyFilterSpec {
-               PropSet = new[] { new PropertySpec { Type = "HostSystem", PathSet = new[] { "config.network" } } },
-               ObjectSet = new[] { new ObjectSpec { Obj = host.MoRef } }
-            }
-         })[0].PropSet[0].Val;
+         host.UpdateViewData("config");
+         var network = host.Config.Network;
          var vswitch = network.Vswitch.Single(s => s.Name == "vSwitch1");
          Assert.Equal(new[] { "key-vim.host.PhysicalNic-vmnic1" }, vswitch.Pnic);
          Assert.Equal(12, network.Portgroup.Single(p => p.Spec.Name == "Backup").Spec.VlanId);

@@ -75,14 +75,14 @@ namespace EvteTo.VimAutomation.Sdk.Util10
       /// <summary>
       /// Copies the elements into a list of the base type TOut; null stays null.
       /// </summary>
-      public static List<TOut> UpcastList<TIn, TOut>(this IEnumerable<TIn> list) where TIn : TOut
+      public static List<TOut> UpcastList<TIn, TOut>(this IEnumerable<TIn> list)
       {
          if (list == null)
             return null;
 
          var result = new List<TOut>();
          foreach (var item in list)
-            result.Add(item);
+            result.Add((TOut)(object)item);
          return result;
       }
 

@@ -5,6 +5,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
    using System.Collections.Generic;
    using System.Management.Automation;
    using System.Reflection;
+   using EvteTo.VimAutomation.Sdk.Types.V1;
    using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 
    /// <summary>
@@ -83,6 +84,8 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
             object value;
             if (property != null && property.DeclaringType.IsInstanceOfType(baseObject))
                value = property.GetValue(baseObject, null);
+            else if (property == null && baseObject is NamedObject)
+               value = ((NamedObject)baseObject).Name;
             else
             {
                var psProperty = PSObject.AsPSObject(obj).Properties[propertyName];

@@ -1,0 +1,11 @@
+using EvteTo.VimAutomation.vROps.Types.V1;
+
+namespace EvteTo.VimAutomation.vROps.Interop.V1
+{
+   /// <summary>
+   /// The interop side of an alert definition.
+   /// </summary>
+   public interface OMAlertDefinitionInterop : OMAlertDefinition, OMObjectInterop
+   {
+   }
+}
