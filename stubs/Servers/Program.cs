@@ -1,6 +1,7 @@
 // Starts every stand-in server on loopback and prints their addresses (shared/DESIGN.md, "The start").
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace StandIn.Servers
@@ -31,6 +32,7 @@ namespace StandIn.Servers
          Console.WriteLine("Stand-in servers running; Ctrl+C stops them.");
          var done = new ManualResetEventSlim();
          Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };
+         using var term = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; done.Set(); });
          done.Wait();
          foreach (var server in servers) {
             server.Dispose();

@@ -99,9 +99,10 @@ namespace StandIn.Servers
          var frames = new List<JsonNode>();
          JsonObject result;
          try {
-            var user = Authenticate(parameters["ctx"]?["securityCtx"], service, operation);
+            var securityCtx = parameters["ctx"]?["securityCtx"];
+            var user = Authenticate(securityCtx, service, operation);
             var input = Fields(parameters["input"]);
-            var output = Invoke(service, operation, input, user, frames);
+            var output = Invoke(service, operation, input, user, (string)securityCtx?["sessionId"], frames);
             result = new JsonObject { ["output"] = output };
          } catch (VapiError error) {
             result = new JsonObject { ["error"] = ErrorValue(error.ErrorName, error.Message) };
@@ -144,22 +145,20 @@ namespace StandIn.Servers
          throw new VapiError("unauthenticated", "The request carries no valid security context.");
       }
 
-      private JsonNode Invoke(string service, string operation, JsonObject input, string user, List<JsonNode> frames)
+      private JsonNode Invoke(string service, string operation, JsonObject input, string user, string sessionId, List<JsonNode> frames)
       {
          switch (service + "/" + operation) {
             case SessionService + "/create":
-               var sessionId = Guid.NewGuid().ToString("N");
+               var newSession = Guid.NewGuid().ToString("N");
                lock (_lock) {
-                  _sessions[sessionId] = user;
+                  _sessions[newSession] = user;
                }
-               return new JsonObject { ["SECRET"] = sessionId };
+               return new JsonObject { ["SECRET"] = newSession };
             case SessionService + "/get":
                return Structure("com.evteto.cis.session.info", new JsonObject { ["user"] = user });
             case SessionService + "/delete":
                lock (_lock) {
-                  foreach (var key in _sessions.Where(s => s.Value == user).Select(s => s.Key).ToList()) {
-                     _sessions.Remove(key);
-                  }
+                  _sessions.Remove(sessionId ?? "");
                }
                return null;
             case "com.evteto.vapi.std.introspection.service/list":

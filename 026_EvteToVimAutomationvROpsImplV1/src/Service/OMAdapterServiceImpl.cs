@@ -34,7 +34,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
             }
             catch (Exception ex)
             {
-                throw _client.OmErrorService.ConvertException(nameof(Resources.OM_OMAdapterServiceImpl_GetAdapterKind_Error), ex);
+                throw _client.OmErrorService.ConvertException(nameof(Resources.Strings.OM_OMAdapterServiceImpl_GetAdapterKind_Error), ex);
             }
 
             // With no patterns, every adapter type is returned; otherwise only those whose Key
@@ -68,7 +68,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
             }
             catch (Exception ex)
             {
-                throw _client.OmErrorService.ConvertException(nameof(Resources.OM_OMAdapterServiceImpl_GetResourceKind_Error), ex);
+                throw _client.OmErrorService.ConvertException(nameof(Resources.Strings.OM_OMAdapterServiceImpl_GetResourceKind_Error), ex);
             }
 
             if (resourceKind.HasValue())
@@ -94,7 +94,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
             }
             catch (Exception ex)
             {
-                throw _client.OmErrorService.ConvertException(nameof(Resources.OM_OMAdapterServiceImpl_GetApiAdapterInstance_Error), ex);
+                throw _client.OmErrorService.ConvertException(nameof(Resources.Strings.OM_OMAdapterServiceImpl_GetApiAdapterInstance_Error), ex);
             }
 
             // An empty list stands in for a null instance collection, so callers can enumerate

@@ -114,7 +114,7 @@ namespace System.Web.Services.Protocols
             bool cancelled = false;
             try {
                results = InvokeCore(methodName, parameters, cancellation.Token);
-            } catch (Exception ex) when (cancellation.IsCancellationRequested) {
+            } catch (Exception) when (cancellation.IsCancellationRequested) {
                cancelled = true;
             } catch (Exception ex) {
                error = ex;

@@ -6,7 +6,7 @@ namespace EvteTo.VimAutomation.ViCore.Util10
    /// <summary>
    /// Parameter handling the connect cmdlets share.
    /// </summary>
-   public static class SharedParameterHelper
+   public static partial class SharedParameterHelper
    {
       /// <summary>
       /// True when the host can ask the user: it has a UI with a raw UI (a console), which hosts

@@ -9,7 +9,7 @@ namespace EvteTo.VimAutomation.ViCore.Util10Ps
    /// <summary>
    /// PowerShell-side helpers of the ViCore layer.
    /// </summary>
-   public static class CommonUtil
+   public static partial class CommonUtil
    {
       /// <summary>
       /// Keeps the objects whose property (read through T's interfaces, so explicit

@@ -1,0 +1,261 @@
+namespace EvteTo.VimAutomation.ViCore.Types.V1
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// A connection to a vim server, as the user sees it (what Connect-VIServer returns).
+   /// </summary>
+   public interface VIServer : VIConnection
+   {
+      int Port { get; }
+
+      string Version { get; }
+
+      string Build { get; }
+
+      string ProductLine { get; }
+
+      string InstanceUuid { get; }
+
+      int RefCount { get; }
+   }
+
+   /// <summary>
+   /// The kind of vim server.
+   /// </summary>
+   public enum ApiType
+   {
+      HostAgent,
+      VirtualCenter,
+      Standalone
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.Inventory
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// An object of the vim inventory.
+   /// </summary>
+   public interface InventoryItem : VIObject, NamedObject
+   {
+   }
+
+   /// <summary>
+   /// An inventory object that holds others.
+   /// </summary>
+   public interface VIContainer : InventoryItem
+   {
+   }
+
+   public interface VMHost : VIContainer
+   {
+   }
+
+   public interface Datacenter : VIContainer
+   {
+   }
+
+   public interface Folder : VIContainer
+   {
+   }
+
+   public interface Cluster : VIContainer
+   {
+   }
+
+   public interface ResourcePool : VIContainer
+   {
+   }
+
+   public interface VApp : ResourcePool
+   {
+   }
+
+   public interface VirtualMachine : InventoryItem
+   {
+   }
+
+   public interface Template : InventoryItem
+   {
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// A standard virtual switch of a host.
+   /// </summary>
+   public interface VirtualSwitch : VIObject, NamedObject
+   {
+      string Key { get; }
+
+      string VMHostId { get; }
+
+      int? NumPorts { get; }
+
+      int? NumPortsAvailable { get; }
+
+      int? Mtu { get; }
+
+      string[] Nic { get; }
+   }
+
+   /// <summary>
+   /// A port group of a standard virtual switch.
+   /// </summary>
+   public interface VirtualPortGroup : NamedObject, VIObjectCore
+   {
+      string Key { get; }
+
+      string VirtualSwitchId { get; }
+
+      string VirtualSwitchName { get; }
+
+      int VLanId { get; }
+   }
+
+   public interface DistributedSwitch : VIObject, NamedObject
+   {
+   }
+
+   public interface DistributedPortGroup : VIObject, NamedObject
+   {
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking.Nic
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// A physical network adapter of a host.
+   /// </summary>
+   public interface PhysicalNic : VIObject, NamedObject
+   {
+      string Mac { get; }
+
+      string VMHostId { get; }
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.DatastoreManagement
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   public interface Datastore : VIObject, NamedObject
+   {
+      string Type { get; }
+
+      decimal CapacityGB { get; }
+
+      decimal FreeSpaceGB { get; }
+
+      string FileSystemVersion { get; }
+   }
+
+   public interface DatastoreCluster : VIObject, NamedObject
+   {
+   }
+
+   /// <summary>
+   /// How an NFS datastore authenticates.
+   /// </summary>
+   public enum AuthenticationMethod
+   {
+      Default,
+      Kerberos
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.PermissionManagement
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// A user or group account of a server.
+   /// </summary>
+   public interface VIAccount : VIObject
+   {
+      string Domain { get; }
+
+      string Description { get; }
+   }
+
+   public interface VIUserAccount : VIAccount
+   {
+   }
+
+   public interface VIGroupAccount : VIAccount
+   {
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.Tagging
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   public enum Cardinality
+   {
+      Single,
+      Multiple
+   }
+
+   public interface TagCategory : VIObject, NamedObject
+   {
+      string Description { get; }
+
+      Cardinality Cardinality { get; }
+
+      string[] EntityType { get; }
+   }
+
+   public interface Tag : VIObject, NamedObject
+   {
+      TagCategory Category { get; }
+
+      string Description { get; }
+   }
+
+   public interface TagAssignment : VIObjectCore
+   {
+      Tag Tag { get; }
+
+      VIObjectCore Entity { get; }
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.Srm
+{
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+
+   /// <summary>
+   /// A connection to an SRM server.
+   /// </summary>
+   public interface SrmServer : VIConnection
+   {
+   }
+}
+
+#region Namespaces that files import without using a type of them yet
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.SMS
+{
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.DesiredState
+{
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.OSCustomization
+{
+}
+
+namespace EvteTo.VimAutomation.ViCore.Types.V1.VM
+{
+}
+
+#endregion
