@@ -55,15 +55,19 @@ namespace EvteTo.VimAutomation.Tests.Vapi
       public void DataValuesAreWrittenAsTaggedJsonInAnyCulture()
       {
          var saved = Thread.CurrentThread.CurrentCulture;
-         Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+         // Comma decimals and '.' as the time separator.
+         Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
          string text;
+         IDataValue time;
          try {
             var request = new JsonApiRequest("1", new JsonInvokeRequestParams("svc", "op", new ExecutionContext(), EveryDataType()));
             text = new JsonMsgSerializer2().SerializeAsString(request);
+            time = BindingsUtil.ToDataValue(new DateTimeOffset(2001, 7, 4, 14, 8, 56, 235, TimeSpan.FromHours(2)), new DateTimeType());
          } finally {
             Thread.CurrentThread.CurrentCulture = saved;
          }
          Assert.Contains("\"double\":1.2345E3", text);
+         Assert.Equal(new StringValue("2001-07-04T12:08:56.235Z"), time);
          var input = JsonDocument.Parse(text).RootElement.GetProperty("params").GetProperty("input")
             .GetProperty("STRUCTURE").GetProperty("operation-input");
          Assert.Equal(42, input.GetProperty("integer").GetInt64());

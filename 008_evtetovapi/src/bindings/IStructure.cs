@@ -79,6 +79,6 @@ namespace evteto.vapi.bindings
       public static readonly string MAP_TYPE_ENTRY_VALUE_FIELD = "value";
 
       /// <summary>Date-time format of the wire, e.g. 2001-07-04T12:08:56.235Z.</summary>
-      public static readonly string DATETIME_FORMATTER_STRING = "yyyy-MM-dd'T'HH:mm:ss.fff'Z'";
+      public static readonly string DATETIME_FORMATTER_STRING = "yyyy-MM-dd'T'HH':'mm':'ss'.'fff'Z'";
    }
 }

@@ -34,7 +34,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Util
          }
 
          return new OMException(errorId, ErrorCategory.Unknown, errorMessage, 
-            VimExceptionSeverity.Error, innerException: ex, connectionId: connectionId, serverResponseBody: responseBody);
+            VimExceptionSeverity.Error, innerException: ex, connectionId: connectionId, details: responseBody);
       }
    }
 }

@@ -8,7 +8,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service.OMResource.EntityHelpers
    internal interface EntityFilter
    {
       string ResourceKind { get; }
-      Sdk.VIObjectCore Entity { get; }
+      Sdk::VIObjectCore Entity { get; }
       string EntityId { get; }
       string SolutionInstanceUuid { get; }
       /// <summary>

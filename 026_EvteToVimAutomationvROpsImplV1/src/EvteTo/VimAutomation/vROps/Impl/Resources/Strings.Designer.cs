@@ -65,6 +65,24 @@ namespace EvteTo.VimAutomation.vROps.Impl.Resources {
             }
         }
         
+        internal static string OM_OMAdapterServiceImpl_GetAdapterKind_Error {
+            get {
+                return ResourceManager.GetString("OM_OMAdapterServiceImpl_GetAdapterKind_Error", resourceCulture);
+            }
+        }
+        
+        internal static string OM_OMAdapterServiceImpl_GetApiAdapterInstance_Error {
+            get {
+                return ResourceManager.GetString("OM_OMAdapterServiceImpl_GetApiAdapterInstance_Error", resourceCulture);
+            }
+        }
+        
+        internal static string OM_OMAdapterServiceImpl_GetResourceKind_Error {
+            get {
+                return ResourceManager.GetString("OM_OMAdapterServiceImpl_GetResourceKind_Error", resourceCulture);
+            }
+        }
+        
         internal static string OM_OMObjectCoreImpl_ClientPropertyNotSupported {
             get {
                 return ResourceManager.GetString("OM_OMObjectCoreImpl_ClientPropertyNotSupported", resourceCulture);
