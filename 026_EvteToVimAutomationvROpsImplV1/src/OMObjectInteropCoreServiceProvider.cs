@@ -5,6 +5,7 @@ using System.Management.Automation;
 using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.vROps.Interop.V1;
 using EvteTo.VimAutomation.vROps.Impl.V1.Service;
+using EvteTo.VimAutomation.vROps.Interop.V1.Service;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1
 {

@@ -5,7 +5,7 @@ namespace EvteTo.VimAutomation.vROps.Interop.V1
    /// <summary>
    /// An operations-manager object with a server id and a name.
    /// </summary>
-   public interface OMObjectInterop : OMObjectCoreInterop, VIObjectInterop, NamedObjectInterop
+   public interface OMObjectInterop : OMObjectCoreInterop, NamedObjectInterop
    {
    }
 }

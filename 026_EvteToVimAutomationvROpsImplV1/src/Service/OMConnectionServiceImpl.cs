@@ -2,7 +2,6 @@ using System;
 using System.Net.Security;
 using System.Security;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
-using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.vROps.Impl.Resources;
 using EvteTo.VimAutomation.vROps.Impl.V1.Util;
 using EvteTo.VimAutomation.vROps.Interop.V1.Service;
@@ -67,7 +66,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
          AuthToken token;
          try
          {
-            token = viewClient.Connect(user, CommonUtil.ConvertSecureStringToString(password), authSource);
+            token = viewClient.Connect(user, Sdk.Util10.CommonUtil.ConvertSecureStringToString(password), authSource);
          }
          catch (Exception ex)
          {

@@ -96,8 +96,8 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
       {
          // A null name is still sent as a one-element array holding null.
          return CommonUtil.GetApiObjectsPaged<ResourceDto>((page, pageSize) => ServerApi.GetResources(name: new[] { name },
-                                                                                                      resourceKindKey: resourceKindKey,
-                                                                                                      adapterKindKey: adapterKindKey,
+                                                                                                      resourceKind: resourceKindKey,
+                                                                                                      adapterKind: adapterKindKey,
                                                                                                       adapterInstanceId: adapterInstaceId,
                                                                                                       page: page,
                                                                                                       pageSize: pageSize).Resource)

@@ -306,10 +306,10 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                         yield return
                             new OMStatFloatSampleImpl(
                                 resource: this._resource,
-                                timestamp: times[i].Value,
+                                time: times[i].Value,
                                 key: stat.StatKey.Key,
-                                rollup: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
-                                intervalUnit: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
+                                rollupType: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
+                                intervalType: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
                                 intervalCount: stat.IntervalUnit.IntervalType == null ? (int?)null : stat.IntervalUnit.Quantifier,
                                 value: values[i],
                                 extensionData: stat);
@@ -327,10 +327,10 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                             yield return
                                 new OMStatStringSampleImpl(
                                     resource: this._resource,
-                                    timestamp: times[i].Value,
+                                    time: times[i].Value,
                                     key: stat.StatKey.Key,
-                                    rollup: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
-                                    intervalUnit: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
+                                    rollupType: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
+                                    intervalType: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
                                     intervalCount: stat.IntervalUnit.IntervalType == null ? (int?)null : stat.IntervalUnit.Quantifier,
                                     value: values[i],
                                     extensionData: stat);

@@ -140,22 +140,22 @@ namespace EvteTo.VimAutomation.Sdk.Util10
 
       /// <summary>
       /// Converts a name to the enum value of the same name, ignoring case. Null, empty and unknown
-      /// names give null.
+      /// names give the enum's default value.
       /// </summary>
-      public static TEnum? ConvertEnumNameBased<TEnum>(this string name) where TEnum : struct
+      public static TEnum ConvertEnumNameBased<TEnum>(this string name) where TEnum : struct
       {
          TEnum result;
          if (string.IsNullOrEmpty(name) || !Enum.TryParse(name, true, out result))
-            return null;
+            return default(TEnum);
          return result;
       }
 
       /// <summary>
       /// Converts a value of one enum to the value of the same name in another.
       /// </summary>
-      public static TEnum? ConvertEnumNameBased<TEnum>(this Enum value) where TEnum : struct
+      public static TEnum ConvertEnumNameBased<TEnum>(this Enum value) where TEnum : struct
       {
-         return value == null ? null : ConvertEnumNameBased<TEnum>(value.ToString());
+         return value == null ? default(TEnum) : ConvertEnumNameBased<TEnum>(value.ToString());
       }
 
       #endregion
