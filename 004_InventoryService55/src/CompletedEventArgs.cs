@@ -3,7 +3,7 @@ namespace InventoryService_55 {
     using System.ComponentModel;
     
     // The completion arguments the *CompletedEventHandler delegates of Reference.cs take. Each keeps the call's
-    // results; the typed Result property comes with the DataserviceService proxy and its data types.
+    // results; the typed Result is read from them where the operation's result type is one of the proxy's types.
     
     public partial class CreateInventoryServiceCategoryCompletedEventArgs : AsyncCompletedEventArgs {
         
@@ -12,6 +12,14 @@ namespace InventoryService_55 {
         internal CreateInventoryServiceCategoryCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
+        }
+        
+        /// <remarks/>
+        public ManagedObjectReference Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((ManagedObjectReference)(this.results[0]));
+            }
         }
     }
     
@@ -22,6 +30,14 @@ namespace InventoryService_55 {
         internal CreateInventoryServiceTagCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
+        }
+        
+        /// <remarks/>
+        public ManagedObjectReference Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((ManagedObjectReference)(this.results[0]));
+            }
         }
     }
     

@@ -1,4 +1,3 @@
-using IntegrityApi = global::IntegritySoapService40;
 using System;
 using System.IO;
 using System.Collections;

@@ -11,5 +11,11 @@ namespace EvteTo.VumAutomation.Types
       Both,
       Dynamic,
       Static,
+      // The name the client uses for Dynamic.
+      DYNAMIC = Dynamic,
+      /// <summary>
+      /// Host extensions.
+      /// </summary>
+      HostExtension
    }
 }

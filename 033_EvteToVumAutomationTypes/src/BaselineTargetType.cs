@@ -13,6 +13,17 @@ namespace EvteTo.VumAutomation.Types
       ///<summary>
       ///Virtual appliance
       ///</summary>
-      VA
+      VA,
+      // The names the client and the cmdlets use for the same targets.
+      HOST = Host,
+      host = Host,
+      Patch = Host,
+      Vm = VM,
+      vm = VM,
+      vmTemplate = VM,
+      /// <summary>
+      /// Virtual machines and virtual appliances.
+      /// </summary>
+      VmAndVa
    }
 }

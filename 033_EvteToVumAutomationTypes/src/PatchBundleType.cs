@@ -12,6 +12,8 @@ namespace EvteTo.VumAutomation.Types
       Rollup,
       Update,
       Extension,
-      Upgrade
+      Upgrade,
+      // The name the cmdlets use for Extension.
+      Bundle = Extension
    }
 }

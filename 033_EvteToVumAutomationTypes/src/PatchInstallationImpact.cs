@@ -18,6 +18,9 @@ namespace EvteTo.VumAutomation.Types
       MaintenanceModeHostdRestart,
       MaintenanceModeInstall,
       MaintenanceModeUpdate,
-      FaultToleranceCompatibiliy
+      FaultToleranceCompatibiliy,
+      // The names the client uses for the same impacts.
+      MaintenanceModeRequired = MaintenanceMode,
+      FtIncompatibilityIssue = FaultToleranceCompatibiliy
    }
 }

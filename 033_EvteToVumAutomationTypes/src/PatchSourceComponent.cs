@@ -12,6 +12,14 @@ namespace EvteTo.VumAutomation.Types
       /// <summary>
       /// Virtual machines patches.
       /// </summary>
-      VMs
+      VMs,
+      /// <summary>
+      /// Patches.
+      /// </summary>
+      Patch,
+      /// <summary>
+      /// Upgrades.
+      /// </summary>
+      Upgrade
    }
 }

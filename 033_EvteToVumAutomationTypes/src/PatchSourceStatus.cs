@@ -20,6 +20,14 @@ namespace EvteTo.VumAutomation.Types
       /// <summary>
       /// No connectivity has been verified.
       /// </summary>
-      NotConnected
+      NotConnected,
+      // The names the client uses for the same states.
+      Available = Connected,
+      Unavailable = NotConnected,
+      Error = ErrorValidating,
+      /// <summary>
+      /// The status is not known.
+      /// </summary>
+      Unknown
    }
 }

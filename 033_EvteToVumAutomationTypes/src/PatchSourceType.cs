@@ -20,6 +20,18 @@ namespace EvteTo.VumAutomation.Types
       /// <summary>
       /// Additional ESX server patches.
       /// </summary>
-      Custom
+      Custom,
+      /// <summary>
+      /// A depot.
+      /// </summary>
+      Depot,
+      /// <summary>
+      /// An internet source.
+      /// </summary>
+      Internet,
+      /// <summary>
+      /// A custom appliance source.
+      /// </summary>
+      ApplianceCustom
    }
 }

@@ -11,5 +11,11 @@ namespace EvteTo.VumAutomation.Types
       VM,
       HOST,
       VA,
+      // The name the cmdlets use for HOST.
+      Host = HOST,
+      /// <summary>
+      /// Embedded hosts.
+      /// </summary>
+      Host_Embedded
    }
 }

@@ -11,6 +11,10 @@ namespace EvteTo.VumAutomation.Types
       SecurityFix,
       BugFix,
       Enhancement,
-      Other
+      Other,
+      // The names the client uses for Other ("Misc" on the wire).
+      OTHER = Other,
+      Misc = Other,
+      HostGeneralUpdate = Other
    }
 }

@@ -35,6 +35,18 @@ namespace EvteTo.VumAutomation.Types
       /// <summary>
       /// Upgrade for virtual appliances.
       /// </summary>
-      VaUpgrade
+      VaUpgrade,
+      // The names the client and the cmdlets use for the same types.
+      Patch = HostPatch,
+      Host = HostPatch,
+      Upgrade = HostUpgrade,
+      Extension = HostThirdParty,
+      VmHardware = VmHardwareUpgrade,
+      Vmtools = VmToolsUpgrade,
+      Application = VaUpgrade,
+      /// <summary>
+      /// EvteTo Tools installation.
+      /// </summary>
+      VmToolsInstall
    }
 }

@@ -15,6 +15,8 @@ namespace EvteTo.VumAutomation.Types
       LatestModerate,
       LatestImportant,
       LatestCritical,
-      SpecificVersion
+      SpecificVersion,
+      // The name the client uses for SpecificVersion.
+      VersionConstraint = SpecificVersion
    }
 }

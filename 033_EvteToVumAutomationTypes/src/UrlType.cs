@@ -13,6 +13,14 @@ namespace EvteTo.VumAutomation.Types
       ESX3xHostPatches,
       ESX4xHostPatches,
       ThirdPartyHostPatches,
-      IntranetPatchSource
+      IntranetPatchSource,
+      // The types of the update URLs as the server names them.
+      HOST_DOWNLOADED_UPDATES,
+      VA_DOWNLOADED_UPDATES,
+      VENDOR_LINK,
+      CUSTOM_HOST_UPDATES,
+      CUSTOM_VA_UPDATES,
+      SHARED_REPOSITORY,
+      sharedrepository = SHARED_REPOSITORY
    }
 }

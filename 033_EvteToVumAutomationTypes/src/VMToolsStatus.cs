@@ -12,6 +12,8 @@ namespace EvteTo.VumAutomation.Types
       GuestToolsNeedUpgrade,
       GuestToolsUnmanaged,
       GuestToolsNotInstalled,
-      GuestToolsUnknown
+      GuestToolsUnknown,
+      // The name the server uses for GuestToolsNotInstalled.
+      notInstalled = GuestToolsNotInstalled
    }
 }

@@ -5,7 +5,6 @@ using System.Net;
 using System.Xml;
 using System.Web.Services.Protocols;
 
-using EvteTo.Security.Sspi;
 using EvteTo.VimAutomation.Common.Util10;
 using EvteTo.VimAutomation.Sdk.Interop.V1;
 using EvteTo.VimAutomation.Sdk.Interop.V1.Session;
@@ -14,31 +13,18 @@ using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.Sdk.Util10.ErrorHandling;
 using EvteTo.VimAutomation.Sdk.Util10Ps;
 using EvteTo.VimAutomation.ViCore.Interop.V1;
-using EvteTo.VimAutomation.ViCore.Interop.V1.Authentication;
 using EvteTo.VimAutomation.ViCore.Interop.V1.Certificate;
 using EvteTo.VimAutomation.ViCore.Interop.V1.Service;
 using EvteTo.VimAutomation.ViCore.Util10Ps;
 using EvteTo.VimAutomation.ViCore.Types.V1;
 using EvteTo.VimAutomation.ViCore.Types.V1.ErrorHandling;
-using EvteTo.VimAutomation.ViCore.Types.V1.DesiredState;
 using EvteTo.Vim;
 using EvteTo.VimAutomation.ViCore.Impl.Resources;
 using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
-using EvteTo.VimAutomation.ViCore.Impl.V1.Service.Argument;
-using EvteTo.VimAutomation.Cis.Core.Interop.V1.Cis;
 using EvteTo.VimAutomation.Cis.Core.Interop.V1;
 using EvteTo.VimAutomation.Cis.Core.Interop.V1.Service;
-using EvteTo.VimAutomation.Cis.Core.Types.V1.Cis;
 using EvteTo.Binding.Ls2;
-using EvteTo.Binding.Ls2.Contract;
-using EvteTo.Binding.Sts;
-using EvteTo.Binding.Vapi;
-using EvteTo.VimAutomation.ViCore.Types.V1.SMS;
 using VimException = EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
-using InternalVimApi_50 = InternalVimService50;
-using EvteTo.VimAutomation.Cis.Core.Interop.V1.Authentication;
-using EvteTo.VimAutomation.ViCore.Impl.V1.Cis.Service;
-using EvteTo.Binding.Sts.Contract;
 
 namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 {

@@ -54,7 +54,8 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
       /// Perform the calls to the OM Interop Api
       /// </summary>
       /// <param name="client">The OM client object.</param> 
-      protected abstract List<TaskInterop> DoWork(OMClient client, List<VIObjectCoreInterop> moList);
+      /// <remarks>Cmdlets that run one worker per connection do their work in the workers instead.</remarks>
+      protected virtual List<TaskInterop> DoWork(OMClient client, List<VIObjectCoreInterop> moList) { throw new NotImplementedException(); }
 
       protected override bool DisplayObsoleteWarnings
       {

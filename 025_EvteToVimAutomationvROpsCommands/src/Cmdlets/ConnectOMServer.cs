@@ -15,11 +15,12 @@ using EvteTo.VimAutomation.ViCore.Util10Ps;
 using EvteTo.VimAutomation.ViCore.Util10Ps.Certificate;
 using EvteTo.VimAutomation.vROps.Commands.Resources;
 using EvteTo.VimAutomation.vROps.Commands.Util;
-using EvteTo.VimAutomation.vROps.Commands.Util.PSSession;
+using static EvteTo.VimAutomation.vROps.Commands.Util.PSSession;
 using EvteTo.VimAutomation.vROps.Interop.V1;
 using EvteTo.VimAutomation.vROps.Types.V1;
 using PSCredential = System.Management.Automation.PSCredential;
 using ErrorCategory = EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory;
+using CommonUtil = EvteTo.VimAutomation.Sdk.Util10.CommonUtil;
 
 namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
 {

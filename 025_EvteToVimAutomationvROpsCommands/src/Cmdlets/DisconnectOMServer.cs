@@ -7,7 +7,7 @@ using EvteTo.VimAutomation.Sdk.Interop.V1.Task;
 using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.Sdk.Util10.ErrorHandling;
 using EvteTo.VimAutomation.vROps.Commands.Resources;
-using EvteTo.VimAutomation.vROps.Commands.Util.PSSession;
+using static EvteTo.VimAutomation.vROps.Commands.Util.PSSession;
 using EvteTo.VimAutomation.vROps.Interop.V1;
 using EvteTo.VimAutomation.vROps.Types.V1;
 using ErrorCategory = EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory;

@@ -152,7 +152,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
                     foreach (var entity in entityList)
                     {
                         CoreServiceFactory.CoreService.ErrorService.ProcessError(new OMException("OM_GetOMResource_ByEntity_EntityNotReleatedToConnectedServers",
-                            VimException.ErrorCategory.InvalidArgument,
+                            Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory.InvalidArgument,
                             string.Format(Resources.Strings.OM_GetOMResource_ByEntity_EntityNotReleatedToConnectedServers, entity)));
                     }
                 }

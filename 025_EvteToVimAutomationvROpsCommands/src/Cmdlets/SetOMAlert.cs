@@ -82,7 +82,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
             {
                 throw ExceptionHelper.MakeDistributedTerminatingError<VimException>(
                     ExceptionHelper.CreateClientSideException("SetOMAlert_TryValidateParameterList_OnBeginProcessing_InvalidSuspendMinutes",
-                        VimException.ErrorCategory.InvalidArgument, 
+                        Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory.InvalidArgument, 
                         null,
                         null,
                         typeof(OMException),
@@ -114,17 +114,17 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
             switch(ParameterSetName)
             {
                 case SUSPEND_PARAMETER_SET:
-                    actionType = OMAlertChangeStateActionTypeEnum.SUSPEND;
+                    actionType = OMAlertChangeStateActionTypeEnum.Suspend;
                     suspendMinutes = SuspendMinutes;
                     break;
                 case TAKEOWNERSHIP_PARAMETER_SET:
-                    actionType = OMAlertChangeStateActionTypeEnum.TAKEOWNERSHIP;
+                    actionType = OMAlertChangeStateActionTypeEnum.TakeOwnerShip;
                     break;
                 case RELEASEOWNERSHIP_PARAMETER_SET:
-                    actionType = OMAlertChangeStateActionTypeEnum.RELEASEOWNERSHIP;
+                    actionType = OMAlertChangeStateActionTypeEnum.ReleaseOwnership;
                     break;
                 case CANCEL_PARAMETER_SET:
-                    actionType = OMAlertChangeStateActionTypeEnum.CANCEL;
+                    actionType = OMAlertChangeStateActionTypeEnum.Cancel;
                     break;
                 // Reached only if a parameter set is added without a matching case here.
                 default:

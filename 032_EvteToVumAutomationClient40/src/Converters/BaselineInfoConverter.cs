@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IntegrityApi = EvteTo.Patch.UpdateManager.InteropService._20090531.UpdateManagerQueryTypes20090531;
 using VUMTypes = EvteTo.VumAutomation.Types;
 
 namespace EvteTo.VumAutomation.Client40.Converters

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IntegrityApi = EvteTo.Patch.UpdateManager.InteropService._20090531.UpdateManagerQueryTypes20090531;
 using VmwType = EvteTo.VumAutomation.Types;
 using VimType = EvteTo.VimAutomation.ViCore.Types.V1;
 

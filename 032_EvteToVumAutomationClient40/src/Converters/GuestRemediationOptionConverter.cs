@@ -1,4 +1,3 @@
-using IntegrityApi = EvteTo.Patch.UpdateManager.InteropService._20090531.UpdateManagerQueryTypes20090531;
 using VmwType = EvteTo.VumAutomation.Types;
 
 namespace EvteTo.VumAutomation.Client40.Converters

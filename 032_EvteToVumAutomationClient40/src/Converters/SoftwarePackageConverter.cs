@@ -1,6 +1,5 @@
 using System;
 
-using IntegrityApi = global::IntegritySoapService40;
 using EvteTo.VumAutomation.Types;
 using EvteTo.VumAutomation.Types.ServiceInterfaces;
 

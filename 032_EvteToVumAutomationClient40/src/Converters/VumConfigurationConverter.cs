@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvteTo.VumAutomation.Types;
 using EvteTo.VumAutomation.Types.ServiceInterfaces;
-using IntegrityApi = global::IntegrityService40.IntegrityApi;
 
 namespace EvteTo.VumAutomation.Client40.Converters
 {

@@ -480,9 +480,9 @@ namespace System.Web.Services.Protocols
                soap.RequestNamespace ?? serviceNamespace, inMembers.ToArray(), wrapped);
             var response = importer.ImportMembersMapping(soap.ResponseElementName ?? methodName + "Response",
                soap.ResponseNamespace ?? serviceNamespace, outMembers.ToArray(), wrapped);
-            var serializers = XmlSerializer.FromMappings(new XmlMapping[] { request, response });
-            RequestSerializer = serializers[0];
-            ResponseSerializer = serializers[1];
+            // One mapping per call: mappings of the same member types (e.g. a reference in, a reference out) collide.
+            RequestSerializer = XmlSerializer.FromMappings(new XmlMapping[] { request })[0];
+            ResponseSerializer = XmlSerializer.FromMappings(new XmlMapping[] { response })[0];
 
             foreach (var header in method.GetCustomAttributes<SoapHeaderAttribute>()) {
                var member = (MemberInfo)type.GetField(header.MemberName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)

@@ -239,23 +239,3 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.Srm
    {
    }
 }
-
-#region Namespaces that files import without using a type of them yet
-
-namespace EvteTo.VimAutomation.ViCore.Types.V1.SMS
-{
-}
-
-namespace EvteTo.VimAutomation.ViCore.Types.V1.DesiredState
-{
-}
-
-namespace EvteTo.VimAutomation.ViCore.Types.V1.OSCustomization
-{
-}
-
-namespace EvteTo.VimAutomation.ViCore.Types.V1.VM
-{
-}
-
-#endregion
