@@ -17,9 +17,12 @@
    #   'EvteTo.VimAutomation.HorizonView.Commands.dll'   (015)
    #   'EvteTo.VimAutomation.License.Commands.dll'       (018)
    #   'EvteTo.VimAutomation.ViCore.Cmdlets.dll'         (023)
-   #   'EvteTo.VimAutomation.vROps.Commands.dll'         (025)
    #   'EvteTo.VumAutomation.dll'                        (031)
-   NestedModules     = @()
+   NestedModules     = @(
+      'EvteTo.VimAutomation.ViCore.Cmdlets.dll',
+      'EvteTo.VimAutomation.License.Commands.dll',
+      'EvteTo.VimAutomation.vROps.Commands.dll'
+   )
 
    # Format files join as they are written (e.g. EvteTo.VumAutomation.Format.ps1xml for 031).
    FormatsToProcess  = @()

@@ -46,7 +46,7 @@ namespace EvteTo.VumAutomation
          List<BaselineTargetType> targetTypes = new List<BaselineTargetType>();
          if (entity is VMHost || entity is Cluster)
          {
-            targetTypes.Add(BaselineTargetType.HOST);
+            targetTypes.Add(BaselineTargetType.Host);
          }
          else if (entity is InventoryVM || entity is InventoryTemplate || entity is VApp)
          {
@@ -64,11 +64,11 @@ namespace EvteTo.VumAutomation
             }
             else if (f.IsChildTypeComputeResource)
             {
-               targetTypes.Add(BaselineTargetType.HOST);
+               targetTypes.Add(BaselineTargetType.Host);
             }
             else if (f.IsChildTypeDatacenter)
             {
-               targetTypes.Add(BaselineTargetType.HOST);
+               targetTypes.Add(BaselineTargetType.Host);
                targetTypes.Add(BaselineTargetType.VM);
                targetTypes.Add(BaselineTargetType.VA);
             }
@@ -76,7 +76,7 @@ namespace EvteTo.VumAutomation
          else if (entity is Datacenter)
          {
             // A datacenter, like a folder of datacenters, gives HOST, VM, VA in that order.
-            targetTypes.Add(BaselineTargetType.HOST);
+            targetTypes.Add(BaselineTargetType.Host);
             targetTypes.Add(BaselineTargetType.VM);
             targetTypes.Add(BaselineTargetType.VA);
          }

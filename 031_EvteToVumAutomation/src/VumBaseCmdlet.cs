@@ -247,7 +247,7 @@ namespace EvteTo.VumAutomation
                   result = true;
                }
                break;
-            case VumBase.BaselineTargetType.Vm:
+            case VumBase.BaselineTargetType.VM:
             case VumBase.BaselineTargetType.VmAndVa:
                if (entity is ViInventory.VirtualMachine ||
                   entity is ViInventory.Template ||
@@ -300,6 +300,11 @@ namespace EvteTo.VumAutomation
                                 null,
                                 null,
                                 connectionId);
+      }
+
+      protected void ThrowDistributedInvalidArgumentVimException(string errorId, string message)
+      {
+         ThrowDistributedInvalidArgumentVimException(errorId, message, null, null);
       }
 
       protected void ThrowDistributedInvalidArgumentVimException(string errorId, string message, string connectionId, object targetObject)

@@ -1004,7 +1004,7 @@ namespace EvteTo.VumAutomation.Client40
          spec.name = name;
          spec.description = description;
          { //fill attribute
-            spec.attribute = new BaselineAttribute();
+            spec.attribute = new IntegrityApi.BaselineAttribute();
             // An empty extra attribute array is sent rather than null.
             spec.attribute.extraAttribute = new string[] { };
             spec.attribute.targetType = BaselineInfoConverter.ConvertTargetTypeToString(targetType);

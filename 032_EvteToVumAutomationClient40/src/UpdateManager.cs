@@ -76,7 +76,7 @@ namespace EvteTo.VumAutomation.Client40
             List<VAUpgradeBaseline> vaUpgradeBaselines = GetBaselineByTypeAndTargetType<VAUpgradeBaseline>(sourceBaselines, null);
 
             // All the remaining upgrade baselines are vm
-            List<UpgradeBaseline> vmUpgradeBaselines = GetBaselineByTypeAndTargetType<UpgradeBaseline>(sourceBaselines, BaselineTargetType.vm);
+            List<UpgradeBaseline> vmUpgradeBaselines = GetBaselineByTypeAndTargetType<UpgradeBaseline>(sourceBaselines, BaselineTargetType.VM);
             List<PatchBaseline> patchBaselines = GetBaselineByTypeAndTargetType<PatchBaseline>(sourceBaselines, null);
             if (isDetailed)
             {
@@ -174,13 +174,13 @@ namespace EvteTo.VumAutomation.Client40
             {
                //Arbitrary U-Set containers remediation e.g. Datacenter, RootFolder. 
                //Host baselines and VM baselines are remediated separately.
-               IList<Baseline> hostBaselines = GetBaselinesByTargetTypes(baselines, BaselineTargetType.host);
+               IList<Baseline> hostBaselines = GetBaselinesByTargetTypes(baselines, BaselineTargetType.Host);
                if (hostBaselines.Count > 0)
                {
                   TaskInterop remediateTask1 = RemediateEntity(entity, hostBaselines, excludedPatches, guestRemediateOption, hostRemediateOption, false);
                   taskMorefs.Add(remediateTask1);
                }
-               IList<Baseline> vmBaselines = GetBaselinesByTargetTypes(baselines, BaselineTargetType.vm, BaselineTargetType.vmTemplate);
+               IList<Baseline> vmBaselines = GetBaselinesByTargetTypes(baselines, BaselineTargetType.VM, BaselineTargetType.vmTemplate);
                if (vmBaselines.Count > 0)
                {
                   TaskInterop remediateTask2 = RemediateEntity(entity, vmBaselines, excludedPatches, guestRemediateOption, hostRemediateOption, true);
@@ -391,7 +391,7 @@ namespace EvteTo.VumAutomation.Client40
                                                                                                        entity, vmHardwareVersion, vmHardwareVersionMatch);
                vmUpgradeComplianceInfos.Add(vmUpgradeComplianceInfo);
             }
-            else if (baseline.TargetComponent == TargetComponent.vmTools)
+            else if (baseline.TargetComponent == TargetComponent.VmTools)
             {
                // Get the tools info
                VMToolsStatus vmToolsStatusValue = VMToolsStatus.notInstalled;
@@ -474,7 +474,7 @@ namespace EvteTo.VumAutomation.Client40
          {
              updateTypes.AddRange(new[] {UpdateType.Extension,
                                    UpdateType.Host,
-                                   UpdateType.Patch});
+                                   UpdateType.Upgrade});
          }
          if (scanVms)
          {
@@ -517,27 +517,27 @@ namespace EvteTo.VumAutomation.Client40
          var scanTypeList = new List<IntegrityApi.UpdateManagerScanType>();
          if (updateTypes.Contains(UpdateType.Application))
          {
-            scanTypeList.Add(InitScanType(BaselineType.upgrade, TargetComponent.appliance));
+            scanTypeList.Add(InitScanType(BaselineType.Upgrade, TargetComponent.appliance));
          }
          if (updateTypes.Contains(UpdateType.VmHardware))
          {
-            scanTypeList.Add(InitScanType(BaselineType.upgrade, TargetComponent.vmHardware));
+            scanTypeList.Add(InitScanType(BaselineType.Upgrade, TargetComponent.vmHardware));
          }
          if (updateTypes.Contains(UpdateType.Vmtools))
          {
-            scanTypeList.Add(InitScanType(BaselineType.upgrade, TargetComponent.vmTools));
+            scanTypeList.Add(InitScanType(BaselineType.Upgrade, TargetComponent.VmTools));
          }
          if (updateTypes.Contains(UpdateType.Extension))
          {
-            scanTypeList.Add(InitScanType(BaselineType.patch, TargetComponent.extension));
+            scanTypeList.Add(InitScanType(BaselineType.Patch, TargetComponent.extension));
          }
          if (updateTypes.Contains(UpdateType.Host))
          {
-            scanTypeList.Add(InitScanType(BaselineType.patch, TargetComponent.host));
+            scanTypeList.Add(InitScanType(BaselineType.Patch, TargetComponent.Host));
          }
-         if (updateTypes.Contains(UpdateType.Patch))
+         if (updateTypes.Contains(UpdateType.Upgrade))
          {
-            scanTypeList.Add(InitScanType(BaselineType.upgrade, TargetComponent.host));
+            scanTypeList.Add(InitScanType(BaselineType.Upgrade, TargetComponent.Host));
          }
          return scanTypeList.ToArray();
       }

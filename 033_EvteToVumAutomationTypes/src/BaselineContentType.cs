@@ -11,8 +11,6 @@ namespace EvteTo.VumAutomation.Types
       Both,
       Dynamic,
       Static,
-      // The name the client uses for Dynamic.
-      DYNAMIC = Dynamic,
       /// <summary>
       /// Host extensions.
       /// </summary>

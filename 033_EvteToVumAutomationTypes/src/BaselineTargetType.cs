@@ -15,11 +15,7 @@ namespace EvteTo.VumAutomation.Types
       ///</summary>
       VA,
       // The names the client and the cmdlets use for the same targets.
-      HOST = Host,
-      host = Host,
       Patch = Host,
-      Vm = VM,
-      vm = VM,
       vmTemplate = VM,
       /// <summary>
       /// Virtual machines and virtual appliances.

@@ -9,11 +9,6 @@ namespace EvteTo.VumAutomation.Types
       /// Patch is the default value.
       /// </summary>
       Patch,
-      Upgrade,
-      // The names the client uses for the same types.
-      PATCH = Patch,
-      patch = Patch,
-      UPGRADE = Upgrade,
-      upgrade = Upgrade
+      Upgrade
    }
 }

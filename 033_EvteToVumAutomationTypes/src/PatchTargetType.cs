@@ -11,8 +11,6 @@ namespace EvteTo.VumAutomation.Types
       VM,
       HOST,
       VA,
-      // The name the cmdlets use for HOST.
-      Host = HOST,
       /// <summary>
       /// Embedded hosts.
       /// </summary>

@@ -16,11 +16,9 @@ namespace EvteTo.VumAutomation.Types
       VM_TOOLS,
       // The names the client and the cmdlets use for the same components.
       Host = HOST_GENERAL,
-      host = HOST_GENERAL,
       HostExtraSoftware = HOST_THIRDPARTY,
       extension = HOST_THIRDPARTY,
       VmTools = VM_TOOLS,
-      vmTools = VM_TOOLS,
       vmHardware = VM_HARDWAREVERSION,
       appliance = VA_GENERAL
    }

@@ -13,7 +13,6 @@ namespace EvteTo.VumAutomation.Types
       Enhancement,
       Other,
       // The names the client uses for Other ("Misc" on the wire).
-      OTHER = Other,
       Misc = Other,
       HostGeneralUpdate = Other
    }

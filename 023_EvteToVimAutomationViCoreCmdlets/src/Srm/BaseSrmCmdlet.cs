@@ -10,7 +10,6 @@ using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.Sdk.Util10Ps;
 using EvteTo.VimAutomation.ViCore.Interop.V1.Srm;
 using EvteTo.VimAutomation.ViCore.Types.V1.Srm;
-using EvteTo.VimAutomation.ViCore.Util10.Sic;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 using EvteTo.VimAutomation.Logging.SoapInterceptor;
 using EvteTo.VimAutomation.ViCore.Util10;

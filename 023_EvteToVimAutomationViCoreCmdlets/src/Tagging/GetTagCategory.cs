@@ -149,7 +149,7 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Tagging
       /// <param name="outputSink">List of output objects in a thread-safe manner.</param>
       /// <param name="connectionId">Connection id for this connection.</param>
       /// <param name="moList">MOs list with additional information for each one.</param>
-      public Sdk.Util10Ps.BaseCmdlet.CmdletWorker CreateWorker(ThreadSafeList outputSink, string connectionId, List<Sdk.Interop.V1.VIObjectCoreInterop> moList)
+      public Sdk.Util10.CmdletWorker CreateWorker(ThreadSafeList outputSink, string connectionId, List<Sdk.Interop.V1.VIObjectCoreInterop> moList)
       {
          // Each connection is checked for tagging support before a worker is built, so an
          // unsupported server fails before any query.

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Management.Automation;
 using System.Security;
 using System.Threading;
+using System.Threading.Tasks;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.Sdk.Util10Ps;
@@ -152,7 +153,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
 
             // Any auth source split from a stored user name takes precedence over the AuthSource
             // parameter. The port falls back to 443.
-            var async = connectDelegate.BeginInvoke(s, SessionSecret, credentials, authSource ?? AuthSource, Port ?? DefaultPort, certificateValidator, null, null);
+            var async = Task.Run(() => connectDelegate(s, SessionSecret, credentials, authSource ?? AuthSource, Port ?? DefaultPort, certificateValidator));
 
             var stopping = false;
             // The worker thread cannot write to the host, so this thread relays its certificate
@@ -182,12 +183,12 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
                Thread.Sleep(TimeoutMs * 2 + 50);
             }
 
-            // On Stopping, the loop leaves without calling EndInvoke. Remaining servers are not
+            // On Stopping, the loop leaves without waiting for the result. Remaining servers are not
             // tried.
             if (stopping)
                break;
 
-            var connection = connectDelegate.EndInvoke(async);
+            var connection = async.GetAwaiter().GetResult();
             if (connection.OMServer != null)
                ProcessConnectedOMServer(connection.OMServer, s, credentials);
 
@@ -202,7 +203,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
       {
          var result = new ConnectResult();
          // Only OMException is captured into the result. Any other exception from the worker
-         // thread is rethrown on this thread by EndInvoke.
+         // thread is rethrown on this thread when the result is taken.
          try
          {
             if (!CommonUtil.IsEmpty(sessionSecret))

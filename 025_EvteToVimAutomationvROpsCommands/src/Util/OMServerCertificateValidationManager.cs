@@ -87,9 +87,15 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
          var webRequest = sender as HttpWebRequest;
          if (webRequest != null)
          {
-            // Senders other than HttpWebRequest leave the host empty, so exception lookup uses an
-            // empty name.
+            // Senders other than HttpWebRequest and HttpRequestMessage leave the host empty, so
+            // exception lookup uses an empty name.
             hostname = webRequest.Address.Host;
+         }
+
+         var requestMessage = sender as System.Net.Http.HttpRequestMessage;
+         if (requestMessage != null)
+         {
+            hostname = requestMessage.RequestUri.Host;
          }
          return hostname;
       }

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Security;
 using System.Security;
+using System.Security.Cryptography.X509Certificates;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 using EvteTo.VimAutomation.vROps.Impl.Resources;
 using EvteTo.VimAutomation.vROps.Impl.V1.Util;
@@ -24,6 +25,13 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
       /// The path of the REST service on the server; the views' paths are relative to it.
       /// </summary>
       private const string ServiceRoot = "suite-api/";
+
+      #endregion
+
+      #region Fields
+
+      private RemoteCertificateValidationCallback _certificateValidationCallback;
+      private string _acceptedCertificateHash;
 
       #endregion
 
@@ -77,13 +85,23 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
       }
 
       /// <summary>
-      /// Reuses the session of the secret: nothing is sent to the server until the first call. Each
-      /// such connection gets an id of its own.
+      /// Reuses the session of the secret: no login is made. Each such connection gets an id of its
+      /// own.
       /// </summary>
       public void Connect(string serverUrl, int port, string sessionSecret, RemoteCertificateValidationCallback certificateValidationCallback)
       {
          var viewClient = CreateViewClient(serverUrl, port, certificateValidationCallback);
          viewClient.Connect(sessionSecret);
+         try
+         {
+            // A light call checks the secret, and the server certificate while the connect can
+            // still ask the user about it.
+            viewClient.ServerApi.GetAdapterTypes();
+         }
+         catch (Exception ex)
+         {
+            throw SessionError(serverUrl, null, ex);
+         }
          SetConnected(viewClient, serverUrl, port, sessionSecret, null, null,
                       OMClientManagerImpl.GenerateClientGuidConnectionId(serverUrl, Guid.NewGuid(), port));
       }
@@ -126,13 +144,32 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
 
       #region Private methods
 
-      private static ViewClient CreateViewClient(string serverUrl, int port, RemoteCertificateValidationCallback certificateValidationCallback)
+      private ViewClient CreateViewClient(string serverUrl, int port, RemoteCertificateValidationCallback certificateValidationCallback)
       {
          if (string.IsNullOrWhiteSpace(serverUrl))
             throw new ArgumentException("The server cannot be empty.", "serverUrl");
 
+         _certificateValidationCallback = certificateValidationCallback;
          var serviceUri = new UriBuilder(Uri.UriSchemeHttps, serverUrl, port, ServiceRoot).Uri;
-         return new ViewClient(serviceUri.ToString(), certificateValidationCallback);
+         return new ViewClient(serviceUri.ToString(), ValidateServerCertificate);
+      }
+
+      /// <summary>
+      /// While connecting, the given callback decides (it may ask the user through the connecting
+      /// cmdlet). Once connected, the certificate accepted then is accepted again without asking,
+      /// since nobody is left to answer; any other needs a trusted chain.
+      /// </summary>
+      private bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+      {
+         if (IsConnected)
+            return sslPolicyErrors == SslPolicyErrors.None || certificate.GetCertHashString() == _acceptedCertificateHash;
+
+         var accepted = _certificateValidationCallback == null
+            ? sslPolicyErrors == SslPolicyErrors.None
+            : _certificateValidationCallback(sender, certificate, chain, sslPolicyErrors);
+         if (accepted)
+            _acceptedCertificateHash = certificate.GetCertHashString();
+         return accepted;
       }
 
       private void SetConnected(ViewClient viewClient, string serverUrl, int port, string sessionId, string user, string authSource,

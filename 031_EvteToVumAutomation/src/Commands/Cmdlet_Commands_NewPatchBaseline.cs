@@ -439,7 +439,7 @@ namespace EvteTo.VumAutomation.Commands
                 // Any value other than Host is rejected while the parameter is being bound, before
                 // any validation method runs.
                 if (value != BaselineTargetType.Host) {
-                    string errMsg = string.Format (StringResources.PatchTargetType_NotSupported, PatchTargetType.Host);
+                    string errMsg = string.Format (StringResources.PatchTargetType_NotSupported, PatchTargetType.HOST);
                     ThrowDistributedInvalidArgumentVimException ("InvalidTargetType", errMsg, null, null);
                 }
                 _targetType = value;

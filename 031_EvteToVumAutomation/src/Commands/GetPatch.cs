@@ -212,7 +212,7 @@ namespace EvteTo.VumAutomation.Commands
 					}
 
 
-					_targetType = new PatchTargetType[] { PatchTargetType.Host };
+					_targetType = new PatchTargetType[] { PatchTargetType.HOST };
 				}
 			}
 		}

@@ -180,7 +180,7 @@ namespace EvteTo.VumAutomation.Commands
          // Any baseline target other than HOST or VA maps to VM.
          PatchTargetType patchTargetType = PatchTargetType.VM;
 
-         if (baselineTargetType == BaselineTargetType.HOST)
+         if (baselineTargetType == BaselineTargetType.Host)
          {
             patchTargetType = PatchTargetType.HOST;
          }

@@ -244,9 +244,9 @@ namespace EvteTo.VumAutomation.Commands
             // and the VM list. Duplicates in the input are kept as given.
             switch (ut)
             {
-               case UpdateType.Patch:
-               case UpdateType.Extension:
-               case UpdateType.Upgrade:
+               case Types.UpdateType.Patch:
+               case Types.UpdateType.Extension:
+               case Types.UpdateType.Upgrade:
                   {
                      if (!targetVm)
                      {
@@ -254,9 +254,9 @@ namespace EvteTo.VumAutomation.Commands
                      }
                      break;
                   }
-               case UpdateType.VmHardware:
-               case UpdateType.VmToolsInstall:
-               case UpdateType.VmToolsUpgrade:
+               case Types.UpdateType.VmHardware:
+               case Types.UpdateType.VmToolsInstall:
+               case Types.UpdateType.VmToolsUpgrade:
                   {
                      if (targetVm)
                      {

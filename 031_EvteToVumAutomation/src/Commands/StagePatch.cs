@@ -354,7 +354,7 @@ namespace EvteTo.VumAutomation.Commands
             {
                 // A patch is kept only if it targets hosts and its id belongs to one of the given
                 // baselines. A patch listed twice makes Dictionary.Add throw.
-                if (patch.TargetType != PatchTargetType.Host || !validPatchIds.Contains(patch.Id)) continue;
+                if (patch.TargetType != PatchTargetType.HOST || !validPatchIds.Contains(patch.Id)) continue;
                 result.Add(patch.Id, patch);
             }
 

@@ -53,7 +53,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
             // Search criteria and included/excluded lists are copied only for non-dynamic
             // baselines, compared case-insensitively against the DYNAMIC enum name; dynamic
             // baselines leave them unset.
-            if (bi.contentType.ToLower() != EnumHelper.ConvertEnumToString(VUMTypes.BaselineContentType.DYNAMIC).ToLower())
+            if (bi.contentType.ToLower() != EnumHelper.ConvertEnumToString(VUMTypes.BaselineContentType.Dynamic).ToLower())
             {
                 // The service keeps times in UTC, so they are shown in local time here;
                 // UpdatePatchBaselineInfo converts them back.
@@ -144,7 +144,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
             baselineImpl.TargetType = baselineTargetType;
             // Only UpdateBaselineInfo counts as PATCH; every other BaselineInfo subtype is
             // reported as UPGRADE.
-            baselineImpl.BaselineType = (baselineInfo is IntegrityApi.UpdateBaselineInfo ? VUMTypes.BaselineType.PATCH : VUMTypes.BaselineType.UPGRADE);
+            baselineImpl.BaselineType = (baselineInfo is IntegrityApi.UpdateBaselineInfo ? VUMTypes.BaselineType.Patch : VUMTypes.BaselineType.Upgrade);
             VUMTypes.BaselineContentType baselineContentType = EnumHelper.ConvertStringToEnum<VUMTypes.BaselineContentType>(baselineInfo.contentType);
             baselineImpl.BaselineContentType = baselineContentType;
             VUMTypes.TargetComponent targetComponent = EnumHelper.ConvertStringToEnum<VUMTypes.TargetComponent>(baselineInfo.spec.attribute.targetComponent);
@@ -180,7 +180,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
                 // The service's "Misc" category has no enum member of that name and maps to OTHER;
                 // ConvertPatchCategoryToString reverses this.
                 if (categories[i] == UPDATE_CATEGORY_MISC)
-                    uc = VUMTypes.UpdateCategory.OTHER;
+                    uc = VUMTypes.UpdateCategory.Other;
                 else
                     uc = EnumHelper.ConvertStringToEnum<VUMTypes.UpdateCategory>(categories[i]);
 
@@ -383,7 +383,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
 
             foreach (VUMTypes.UpdateCategory uc in updateCategory)
             {
-                if (uc == VUMTypes.UpdateCategory.OTHER)
+                if (uc == VUMTypes.UpdateCategory.Other)
                     retVal.Add(UPDATE_CATEGORY_MISC);
                 else
                     retVal.Add(EnumHelper.ConvertEnumToString(uc));

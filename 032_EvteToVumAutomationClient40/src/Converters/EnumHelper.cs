@@ -9,7 +9,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
         /// A null or empty string returns the enum's first value in numeric order, not an error.
         /// Any other text is parsed case-insensitively, and Enum.Parse throws for unknown names.
         /// </summary>
-        public static T ConvertStringToEnum<T>(string text)
+        public static T ConvertStringToEnum<T>(this string text)
         {
             if (!typeof(T).IsEnum)
                 throw new ArgumentException(typeof(T).ToString() + " is not an Enum");
@@ -26,7 +26,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
         /// <summary>
         /// Returns the member name, or the number when the value matches no named member.
         /// </summary>
-        public static string ConvertEnumToString<T>(T enumValue)
+        public static string ConvertEnumToString<T>(this T enumValue)
         {
             return enumValue.ToString();
         }

@@ -7,12 +7,12 @@ namespace EvteTo.VumAutomation.Client40.Converters
    /// Converts inventory objects into service object references by splitting their identifiers at
    /// the first dash.
    /// </summary>
-   public class VIObjectConverter
+   public static class VIObjectConverter
    {
       /// <summary>
       /// Creates IntegrityApi.ManagedObjectReference from a VIObject
       /// </summary>
-      public static IntegrityApi.ManagedObjectReference ToMoRef(VIObject viObject)
+      public static IntegrityApi.ManagedObjectReference ToMoRef(this VIObject viObject)
       {
          IntegrityApi.ManagedObjectReference moRef = new IntegrityApi.ManagedObjectReference();
 

@@ -115,9 +115,10 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps
                Run(component, "Initialize", component.Initialize);
 
             var services = new Dictionary<string, ComponentServiceInterop>();
-            foreach (var component in _components)
+            foreach (var component in _components.ToArray())
             {
-               var provided = component.ProvidedServices;
+               ComponentServiceInterop[] provided = null;
+               Run(component, "ProvidedServices", () => provided = component.ProvidedServices);
                if (provided == null)
                   continue;
                foreach (var service in provided)

@@ -89,7 +89,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10.Task
                _clientSideResult = previous.Result;
             }
             if (_callBack != null)
-               _callBack(this, _clientSideResult);
+               _clientSideResult = _callBack(this, _clientSideResult);
             SetTaskCompletion(TaskState.Success);
          }
          catch (Exception ex)

@@ -361,15 +361,16 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       }
 
       /// <summary>
-      /// Ends the record when a [ViParameter(Mandatory = true)] parameter holds nothing (all its
-      /// names were not found).
+      /// Ends the record when a given [ViParameter(Mandatory = true)] parameter holds nothing (all
+      /// its names were not found). Parameters not given (e.g. of another parameter set) are not
+      /// checked.
       /// </summary>
       private void CheckMandatoryParameters()
       {
          foreach (var property in ParameterBackupHelper.GetParameterProperties(GetType()))
          {
             var attribute = (ViParameterAttribute)property.GetCustomAttribute(typeof(ViParameterAttribute), true);
-            if (attribute == null || !attribute.Mandatory)
+            if (attribute == null || !attribute.Mandatory || !MyInvocation.BoundParameters.ContainsKey(property.Name))
                continue;
 
             var value = property.GetValue(this, null);
@@ -484,7 +485,10 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
             try
             {
                BeforeDoWork(item.Key, item.Value);
-               AddTasks(tasks, item.Key.Id, DoWork(item.Key, item.Value));
+               // The work is the module's own code: its reads of obsolete members are not the
+               // user's.
+               using (MessageHelper.SuppressObsoleteWarnings())
+                  AddTasks(tasks, item.Key.Id, DoWork(item.Key, item.Value));
             }
             catch (VimException ex) when (!ex.IsTerminating || ex.IsDistributedTerminating)
             {
@@ -515,7 +519,11 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
                {
                   try
                   {
-                     var workerTasks = worker.Execute();
+                     // The workers are the module's own code: their reads of obsolete members
+                     // are not the user's.
+                     List<TaskInterop> workerTasks;
+                     using (MessageHelper.SuppressObsoleteWarnings())
+                        workerTasks = worker.Execute();
                      lock (tasks)
                         AddTasks(tasks, worker.ConnectionId, workerTasks);
                   }

@@ -2,6 +2,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
 {
    using System;
    using System.Management.Automation;
+   using System.Threading;
    using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
    using SmaErrorCategory = System.Management.Automation.ErrorCategory;
 
@@ -14,8 +15,10 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
    {
       #region Fields
 
-      [ThreadStatic]
-      private static int _obsoleteWarningSuppression;
+      /// <summary>
+      /// Flows to the threads started while it is set, as the cmdlet context does.
+      /// </summary>
+      private static readonly AsyncLocal<int> _obsoleteWarningSuppression = new AsyncLocal<int>();
 
       private readonly PSCmdlet _cmdlet;
       private readonly ParameterBackupHelper _parameterBackupHelper;
@@ -106,7 +109,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       public static void WriteObsoleteWarning(string message, bool deferred)
       {
          var context = CmdletContext.Current;
-         if (context == null || _obsoleteWarningSuppression > 0 || !context.Cmdlet.ShowObsoleteWarnings)
+         if (context == null || _obsoleteWarningSuppression.Value > 0 || !context.Cmdlet.ShowObsoleteWarnings)
             return;
 
          if (deferred)
@@ -126,8 +129,8 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       }
 
       /// <summary>
-      /// While the returned scope is open, the calling thread shows no obsolete warnings: the
-      /// framework's own reads of obsolete members are not the user's.
+      /// While the returned scope is open, the calling thread (and the threads it starts) shows no
+      /// obsolete warnings: the framework's own reads of obsolete members are not the user's.
       /// </summary>
       public static IDisposable SuppressObsoleteWarnings()
       {
@@ -203,7 +206,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
 
          public ObsoleteWarningSuppression()
          {
-            _obsoleteWarningSuppression++;
+            _obsoleteWarningSuppression.Value++;
          }
 
          public void Dispose()
@@ -211,7 +214,7 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
             if (!_disposed)
             {
                _disposed = true;
-               _obsoleteWarningSuppression--;
+               _obsoleteWarningSuppression.Value--;
             }
          }
       }

@@ -79,7 +79,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
    /// <summary>
    /// The interop side of a vim server connection.
    /// </summary>
-   public interface VIServerInterop : VIServer, VIObjectInterop
+   public interface VIServerInterop : VIServer, VIObjectInterop, NamedObjectInterop
    {
       string SessionId { get; }
    }
@@ -114,17 +114,6 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
       VIM55X = 32,
       V5_MINOR = VIM50X | VIM55X,
       All = VIM2XX | VIM4XX | VIM40X | VIM41X | VIM50X | VIM55X
-   }
-
-   /// <summary>
-   /// How a connection authenticates.
-   /// </summary>
-   public enum AuthenticationType
-   {
-      Invalid,
-      Password,
-      SSPI,
-      SoapSessionId
    }
 
    /// <summary>
@@ -164,7 +153,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
    /// </summary>
    public interface VimExtensionServerInfo
    {
-      string AdminEmail { get; }
+      string[] AdminEmail { get; }
 
       string Company { get; }
 

@@ -5,7 +5,9 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
    using System.IO;
    using System.Reflection;
    using EvteTo.VimAutomation.Sdk.Interop.V1.ComponentManagement;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Certificate;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Srm;
+   using EvteTo.VimAutomation.ViCore.Types.V1;
 
    /// <summary>
    /// Gives the one ViCore service of the process. The implementation is loaded by path from the
@@ -62,5 +64,19 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
       VIAutomation GetClientByConnectionId(string connectionId);
 
       VIServerInterop GetServerByConnectionId(string connectionId);
+
+      /// <summary>
+      /// Logs in to the server (Connect-VIServer); a connection of the same user to the same server
+      /// and port is shared. The server's certificate is checked with the prompt callback and the
+      /// mediator.
+      /// </summary>
+      VIServerInterop Connect(string protocol, string server, int port, string user, string password,
+                              Func<BadCertificateAction, IServerCertificateValidationManager, bool> promptCallback,
+                              IInvalidCertificateMediator mediator);
+
+      /// <summary>
+      /// Ends one use of the connection (Disconnect-VIServer); the last one, or a forced one, logs out.
+      /// </summary>
+      void Disconnect(VIServerInterop server, bool force);
    }
 }

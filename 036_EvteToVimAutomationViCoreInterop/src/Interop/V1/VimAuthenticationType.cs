@@ -5,6 +5,6 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1
    /// </summary>
    public static class VimAuthenticationType
    {
-      public const AuthenticationType UserPassword = AuthenticationType.Password;
+      public const Certificate.AuthenticationType UserPassword = Certificate.AuthenticationType.Password;
    }
 }

@@ -21,13 +21,14 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1
    }
 
    /// <summary>
-   /// The kind of vim server.
+   /// The kind of vim server, by the name the server gives (About.ApiType): a vCenter server or a
+   /// host agent, that is a standalone host.
    /// </summary>
    public enum ApiType
    {
-      HostAgent,
       VirtualCenter,
-      Standalone
+      HostAgent,
+      Standalone = HostAgent
    }
 }
 
@@ -180,6 +181,9 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.PermissionManagement
    /// </summary>
    public interface VIAccount : VIObject
    {
+      /// <summary>The principal name; declared here as well, so it is found on this type by reflection.</summary>
+      new string Id { get; }
+
       string Domain { get; }
 
       string Description { get; }

@@ -58,7 +58,8 @@ namespace EvteTo.VimAutomation.Sdk.Interop.V1.Task
    }
 
    /// <summary>
-   /// Called when a client-side task ends.
+   /// The work of a client-side task: gets the task and the result of the task it follows, and
+   /// returns the task's result.
    /// </summary>
-   public delegate void TaskCompletedCallback(ClientSideTask task, object result);
+   public delegate object TaskCompletedCallback(ClientSideTask task, object result);
 }

@@ -65,4 +65,15 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Certificate
 
       bool PromptInvalidCertificateAction { get; set; }
    }
+
+   /// <summary>
+   /// How a connection authenticates.
+   /// </summary>
+   public enum AuthenticationType
+   {
+      Invalid,
+      Password,
+      SSPI,
+      SoapSessionId
+   }
 }

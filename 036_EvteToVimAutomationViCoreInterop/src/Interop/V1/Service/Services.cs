@@ -102,8 +102,8 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    {
       SdkVimException ConvertRawServerException(string errorId, Exception exception);
 
-      SdkVimException ConvertRawServerException(string errorId, Exception exception,
-                                                Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory category);
+      SdkVimException ConvertRawServerException(string errorId, Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory category,
+                                                Exception exception);
    }
 
    /// <summary>
@@ -137,25 +137,13 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    }
 
    /// <summary>
-   /// Accounts and advanced settings.
+   /// Accounts.
    /// </summary>
    public interface SystemManagementService
    {
       IEnumerable<VIAccountInterop> GetVIAccount(string[] names, bool user, bool group);
 
       IEnumerable<VIAccountInterop> GetVIAccount(string domain, string[] ids, bool user, bool group);
-
-      AdvancedSettingInterop[] GetAdvancedSetting(VIServerInterop server, string[] names);
-   }
-
-   /// <summary>
-   /// An advanced setting of a server.
-   /// </summary>
-   public interface AdvancedSettingInterop
-   {
-      string Name { get; }
-
-      object Value { get; }
    }
 
    #region Services the module's other parts only pass on

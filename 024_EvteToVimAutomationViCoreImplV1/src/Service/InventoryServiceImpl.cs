@@ -1,0 +1,167 @@
+namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
+{
+   using System;
+   using System.Collections.Generic;
+   using System.Linq;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Host.Networking;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Service;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Tagging;
+   using VimBinding = EvteTo.Vim;
+
+   /// <summary>
+   /// Reads the inventory of the server: the hosts (from the root folder through the datacenters'
+   /// host folders and the compute resources) and their switches and adapters.
+   /// </summary>
+   public class InventoryServiceImpl : InventoryService
+   {
+      private readonly VimClient _client;
+
+      public InventoryServiceImpl(VimClient client)
+      {
+         _client = client;
+      }
+
+      /// <summary>
+      /// Tagging through the inventory service; not built yet (see the project file).
+      /// </summary>
+      public TaggingService TaggingService
+      {
+         get { return null; }
+      }
+
+      private VimBinding.VimClient BindingClient
+      {
+         get { return _client.ConnectivityService.ViNetClient; }
+      }
+
+      #region Hosts
+
+      /// <summary>
+      /// All hosts of the server.
+      /// </summary>
+      internal List<VMHostImpl> GetVMHosts()
+      {
+         _client.ConnectivityService.TryVerifyIsConnected();
+         var root = BindingClient.ServiceContent.RootFolder;
+         var folderTraversal = new VimBinding.TraversalSpec
+         {
+            Name = "folderTraversal", Type = "Folder", Path = "childEntity", Skip = false,
+            SelectSet = new[]
+            {
+               new VimBinding.SelectionSpec { Name = "folderTraversal" },
+               new VimBinding.SelectionSpec { Name = "datacenterHostTraversal" },
+               new VimBinding.SelectionSpec { Name = "computeResourceHostTraversal" }
+            }
+         };
+         var datacenterTraversal = new VimBinding.TraversalSpec
+         {
+            Name = "datacenterHostTraversal", Type = "Datacenter", Path = "hostFolder", Skip = false,
+            SelectSet = new[] { new VimBinding.SelectionSpec { Name = "folderTraversal" } }
+         };
+         var computeResourceTraversal = new VimBinding.TraversalSpec
+         {
+            Name = "computeResourceHostTraversal", Type = "ComputeResource", Path = "host", Skip = false
+         };
+         var spec = new VimBinding.PropertyFilterSpec
+         {
+            ObjectSet = new[]
+            {
+               new VimBinding.ObjectSpec
+               {
+                  Obj = root, Skip = true,
+                  SelectSet = new VimBinding.SelectionSpec[] { folderTraversal, datacenterTraversal, computeResourceTraversal }
+               }
+            },
+            PropSet = new[] { new VimBinding.PropertySpec { Type = "HostSystem", PathSet = new[] { "name", "config.product.apiVersion" } } }
+         };
+
+         VimBinding.ObjectContent[] contents;
+         try
+         {
+            var propertyCollector = new VimBinding.PropertyCollector(BindingClient, BindingClient.ServiceContent.PropertyCollector);
+            contents = propertyCollector.RetrieveProperties(new[] { spec });
+         }
+         catch (Exception ex)
+         {
+            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
+         }
+
+         var hosts = new List<VMHostImpl>();
+         foreach (var content in contents ?? new VimBinding.ObjectContent[0])
+         {
+            if (content.Obj.Type != "HostSystem")
+               continue;
+            var name = (string)GetProperty(content, "name");
+            var apiVersion = (string)GetProperty(content, "config.product.apiVersion");
+            hosts.Add(new VMHostImpl(InteropHelper.ConvertToStringId(content.Obj), name, apiVersion, _client));
+         }
+         return hosts;
+      }
+
+      private static object GetProperty(VimBinding.ObjectContent content, string name)
+      {
+         var property = (content.PropSet ?? new VimBinding.DynamicProperty[0]).FirstOrDefault(p => p.Name == name);
+         return property == null ? null : property.Val;
+      }
+
+      /// <summary>
+      /// The host's network system, with its network information read.
+      /// </summary>
+      internal VimBinding.HostNetworkSystem GetNetworkSystem(VMHostInterop host)
+      {
+         var hostSystem = new VimBinding.HostSystem(BindingClient, InteropHelper.ConvertToMoRef(host.Id));
+         hostSystem.UpdateViewData("configManager");
+         var networkSystem = new VimBinding.HostNetworkSystem(BindingClient, hostSystem.ConfigManager.NetworkSystem);
+         networkSystem.UpdateViewData("networkInfo");
+         return networkSystem;
+      }
+
+      /// <summary>
+      /// The host's datastore system.
+      /// </summary>
+      internal VimBinding.HostDatastoreSystem GetDatastoreSystem(VMHostInterop host)
+      {
+         var hostSystem = new VimBinding.HostSystem(BindingClient, InteropHelper.ConvertToMoRef(host.Id));
+         hostSystem.UpdateViewData("configManager");
+         return new VimBinding.HostDatastoreSystem(BindingClient, hostSystem.ConfigManager.DatastoreSystem);
+      }
+
+      /// <summary>
+      /// The standard switches of the host.
+      /// </summary>
+      internal List<VirtualSwitchImpl> GetVirtualSwitches(VMHostInterop host)
+      {
+         try
+         {
+            var networkInfo = GetNetworkSystem(host).NetworkInfo;
+            return (networkInfo.Vswitch ?? new VimBinding.HostVirtualSwitch[0])
+               .Select(s => new VirtualSwitchImpl(s, host.Id, _client)).ToList();
+         }
+         catch (Exception ex)
+         {
+            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
+         }
+      }
+
+      /// <summary>
+      /// The physical network adapters of the host.
+      /// </summary>
+      internal List<PhysicalNicImpl> GetPhysicalNics(VMHostInterop host)
+      {
+         try
+         {
+            var networkInfo = GetNetworkSystem(host).NetworkInfo;
+            return (networkInfo.Pnic ?? new VimBinding.PhysicalNic[0])
+               .Select(n => new PhysicalNicImpl(n, host.Id, _client)).ToList();
+         }
+         catch (Exception ex)
+         {
+            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
+         }
+      }
+
+      #endregion
+   }
+}

@@ -1,0 +1,107 @@
+namespace EvteTo.VimAutomation.ViCore.Impl.V1
+{
+   using System;
+   using System.Collections.Generic;
+   using System.Linq;
+   using System.Management.Automation;
+   using EvteTo.VimAutomation.Sdk.Types.V1;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Service;
+   using EvteTo.VimAutomation.ViCore.Interop.V1;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Types.V1;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking.Nic;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
+   using SdkNamedObjectInterop = EvteTo.VimAutomation.Sdk.Interop.V1.NamedObjectInterop;
+   using SdkProvider = EvteTo.VimAutomation.Sdk.Interop.V1.ObjectInteropCoreServiceProvider2;
+
+   /// <summary>
+   /// Finds ViCore objects by name on the vim connections: servers, hosts, and the standard
+   /// switches and physical NICs of hosts (of the context hosts when there are any). The hosts of
+   /// a connection are read once while a cmdlet resolves its parameters.
+   /// </summary>
+   public class ViCoreObjectInteropCoreServiceProvider : SdkProvider
+   {
+      [ThreadStatic]
+      private static Dictionary<string, List<Inventory.VMHostImpl>> _hostCache;
+
+      public void CreateObjectCache()
+      {
+         _hostCache = new Dictionary<string, List<Inventory.VMHostImpl>>();
+      }
+
+      public void DestroyObjectCache()
+      {
+         _hostCache = null;
+      }
+
+      public VIObjectCore GetObjectById(string id)
+      {
+         return null;
+      }
+
+      public List<SdkNamedObjectInterop> GetObn(IList<string> connectionIdList, IList<string> objectNameList,
+                                                IList<Type> objectInterfaceTypeList, IList<object> contextList)
+      {
+         return GetObn(connectionIdList, objectNameList, objectInterfaceTypeList, contextList, null);
+      }
+
+      public List<SdkNamedObjectInterop> GetObn(IList<string> connectionIdList, IList<string> objectNameList,
+                                                IList<Type> objectInterfaceTypeList, IList<object> contextList,
+                                                string contextRelationName)
+      {
+         var result = new List<SdkNamedObjectInterop>();
+         var clientManager = ViCoreServiceFactory.ViCoreService.ClientManager;
+         foreach (var connectionId in connectionIdList ?? new string[0])
+         {
+            var client = clientManager.GetClientByConnectionId(connectionId) as VimClient;
+            if (client == null || !client.ConnectivityService.IsConnected)
+               continue;
+
+            var candidates = new List<SdkNamedObjectInterop>();
+            foreach (var type in objectInterfaceTypeList)
+            {
+               if (type == typeof(VIServer))
+                  candidates.Add(clientManager.GetServerByConnectionId(connectionId));
+               else if (type == typeof(VMHost))
+                  candidates.AddRange(GetHosts(client));
+               else if (type == typeof(VirtualSwitch))
+                  candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetVirtualSwitches(h)));
+               else if (type == typeof(PhysicalNic))
+                  candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetPhysicalNics(h)));
+            }
+
+            foreach (var name in objectNameList)
+            {
+               var pattern = new WildcardPattern(name ?? string.Empty, WildcardOptions.IgnoreCase);
+               result.AddRange(candidates.Where(c => c != null && pattern.IsMatch(c.Name ?? string.Empty) && !result.Contains(c)));
+            }
+         }
+         return result;
+      }
+
+      /// <summary>
+      /// The context hosts on the client's connection, or all its hosts when there is no context.
+      /// </summary>
+      private static IEnumerable<VMHostInterop> GetContextHosts(VimClient client, IList<object> contextList)
+      {
+         if (contextList == null || contextList.Count == 0)
+            return GetHosts(client);
+
+         return contextList.OfType<VMHostInterop>()
+            .Where(h => string.Equals(DistinguishedName.GetConnectionDn(h.Uid), client.ConnectionId, StringComparison.OrdinalIgnoreCase));
+      }
+
+      private static List<Inventory.VMHostImpl> GetHosts(VimClient client)
+      {
+         List<Inventory.VMHostImpl> hosts;
+         if (_hostCache != null && _hostCache.TryGetValue(client.ConnectionId, out hosts))
+            return hosts;
+
+         hosts = client.Inventory.GetVMHosts();
+         if (_hostCache != null)
+            _hostCache[client.ConnectionId] = hosts;
+         return hosts;
+      }
+   }
+}

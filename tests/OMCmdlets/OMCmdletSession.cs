@@ -1,0 +1,184 @@
+namespace EvteTo.VimAutomation.Tests.OMCmdlets
+{
+   using System;
+   using System.Collections.Generic;
+   using System.Collections.ObjectModel;
+   using System.Globalization;
+   using System.IO;
+   using System.Linq;
+   using System.Management.Automation;
+   using System.Management.Automation.Host;
+   using System.Management.Automation.Runspaces;
+   using System.Security;
+   using EvteTo.VimAutomation.Tests.Sdk;
+   using StandIn.Servers;
+   using Xunit;
+
+   /// <summary>
+   /// The OM cmdlet tests share the process-wide module state (connections, data folder): they run
+   /// one at a time and apart from the other tests.
+   /// </summary>
+   [CollectionDefinition(Name, DisableParallelization = true)]
+   public class OMCmdletCollection
+   {
+      public const string Name = "OM cmdlets";
+   }
+
+   /// <summary>
+   /// The OM stand-in, a fresh module data folder and a runspace with the module imported, on a host
+   /// that answers prompts as told and records what it was shown.
+   /// </summary>
+   internal sealed class OMCmdletSession : IDisposable
+   {
+      private readonly Runspace _runspace;
+      private readonly string _dataFolder = Path.Combine(Path.GetTempPath(), "om-cmdlets-" + Guid.NewGuid().ToString("N"));
+
+      public OMCmdletSession()
+      {
+         Directory.CreateDirectory(_dataFolder);
+         Environment.SetEnvironmentVariable("EVTETO_VIMAUTOMATION_DATA", _dataFolder);
+         Server = new OMServer(0);
+         Server.Start();
+         Host = new TestHost();
+         _runspace = RunspaceFactory.CreateRunspace(Host, InitialSessionState.CreateDefault2());
+         _runspace.Open();
+         Invoke("Import-Module $args[0] -ErrorAction Stop", ModuleRunspace.ManifestPath);
+      }
+
+      public OMServer Server { get; }
+
+      public TestHost Host { get; }
+
+      /// <summary>The connect arguments of the stand-in, e.g. "-Server 127.0.0.1 -Port 1234".</summary>
+      public string Target
+      {
+         get { return "-Server 127.0.0.1 -Port " + Server.Port; }
+      }
+
+      public List<ErrorRecord> Errors { get; } = new List<ErrorRecord>();
+
+      public List<string> Warnings { get; } = new List<string>();
+
+      /// <summary>Writes Settings.xml with the invalid-certificate action.</summary>
+      public void SetInvalidCertificateAction(string action)
+      {
+         File.WriteAllText(Path.Combine(_dataFolder, "Settings.xml"),
+                           "<Settings><InvalidCertificateAction>" + action + "</InvalidCertificateAction></Settings>");
+      }
+
+      /// <summary>Runs the script; its errors and warnings are added to Errors and Warnings.</summary>
+      public Collection<PSObject> Invoke(string script, params object[] args)
+      {
+         using (var powerShell = PowerShell.Create())
+         {
+            powerShell.Runspace = _runspace;
+            powerShell.AddScript(script);
+            foreach (var arg in args)
+               powerShell.AddArgument(arg);
+
+            var result = powerShell.Invoke();
+            Errors.AddRange(powerShell.Streams.Error);
+            Warnings.AddRange(powerShell.Streams.Warning.Select(w => w.Message));
+            return result;
+         }
+      }
+
+      /// <summary>The first result as a string.</summary>
+      public string Value(string script)
+      {
+         var result = Invoke(script);
+         return result.Count == 0 || result[0] == null ? null : result[0].ToString();
+      }
+
+      /// <summary>The results as strings.</summary>
+      public string[] Values(string script)
+      {
+         return Invoke(script).Select(r => r == null ? null : r.ToString()).ToArray();
+      }
+
+      /// <summary>Connects as the stand-in's administrator, accepting its certificate.</summary>
+      public void Connect()
+      {
+         Invoke("Connect-OMServer " + Target + " -User admin -Password admin -Force");
+         Assert.Empty(Errors);
+      }
+
+      public void Dispose()
+      {
+         // Every OM connection of the process, so that none outlives its stand-in.
+         Invoke("$all = @([EvteTo.VimAutomation.Sdk.Interop.V1.CoreServiceFactory]::CoreService.ConnectionService.ConnectionList |" +
+                " ? { $_ -is [EvteTo.VimAutomation.vROps.Types.V1.OMServer] });" +
+                " if ($all) { Disconnect-OMServer -Server $all -Force -Confirm:$false }");
+         _runspace.Dispose();
+         Server.Dispose();
+         Directory.Delete(_dataFolder, true);
+      }
+   }
+
+   /// <summary>A host whose user answers choices and reads with what the test queued.</summary>
+   internal sealed class TestHost : PSHost
+   {
+      private readonly TestHostUserInterface _ui = new TestHostUserInterface();
+
+      public override string Name => "OMCmdletTestHost";
+
+      public override Version Version => new Version(1, 0);
+
+      public override Guid InstanceId { get; } = Guid.NewGuid();
+
+      public override PSHostUserInterface UI => _ui;
+
+      public override CultureInfo CurrentCulture => CultureInfo.InvariantCulture;
+
+      public override CultureInfo CurrentUICulture => CultureInfo.InvariantCulture;
+
+      /// <summary>The answer to every choice prompt.</summary>
+      public int Choice { get => _ui.Choice; set => _ui.Choice = value; }
+
+      /// <summary>The prompts shown, as "caption: message".</summary>
+      public List<string> Prompts => _ui.Prompts;
+
+      /// <summary>The lines written.</summary>
+      public List<string> Lines => _ui.Lines;
+
+      /// <summary>What ReadLine returns, in order.</summary>
+      public Queue<string> Input => _ui.Input;
+
+      public override void SetShouldExit(int exitCode) { }
+      public override void EnterNestedPrompt() { }
+      public override void ExitNestedPrompt() { }
+      public override void NotifyBeginApplication() { }
+      public override void NotifyEndApplication() { }
+
+      private sealed class TestHostUserInterface : PSHostUserInterface
+      {
+         public int Choice { get; set; }
+         public List<string> Prompts { get; } = new List<string>();
+         public List<string> Lines { get; } = new List<string>();
+         public Queue<string> Input { get; } = new Queue<string>();
+
+         public override PSHostRawUserInterface RawUI => null;
+
+         public override int PromptForChoice(string caption, string message, Collection<ChoiceDescription> choices, int defaultChoice)
+         {
+            Prompts.Add(caption + ": " + message);
+            return Choice;
+         }
+
+         public override string ReadLine() => Input.Count > 0 ? Input.Dequeue() : null;
+         public override void WriteLine(string value) => Lines.Add(value);
+         public override void Write(string value) { }
+         public override void Write(ConsoleColor foregroundColor, ConsoleColor backgroundColor, string value) { }
+         public override void WriteErrorLine(string value) { }
+         public override void WriteDebugLine(string message) { }
+         public override void WriteProgress(long sourceId, ProgressRecord record) { }
+         public override void WriteVerboseLine(string message) { }
+         public override void WriteWarningLine(string message) { }
+         public override SecureString ReadLineAsSecureString() => throw new NotSupportedException();
+         public override Dictionary<string, PSObject> Prompt(string caption, string message, Collection<FieldDescription> descriptions) => throw new NotSupportedException();
+         public override PSCredential PromptForCredential(string caption, string message, string userName, string targetName) => null;
+         public override PSCredential PromptForCredential(string caption, string message, string userName, string targetName,
+                                                          PSCredentialTypes allowedCredentialTypes, PSCredentialUIOptions options) => null;
+      }
+   }
+}
