@@ -21,7 +21,8 @@
    NestedModules     = @(
       'EvteTo.VimAutomation.ViCore.Cmdlets.dll',
       'EvteTo.VimAutomation.License.Commands.dll',
-      'EvteTo.VimAutomation.vROps.Commands.dll'
+      'EvteTo.VimAutomation.vROps.Commands.dll',
+      'EvteTo.VimAutomation.HorizonView.Commands.dll'
    )
 
    # Format files join as they are written (e.g. EvteTo.VumAutomation.Format.ps1xml for 031).

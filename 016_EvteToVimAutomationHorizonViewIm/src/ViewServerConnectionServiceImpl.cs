@@ -198,6 +198,7 @@ namespace EvteTo.VimAutomation.HorizonView.Impl.V1
             }
 
             _hviClientImpl = null;
+            IsConnected = false;
          }
       }
 

@@ -16,17 +16,16 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    /// Checks a server's certificate for a connect. A certificate without errors, or one with a
    /// stored exception, is accepted; otherwise the setting InvalidCertificateAction decides, through
    /// the prompt callback (which may ask the user through the mediator). Without a callback only
-   /// those two kinds are accepted. A certificate accepted despite its errors is remembered for the
-   /// process (the certificate error history), so the later calls to the server accept it too.
+   /// those two kinds are accepted. A certificate accepted despite its errors is remembered by the
+   /// check, so the further TLS handshakes of the same connect accept it without asking or warning
+   /// again.
    /// </summary>
    public class ServerCertificateValidationManager : IServerCertificateValidationManager
    {
       #region Fields
 
-      private static readonly object _historyLock = new object();
-
-      /// <summary>"host|thumbprint" of the certificates accepted despite their errors.</summary>
-      private static readonly HashSet<string> _acceptedCertificates = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+      /// <summary>"host|thumbprint" of the certificates this check accepted despite their errors.</summary>
+      private readonly HashSet<string> _accepted = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
       private readonly Func<BadCertificateAction, IServerCertificateValidationManager, bool> _promptCallback;
 
@@ -80,52 +79,20 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
          var approved = _promptCallback(SettingsManager.InvalidCertificateAction, this);
          if (approved)
          {
-            lock (_historyLock)
-               _acceptedCertificates.Add(Key(Host, CertificateThumbprint));
+            lock (_accepted)
+               _accepted.Add(Host + "|" + CertificateThumbprint);
          }
          return approved;
       }
 
       #endregion
 
-      #region Certificate error history
+      #region Helpers
 
-      /// <summary>
-      /// Forgets the certificates accepted despite their errors for the host of the address, so
-      /// the next connect checks them again.
-      /// </summary>
-      public static void ClearCertificateErrorHistory(Uri serverUri)
+      private bool IsAccepted(string host, string thumbprint)
       {
-         if (serverUri == null)
-            return;
-
-         lock (_historyLock)
-            _acceptedCertificates.RemoveWhere(k => k.StartsWith(serverUri.Host + "|", StringComparison.OrdinalIgnoreCase));
-      }
-
-      /// <summary>
-      /// The process-wide certificate check between connects: it accepts a certificate without
-      /// errors and one accepted before (history or stored exception).
-      /// </summary>
-      internal static bool AcceptKnownCertificates(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
-      {
-         if (sslPolicyErrors == SslPolicyErrors.None)
-            return true;
-
-         var host = GetHost(sender);
-         var thumbprint = new X509Certificate2(certificate).Thumbprint;
-         return IsAccepted(host, thumbprint) || TrustedCertificateStore.HasCertificateException(host, thumbprint);
-      }
-
-      private static bool IsAccepted(string host, string thumbprint)
-      {
-         lock (_historyLock)
-            return _acceptedCertificates.Contains(Key(host, thumbprint));
-      }
-
-      private static string Key(string host, string thumbprint)
-      {
-         return host + "|" + thumbprint;
+         lock (_accepted)
+            return _accepted.Contains(host + "|" + thumbprint);
       }
 
       /// <summary>

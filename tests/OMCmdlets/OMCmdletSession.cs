@@ -30,13 +30,16 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
    /// </summary>
    internal sealed class OMCmdletSession : IDisposable
    {
+      private const string DataFolderVariable = "EVTETO_VIMAUTOMATION_DATA";
+
       private readonly Runspace _runspace;
+      private readonly string _previousDataFolder = Environment.GetEnvironmentVariable(DataFolderVariable);
       private readonly string _dataFolder = Path.Combine(Path.GetTempPath(), "om-cmdlets-" + Guid.NewGuid().ToString("N"));
 
       public OMCmdletSession()
       {
          Directory.CreateDirectory(_dataFolder);
-         Environment.SetEnvironmentVariable("EVTETO_VIMAUTOMATION_DATA", _dataFolder);
+         Environment.SetEnvironmentVariable(DataFolderVariable, _dataFolder);
          Server = new OMServer(0);
          Server.Start();
          Host = new TestHost();
@@ -96,11 +99,12 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          return Invoke(script).Select(r => r == null ? null : r.ToString()).ToArray();
       }
 
-      /// <summary>Connects as the stand-in's administrator, accepting its certificate.</summary>
+      /// <summary>Connects as the stand-in's administrator, accepting its certificate (its warnings are dropped).</summary>
       public void Connect()
       {
          Invoke("Connect-OMServer " + Target + " -User admin -Password admin -Force");
          Assert.Empty(Errors);
+         Warnings.Clear();
       }
 
       public void Dispose()
@@ -111,6 +115,7 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
                 " if ($all) { Disconnect-OMServer -Server $all -Force -Confirm:$false }");
          _runspace.Dispose();
          Server.Dispose();
+         Environment.SetEnvironmentVariable(DataFolderVariable, _previousDataFolder);
          Directory.Delete(_dataFolder, true);
       }
    }

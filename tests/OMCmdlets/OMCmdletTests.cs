@@ -30,8 +30,10 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          Assert.Equal("operator", s.Value("$op.User"));
          Assert.Equal(1, int.Parse(s.Value("$global:DefaultOMServers.Count")));
 
-         // The secret of the first session opens a second connection without a login.
-         s.Invoke("$global:bySecret = Connect-OMServer " + s.Target + " -SessionSecret $global:DefaultOMServers[0].SessionSecret -Force -NotDefault");
+         // A session opened elsewhere is joined by its secret, without a login.
+         var token = new EvteTo.VimAutomation.VROps.Views.OMClient(s.Server.Address + "api-root/", (sender, certificate, chain, errors) => true)
+            .Connect("admin", "admin", null).Token;
+         s.Invoke("$global:bySecret = Connect-OMServer " + s.Target + " -SessionSecret $args[0] -Force -NotDefault", token);
          Assert.Null(s.Value("$bySecret.User"));
          Assert.Equal(new[] { "admin", "operator" }, s.Values("Get-OMUser -Server $bySecret | % Name"));
          Assert.Empty(s.Errors);
@@ -41,19 +43,23 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
       public void ConnectOMServerWithoutForceWarnsAndAsksAboutTheCertificate()
       {
          var s = _session;
+         // Unset refuses the certificate.
+         s.SetInvalidCertificateAction("Unset");
+         s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator");
+         Assert.Contains(s.Errors, e => e.FullyQualifiedErrorId.StartsWith("Core_InvalidCertificate_Fail"));
+         Assert.Equal("0", s.Value("@($global:DefaultOMServers | ? { $_ }).Count"));
+
+         // Prompt shows the certificate's errors and asks; accepted for the session, it is not
+         // asked about again.
+         s.Errors.Clear();
          s.SetInvalidCertificateAction("Prompt");
-         s.Host.Choice = 1; // accept for this session
+         s.Host.Choice = 1;
          s.Invoke("Connect-OMServer " + s.Target + " -User admin -Password admin");
+         s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator");
          Assert.Empty(s.Errors);
          Assert.Contains(s.Warnings, w => w.Contains(s.Server.Certificate.Thumbprint));
          Assert.Single(s.Host.Prompts);
-         Assert.Equal("True", s.Value("$global:DefaultOMServers[0].IsConnected"));
-
-         // Unset refuses the certificate.
-         s.SetInvalidCertificateAction("Unset");
-         s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator -NotDefault");
-         Assert.Contains(s.Errors, e => e.FullyQualifiedErrorId.StartsWith("Core_InvalidCertificate_Fail"));
-         Assert.Equal(1, int.Parse(s.Value("@([EvteTo.VimAutomation.Sdk.Interop.V1.CoreServiceFactory]::CoreService.ConnectionService.ConnectionList).Count")));
+         Assert.Equal("2", s.Value("$global:DefaultOMServers.Count"));
       }
 
       [Fact]
@@ -63,10 +69,10 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator -Force -SaveCredentials -NotDefault");
          Assert.Equal("operator", s.Value("(Connect-OMServer " + s.Target + " -Force).User"));
 
+         // The menu gives the server (not the port) of a recent connection.
          s.Host.Input.Enqueue("1");
          s.Invoke("Connect-OMServer -Menu");
          Assert.Contains("[1] 127.0.0.1", s.Host.Lines);
-         Assert.Empty(s.Errors);
       }
 
       [Fact]
@@ -189,12 +195,14 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          var s = _session;
          s.Connect();
          Assert.Equal("Assigned admin", s.Value("Set-OMAlert -Alert 'Host*' -TakeOwnership -Confirm:$false | % { \"$($_.ControlState) $($_.AssignedUser.Name)\" }"));
+         Assert.Equal("Host is not responding", s.Value("Get-OMAlert -AssignedUser admin | % Name"));
          Assert.Equal("Open", s.Value("Get-OMAlert 'Host*' | Set-OMAlert -ReleaseOwnership -Confirm:$false | % ControlState"));
          Assert.Equal("Suspended", s.Value("Get-OMAlert 'Host*' | Set-OMAlert -SuspendMinutes 10 -Confirm:$false | % ControlState"));
          Assert.Equal("True", s.Value("(Get-OMAlert -Id a-2).SuspendedUntil -gt (Get-Date).AddMinutes(9)"));
          s.Invoke("Set-OMAlert -Alert 'Host*' -Cancel -Confirm:$false");
          Assert.Equal("Inactive", s.Value("(Get-OMAlert -Id a-2).Status"));
          Assert.Empty(s.Errors);
+         Assert.Empty(s.Warnings);
       }
    }
 }

@@ -56,10 +56,9 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          var s = _session;
          s.Invoke("Connect-OMServer " + s.Target + " -User admin -Password wrong -Force");
          Assert.Contains("password", Assert.Single(s.Errors).Exception.Message);
-         Assert.Equal("0", s.Value("@($global:DefaultOMServers).Count"));
+         Assert.Equal("0", s.Value("@($global:DefaultOMServers | ? { $_ }).Count"));
 
-         Assert.Equal("ended", Outcome("Get-OMUser"));
-         Assert.Equal("Core_BaseCmdlet_NotConnectedError", s.Errors.Last().FullyQualifiedErrorId.Split(',')[0]);
+         Assert.StartsWith("Core_BaseCmdlet_NotConnectedError", s.Value("try { Get-OMUser; 'went on' } catch { $_.FullyQualifiedErrorId }"));
       }
 
       [Fact]

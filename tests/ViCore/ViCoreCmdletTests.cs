@@ -51,7 +51,7 @@ namespace EvteTo.VimAutomation.Tests.ViCore
 
          _runspace.Invoke("Disconnect-VIServer -Confirm:$false");
          Assert.Null(_runspace.Invoke("$global:DefaultVIServer").SingleOrDefault());
-         Assert.Contains("not connected", ErrorOf(() => _runspace.Invoke("Get-VIAccount")).Message, StringComparison.OrdinalIgnoreCase);
+         Assert.Contains("not currently connected", ErrorOf(() => _runspace.Invoke("Get-VIAccount")).Message, StringComparison.OrdinalIgnoreCase);
       }
 
       [Fact]
@@ -140,7 +140,8 @@ namespace EvteTo.VimAutomation.Tests.ViCore
          Assert.NotEmpty(groups);
          Assert.All(groups, g => Assert.Contains("VIGroupAccount", g.TypeNames.First()));
 
-         Assert.Contains("nobody", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Id nobody")).Message);
+         // The server knows no domain of that name.
+         Assert.Contains("nodomain", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Domain nodomain")).Message);
       }
    }
 }

@@ -529,7 +529,9 @@ namespace EvteTo.VimAutomation.HorizonView.Commands.Cmdlets
 
       private void MessageWriter(String s)
       {
-         WriteWarning(s);
+         // The certificate check runs on the thread that opens the TLS connection; the warning is
+         // posted to the pipeline thread.
+         _messageHelper.WriteWarningMessage(s);
       }
 
       private bool PromptForInvalidCertificateActionCallback(
@@ -687,7 +689,7 @@ namespace EvteTo.VimAutomation.HorizonView.Commands.Cmdlets
                      Strings.DisconnectHVServer_ConnectedTo_MoreThanOneConnection,
                      VimExceptionSeverity.High);
 
-                  throw ExceptionHelper.MakeDistributedTerminatingError(vimException);
+                  throw EvteTo.VimAutomation.Sdk.Util10.ErrorHandling.ExceptionHelper.MakeDistributedTerminatingError(vimException);
                }
                else
                {

@@ -1,6 +1,7 @@
 namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Connection
 {
    using System;
+   using System.Collections.Concurrent;
    using System.Management.Automation;
    using System.Management.Automation.Host;
    using System.Security;
@@ -77,17 +78,19 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Connection
             GetCredentials(server, out user, out password);
 
             VIServerInterop viServer;
+            var mediator = new CertificateMessageMediator(Host.UI);
             try
             {
                viServer = ViCoreServiceFactory.ViCoreService.ClientManager.Connect(
-                  protocol, server, port, user, password, PromptForInvalidCertificateActionCallback,
-                  new CertificateMessageMediator(WriteWarning, Host.UI));
+                  protocol, server, port, user, password, PromptForInvalidCertificateActionCallback, mediator);
             }
             catch (VimException ex)
             {
+               mediator.WriteWarnings(WriteWarning);
                CoreServiceFactory.CoreService.ErrorService.ProcessError(ex);
                continue;
             }
+            mediator.WriteWarnings(WriteWarning);
 
             if (!NotDefault)
                SessionStateManager.AddServerToDefaultServersPSVariables(viServer, SessionState, Host);
@@ -135,18 +138,28 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Connection
       }
 
       /// <summary>
-      /// Shows the certificate warnings and asks the user, at once (the check runs on the
-      /// pipeline thread, inside the connect).
+      /// Carries the certificate warnings to the cmdlet and asks the user through the host. The
+      /// check runs on the thread that opens the TLS connection, where the cmdlet cannot write, so
+      /// the warnings wait until the connect returns to the pipeline thread.
       /// </summary>
       private class CertificateMessageMediator : IInvalidCertificateMediator
       {
-         private readonly Action<string> _messageWriter;
+         private readonly ConcurrentQueue<string> _warnings = new ConcurrentQueue<string>();
          private readonly PSHostUserInterface _hostUI;
 
-         public CertificateMessageMediator(Action<string> messageWriter, PSHostUserInterface hostUi)
+         public CertificateMessageMediator(PSHostUserInterface hostUi)
          {
-            _messageWriter = messageWriter;
             _hostUI = hostUi;
+         }
+
+         /// <summary>
+         /// Writes the waiting warnings; call on the pipeline thread.
+         /// </summary>
+         public void WriteWarnings(Action<string> writeWarning)
+         {
+            string warning;
+            while (_warnings.TryDequeue(out warning))
+               writeWarning(warning);
          }
 
          public IInvalidCertificateUiEventRequest UiEventRequest
@@ -166,14 +179,14 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Connection
 
          public PromptAction PromptInvalidCertificateAction(string warningMessage)
          {
-            _messageWriter(warningMessage);
+            _hostUI.WriteWarningLine(warningMessage);
             return SharedCertificateHelper.PromptForInvalidCertificateAction(_hostUI);
          }
 
          public void WriteValidationWarning(string warningMessage)
          {
             if (!string.IsNullOrEmpty(warningMessage))
-               _messageWriter(warningMessage);
+               _warnings.Enqueue(warningMessage);
          }
 
          public void ReportWriteWarningCompleted()

@@ -1,7 +1,5 @@
 namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 {
-   using System.Diagnostics;
-   using System.Net;
    using System.Reflection;
    using EvteTo.VimAutomation.ViCore.Interop.V1;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Srm;
@@ -14,13 +12,6 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       public const string ServiceName = "ViCoreService";
 
       private readonly ClientManagerImpl _clientManager = new ClientManagerImpl();
-
-      public ViCoreServiceImpl()
-      {
-         // Between connects, the calls to the servers accept the certificates accepted at connect.
-         if (ServicePointManager.ServerCertificateValidationCallback == null)
-            ServicePointManager.ServerCertificateValidationCallback = ServerCertificateValidationManager.AcceptKnownCertificates;
-      }
 
       public string Name
       {

@@ -29,6 +29,14 @@ namespace EvteTo.VimAutomation.Sdk.Util10
       }
 
       /// <summary>
+      /// True for a null sequence or one without elements (a string counts its characters).
+      /// </summary>
+      public static bool IsEmpty(this IEnumerable sequence)
+      {
+         return sequence == null || !sequence.GetEnumerator().MoveNext();
+      }
+
+      /// <summary>
       /// True for a null credential or one without a user name.
       /// </summary>
       public static bool IsEmpty(this PSCredential credential)

@@ -559,7 +559,9 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
          foreach (var obj in sink.TakeAll())
          {
             _outputHelper.AddToCache(obj);
-            executor.WriteOutput(obj);
+            // The cmdlet's own output code (e.g. its client-side filters) is not the user's.
+            using (MessageHelper.SuppressObsoleteWarnings())
+               executor.WriteOutput(obj);
          }
          FlushPendingWrites();
       }

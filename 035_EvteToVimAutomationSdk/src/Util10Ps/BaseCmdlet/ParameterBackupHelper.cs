@@ -46,13 +46,15 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       }
 
       /// <summary>
-      /// Puts the remembered values back, except for the skipped parameters.
+      /// Puts the remembered values back, except for the skipped parameters. Only values that
+      /// changed are set: a cmdlet may keep whether a parameter was given behind a getter that
+      /// returns a default, and setting that default would make it look given.
       /// </summary>
       internal void Restore()
       {
          foreach (var entry in _backup)
          {
-            if (!_skipList.Contains(entry.Key.Name))
+            if (!_skipList.Contains(entry.Key.Name) && !Equals(entry.Key.GetValue(_cmdlet, null), entry.Value))
                entry.Key.SetValue(_cmdlet, entry.Value, null);
          }
          _backup.Clear();
