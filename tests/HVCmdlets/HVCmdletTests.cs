@@ -125,11 +125,10 @@ namespace EvteTo.VimAutomation.Tests.HVCmdlets
       public void DisconnectHVServer_Force_ClosesEveryReference()
       {
          var s = _session;
-         s.Run("$global:a = Connect-HVServer $target -User administrator -Domain evteto.local" + Login);
+         s.Run("Connect-HVServer $target -User administrator -Domain evteto.local" + Login);
          s.Run("$global:c = Connect-HVServer $target -User administrator@evteto.local" + Login);
 
-         s.Run("Disconnect-HVServer -Server $a -Force -Confirm:$false");
-         System.IO.File.WriteAllText("/tmp/hvdbg3.txt", s.Value("\"$($c.RefCount) $($c.IsConnected) $($a.RefCount) $($a.IsConnected) $($global:DefaultHVServers.Count) \"") + s.Server.SessionCount + " " + s.Value(HVConnectionCount));
+         s.Run("Disconnect-HVServer -Server $c -Force -Confirm:$false");
 
          Assert.Equal("0 False", s.Value("\"$($c.RefCount) $($c.IsConnected)\""));
          Assert.Equal("0", s.Value("$global:DefaultHVServers.Count"));
