@@ -1,6 +1,7 @@
 namespace EvteTo.VimAutomation.ViCore.Impl.V1
 {
    using System;
+   using System.Collections.Concurrent;
    using System.Collections.Generic;
    using System.Net;
    using System.Net.Http;
@@ -16,16 +17,27 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    /// Checks a server's certificate for a connect. A certificate without errors, or one with a
    /// stored exception, is accepted; otherwise the setting InvalidCertificateAction decides, through
    /// the prompt callback (which may ask the user through the mediator). Without a callback only
-   /// those two kinds are accepted. A certificate accepted despite its errors is remembered by the
-   /// check, so the further TLS handshakes of the same connect accept it without asking or warning
-   /// again.
+   /// those two kinds are accepted. The check remembers its decision about a certificate (the
+   /// certificate error history), so the further TLS handshakes it checks do not ask or warn again
+   /// until the history of the host is cleared.
    /// </summary>
    public class ServerCertificateValidationManager : IServerCertificateValidationManager
    {
       #region Fields
 
-      /// <summary>"host|thumbprint" of the certificates this check accepted despite their errors.</summary>
-      private readonly HashSet<string> _accepted = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+      /// <summary>
+      /// How often the certificate error history of each host was cleared; a decision made before
+      /// the last clearing of its host no longer counts.
+      /// </summary>
+      private static readonly ConcurrentDictionary<string, int> _historyGenerations =
+         new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+
+      /// <summary>
+      /// This check's decisions about certificates with errors, by "host|thumbprint": whether it was
+      /// accepted, and the host's history generation then.
+      /// </summary>
+      private readonly Dictionary<string, KeyValuePair<bool, int>> _decisions =
+         new Dictionary<string, KeyValuePair<bool, int>>(StringComparer.OrdinalIgnoreCase);
 
       private readonly Func<BadCertificateAction, IServerCertificateValidationManager, bool> _promptCallback;
 
@@ -66,33 +78,43 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
             return true;
 
          Host = GetHost(sender);
-         if (IsAccepted(Host, CertificateThumbprint) || TrustedCertificateStore.HasCertificateException(Host, CertificateThumbprint))
+         if (TrustedCertificateStore.HasCertificateException(Host, CertificateThumbprint))
             return true;
 
          if (_promptCallback == null)
             return false;
+
+         var key = Host + "|" + CertificateThumbprint;
+         var generation = _historyGenerations.GetOrAdd(Host, 0);
+         lock (_decisions)
+         {
+            KeyValuePair<bool, int> decision;
+            if (_decisions.TryGetValue(key, out decision) && decision.Value == generation)
+               return decision.Key;
+         }
 
          var errors = new StringBuilder();
          SslPolicyErrorsInformation.BuildErrorList(sslPolicyErrors, chain, certificate2, SslPolicyErrors.None, errors);
          WarningMessage = errors.ToString();
 
          var approved = _promptCallback(SettingsManager.InvalidCertificateAction, this);
-         if (approved)
-         {
-            lock (_accepted)
-               _accepted.Add(Host + "|" + CertificateThumbprint);
-         }
+         lock (_decisions)
+            _decisions[key] = new KeyValuePair<bool, int>(approved, generation);
          return approved;
       }
 
       #endregion
 
-      #region Helpers
+      #region Certificate error history
 
-      private bool IsAccepted(string host, string thumbprint)
+      /// <summary>
+      /// Makes the checks decide again about the certificates of the host of the address, e.g.
+      /// after a connection attempt failed, so a later attempt asks or validates anew.
+      /// </summary>
+      public static void ClearCertificateErrorHistory(Uri serverUri)
       {
-         lock (_accepted)
-            return _accepted.Contains(host + "|" + thumbprint);
+         if (serverUri != null)
+            _historyGenerations.AddOrUpdate(serverUri.Host, 1, (host, generation) => generation + 1);
       }
 
       /// <summary>

@@ -9,6 +9,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking;
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking.Nic;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Tagging;
 
    /// <summary>
    /// The ViCore component: it offers "ViCoreService" and makes the names typed for ViCore
@@ -23,6 +24,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
          coreService.RegisterWrapperType(typeof(VMHost), typeof(VMHostStringWrapper));
          coreService.RegisterWrapperType(typeof(VirtualSwitch), typeof(VirtualSwitchStringWrapper));
          coreService.RegisterWrapperType(typeof(PhysicalNic), typeof(PhysicalNicStringWrapper));
+         coreService.RegisterWrapperType(typeof(Tag), typeof(TagStringWrapper));
          coreService.AddObjectInteropProvider(new ViCoreObjectInteropCoreServiceProvider());
       }
 

@@ -12,12 +12,13 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking;
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking.Nic;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Tagging;
    using SdkNamedObjectInterop = EvteTo.VimAutomation.Sdk.Interop.V1.NamedObjectInterop;
    using SdkProvider = EvteTo.VimAutomation.Sdk.Interop.V1.ObjectInteropCoreServiceProvider2;
 
    /// <summary>
    /// Finds ViCore objects by name on the vim connections: servers, hosts, and the standard
-   /// switches and physical NICs of hosts (of the context hosts when there are any). The hosts of
+   /// switches and physical NICs of hosts (of the context hosts when there are any), and tags. The hosts of
    /// a connection are read once while a cmdlet resolves its parameters.
    /// </summary>
    public class ViCoreObjectInteropCoreServiceProvider : SdkProvider
@@ -69,6 +70,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
                   candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetVirtualSwitches(h)));
                else if (type == typeof(PhysicalNic))
                   candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetPhysicalNics(h)));
+               else if (type == typeof(Tag))
+                  candidates.AddRange(((Service.Tagging.TaggingServiceImpl)client.InventoryService.TaggingService).GetTags());
             }
 
             foreach (var name in objectNameList)

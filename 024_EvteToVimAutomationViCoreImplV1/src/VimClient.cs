@@ -3,6 +3,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    using System;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Cis.Service;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Service;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Srm;
    using EvteTo.VimAutomation.ViCore.Interop.V1;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Service;
 
@@ -25,6 +26,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
       private readonly VirtualNetworkServiceImpl _virtualNetworkService;
       private readonly SystemManagementServiceImpl _systemManagementService;
       private readonly CisServiceImpl _cisService = new CisServiceImpl();
+      private readonly RelatedSrmServiceImpl _relatedSrmService;
 
       #endregion
 
@@ -38,6 +40,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
          _storageService = new StorageServiceImpl(this);
          _virtualNetworkService = new VirtualNetworkServiceImpl(this);
          _systemManagementService = new SystemManagementServiceImpl(this);
+         _relatedSrmService = new RelatedSrmServiceImpl(this);
       }
 
       #region VIAutomation
@@ -177,6 +180,14 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
       {
          lock (_configLock)
             _config = config;
+      }
+
+      /// <summary>
+      /// The SRM servers registered with this server.
+      /// </summary>
+      internal RelatedSrmServiceImpl RelatedSrmService
+      {
+         get { return _relatedSrmService; }
       }
 
       /// <summary>

@@ -87,6 +87,15 @@ namespace StandIn.Servers
             description = "Server adapter instance",
          });
 
+         // The central-server adapter: its instance stands for the vim stand-in (its instance uuid), its resources for
+         // objects there (their vim ids). A second instance stands for a server that is not connected.
+         AddAdapterKind("CENTRAL", "Central server adapter", new[] { CentralServerKind, "HostSystem", "Datacenter" });
+         AddCentralServer("r-vc", "vc.stand-in.local", VimServer.InstanceUuid);
+         AddResource("r-vc-host1", "host-01.stand-in.local", "CENTRAL", "HostSystem", "STARTED", "r-vc", "host-10");
+         AddResource("r-vc-dc", "Datacenter", "CENTRAL", "Datacenter", "STARTED", "r-vc", "datacenter-2");
+         AddCentralServer("r-vc2", "vc2.stand-in.local", "0a0b0c0d-0000-4000-8000-000000000002");
+         AddResource("r-vc2-host", "host-03.other.local", "CENTRAL", "HostSystem", "STARTED", "r-vc2", "host-10");
+
          foreach (var resource in _resources.Where(r => r.resourceKey.resourceKindKey != "ServerAdapterInstance")) {
             for (int k = 0; k < StatKeys.Length; k++) {
                var samples = new SortedDictionary<long, double>();
@@ -135,9 +144,21 @@ namespace StandIn.Servers
          }
       }
 
-      private void AddResource(string id, string name, string adapterKindKey, string resourceKindKey, string state)
+      /// <summary>The resource kind of a central server's adapter instance.</summary>
+      public const string CentralServerKind = "EvteToAdapter Instance";
+
+      private void AddCentralServer(string id, string name, string instanceUuid)
       {
-         _resources.Add(new resourceDto {
+         var resource = AddResource(id, name, "CENTRAL", CentralServerKind, "STARTED", id);
+         _properties[id] = new[] { new namevalue { name = "summary|vcuuid", Value = instanceUuid } };
+         _adapters.Add(new adapterInstanceInfoDto { id = id, resourceKey = resource.resourceKey, description = name });
+      }
+
+      /// <summary>A resource of the adapter instance; with an object id, it stands for that object of the instance's server.</summary>
+      private resourceDto AddResource(string id, string name, string adapterKindKey, string resourceKindKey, string state,
+         string adapterInstanceId = "r-adapter", string objectId = null)
+      {
+         var resource = new resourceDto {
             identifier = id,
             description = name + " (" + resourceKindKey + ")",
             creationTime = FirstSampleTime,
@@ -146,12 +167,15 @@ namespace StandIn.Servers
             dtEnabled = true,
             resourceKey = new resourcekey {
                name = name, adapterKindKey = adapterKindKey, resourceKindKey = resourceKindKey,
-               resourceIdentifiers = new resourceIdentifier[0],
+               resourceIdentifiers = objectId == null ? new resourceIdentifier[0] : new[] { new resourceIdentifier {
+                  identifierType = new resourceIdentifierType { name = "VMEntityObjectID" }, value = objectId } },
             },
             resourceStatusStates = new[] { new resourceStatusState {
-               adapterInstanceId = "r-adapter", resourceStatus = "DATA_RECEIVING", resourceState = state, statusMessage = "" } },
+               adapterInstanceId = adapterInstanceId, resourceStatus = "DATA_RECEIVING", resourceState = state, statusMessage = "" } },
             geoLocation = new geoLocation { latitude = 48.1, latitudeSpecified = true, longitude = 11.6, longitudeSpecified = true },
-         });
+         };
+         _resources.Add(resource);
+         return resource;
       }
 
       private static alert NewAlert(string id, string resourceId, alertDefinition definition, string level)

@@ -33,7 +33,7 @@ namespace StandIn.Servers
       private const string SoapEnvelopeNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
       private const string Vim25 = "urn:vim25";
       private const string InternalVim25 = "urn:internalvim25";
-      private const string InstanceUuid = "5f1c2a3e-7b44-4d1e-9a21-3c0d6e8f9b10";
+      public const string InstanceUuid = "5f1c2a3e-7b44-4d1e-9a21-3c0d6e8f9b10";
 
       #endregion
 

@@ -57,8 +57,9 @@ namespace EvteTo.VimAutomation.Tests.ViCore
       [Fact]
       public void Connect_WithAWrongPassword_FailsAndSetsNoDefault()
       {
-         ErrorOf(() => _runspace.Invoke("Connect-VIServer 127.0.0.1 -Port $args[0] -Protocol http -User $args[1] -Password wrong",
-                                        _server.Port, VimServer.UserName));
+         var error = ErrorOf(() => _runspace.Invoke("Connect-VIServer 127.0.0.1 -Port $args[0] -Protocol http -User $args[1] -Password wrong",
+                                                    _server.Port, VimServer.UserName));
+         Assert.Contains("incorrect user name or password", error.Message);
          Assert.Null(_runspace.Invoke("$global:DefaultVIServer").SingleOrDefault());
       }
 

@@ -5,7 +5,6 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
    using System;
    using System.Linq;
    using System.Management.Automation;
-   using EvteTo.Vim;
    using EvteTo.VimAutomation.Tests.Sdk;
    using StandIn.Servers;
    using Xunit;
@@ -23,10 +22,7 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
       {
          Vum.Start();
          Vim.Start();
-         Vim.Extensions.Add(new Extension {
-            Key = VumServer.ExtensionKey, Version = "6.0.0",
-            Server = new[] { new ExtensionServerInfo { Type = "SOAP", Url = Vum.SdkUrl } }
-         });
+         Vim.Link(Vum);
          Shell = new ModuleRunspace();
          Shell.Invoke("Connect-VIServer -Server 127.0.0.1 -Port $args[0] -Protocol http -User $args[1] -Password $args[2]",
                       Vim.Port, VimServer.UserName, VimServer.Password);

@@ -33,12 +33,13 @@ namespace EvteTo.Binding.Ls2
 {
    using System;
    using System.Collections.Generic;
+   using EvteTo.Binding.Ls2.Contract;
    using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 
    /// <summary>
    /// A client of the lookup service at the given address.
    /// </summary>
-   public class LookupServiceClient
+   public partial class LookupServiceClient
    {
       private LookupServiceClient()
       {
@@ -59,17 +60,21 @@ namespace EvteTo.Binding.Ls2
       }
    }
 
+}
+
+namespace EvteTo.Binding.Ls2.Contract
+{
    /// <summary>
    /// A service registered with the lookup service.
    /// </summary>
-   public class LookupServiceRegistrationInfo
+   public partial class LookupServiceRegistrationInfo
    {
       public string serviceId;
 
       public LookupServiceRegistrationEndpoint[] serviceEndpoints;
    }
 
-   public class LookupServiceRegistrationEndpoint
+   public partial class LookupServiceRegistrationEndpoint
    {
       public string url;
    }

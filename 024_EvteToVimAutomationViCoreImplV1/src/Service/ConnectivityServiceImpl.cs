@@ -24,6 +24,7 @@ using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
 using EvteTo.VimAutomation.Cis.Core.Interop.V1;
 using EvteTo.VimAutomation.Cis.Core.Interop.V1.Service;
 using EvteTo.Binding.Ls2;
+using EvteTo.Binding.Ls2.Contract;
 using VimException = EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 
 namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service

@@ -5,6 +5,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    using System.Linq;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Host.Networking;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Service;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Tagging;
@@ -14,21 +15,23 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    /// Reads the inventory of the server: the hosts (from the root folder through the datacenters'
    /// host folders and the compute resources) and their switches and adapters.
    /// </summary>
-   public class InventoryServiceImpl : InventoryService
+   public partial class InventoryServiceImpl : InventoryService
    {
       private readonly VimClient _client;
+      private readonly TaggingServiceImpl _taggingService;
 
       public InventoryServiceImpl(VimClient client)
       {
          _client = client;
+         _taggingService = new TaggingServiceImpl(client);
       }
 
       /// <summary>
-      /// Tagging through the inventory service; not built yet (see the project file).
+      /// Tagging through the inventory service.
       /// </summary>
       public TaggingService TaggingService
       {
-         get { return null; }
+         get { return _taggingService; }
       }
 
       private VimBinding.VimClient BindingClient

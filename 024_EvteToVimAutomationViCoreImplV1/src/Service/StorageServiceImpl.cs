@@ -10,7 +10,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    /// <summary>
    /// Creates datastores through the hosts' datastore systems.
    /// </summary>
-   public class StorageServiceImpl : StorageService
+   public partial class StorageServiceImpl : StorageService
    {
       /// <summary>Where a host's disks are found by their canonical names.</summary>
       private const string DiskDevicePath = "/vmfs/devices/disks/";

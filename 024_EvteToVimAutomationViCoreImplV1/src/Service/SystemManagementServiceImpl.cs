@@ -55,6 +55,15 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          return result;
       }
 
+      /// <summary>
+      /// The vCenter server's settings of the given keys, read through its option manager; a key
+      /// that is not exactly one setting makes it throw.
+      /// </summary>
+      public AdvancedSettingInterop[] GetAdvancedSetting(VIServerInterop server, string[] names)
+      {
+         return names.Select(name => (AdvancedSettingInterop)new AdvancedSettingImpl(name, _client.ConnectivityService.GetSetting<object>(name))).ToArray();
+      }
+
       private List<VIAccountInterop> RetrieveUserGroups(string domain, string searchString, bool exactMatch, bool findUsers, bool findGroups)
       {
          _client.ConnectivityService.TryVerifyIsConnected();

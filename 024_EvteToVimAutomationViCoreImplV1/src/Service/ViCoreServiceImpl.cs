@@ -2,6 +2,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 {
    using System.Reflection;
    using EvteTo.VimAutomation.ViCore.Interop.V1;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.Srm;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Srm;
 
    /// <summary>
@@ -12,6 +13,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       public const string ServiceName = "ViCoreService";
 
       private readonly ClientManagerImpl _clientManager = new ClientManagerImpl();
+      private readonly SrmComponentImpl _srmComponent = new SrmComponentImpl();
 
       public string Name
       {
@@ -23,12 +25,9 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          get { return _clientManager; }
       }
 
-      /// <summary>
-      /// The SRM component; not built yet (see the project file).
-      /// </summary>
       public SrmComponent SrmComponent
       {
-         get { return null; }
+         get { return _srmComponent; }
       }
 
       public PowerCLIVersionInterop GetViToolkitVersion(Assembly assembly)

@@ -267,9 +267,6 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
       /// </summary>
       public IEnumerable<KeyValuePair<VIObjectCore, EvteTo.VimAutomation.vROps.Types.V1.OMResource>> GetOMResource(VIObjectCore[] entities)
       {
-#if !RELATED_OBJECTS
-         yield break;
-#else
          // The services below brakes the rule that no "null" values should be returned from our services, but we use the same behavior as the original vSO plugin
 
          var entitiesToProcess = new List<VIObjectCore>();
@@ -341,7 +338,6 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                yield return new KeyValuePair<VIObjectCore, EvteTo.VimAutomation.vROps.Types.V1.OMResource>(entity, null);
             }
          }
-#endif
       }
 
       /// <summary>

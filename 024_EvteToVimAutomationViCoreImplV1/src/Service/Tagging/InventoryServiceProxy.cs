@@ -25,6 +25,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging
    using ResourceHelper = EvteTo.VimAutomation.ViCore.Impl.ResourceHelper;
    using ExceptionHelper = EvteTo.VimAutomation.Sdk.Util10.ErrorHandling.ExceptionHelper;
    using ManagedObjectReference = InventoryService_55.ManagedObjectReference;
+   using NotAuthenticated = EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging.Exceptions.NotAuthenticated;
  
    /// <summary>
    /// Implements basic Inventory Service operations

@@ -8,10 +8,8 @@ using EvteTo.VimAutomation.vROps.Impl.V1.Service;
 using EvteTo.VimAutomation.Sdk.Util10;
 using EvteTo.VimAutomation.vROps.Types.V1;
 using EvteTo.VimAutomation.vROps.Interop.V1.VIContext;
-#if RELATED_OBJECTS
 using EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VCenter;
 using EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VDS;
-#endif
 using EvteTo.VimAutomation.vROps.Impl.V1.Interop.VIContext;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource
@@ -37,7 +35,6 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource
       static OMResourceFactory()
       {
           resourceKindToOMResourceType = new Dictionary<string, Type>();
-#if RELATED_OBJECTS
           // Only classes whose direct base is one of the two related-resource bases are
           // registered, so deeper subclasses are skipped.
           var relatedResourceTypes = Assembly.GetExecutingAssembly().GetTypes().Where(
@@ -55,7 +52,6 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource
                   resourceKindToOMResourceType[resourceAttribute.ResourceKind] = relatedResourceType;
               }
           }
-#endif
       }
 
       public static OMResourceImpl Create(

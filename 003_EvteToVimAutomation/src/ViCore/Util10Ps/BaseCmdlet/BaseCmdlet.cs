@@ -152,6 +152,15 @@ namespace EvteTo.VimAutomation.ViCore.Util10Ps.BaseCmdlet
          base.WriteObject(sendToPipeline, enumerateCollection);
       }
 
+      /// <summary>
+      /// Writes a warning; called on another thread of the cmdlet (e.g. a certificate check during
+      /// a TLS handshake), the warning is written when the pipeline thread next flushes.
+      /// </summary>
+      public new void WriteWarning(string text)
+      {
+         MessageHelper.WriteWarning(text);
+      }
+
       private void AddToOutputCache(object obj)
       {
          if (obj != null)

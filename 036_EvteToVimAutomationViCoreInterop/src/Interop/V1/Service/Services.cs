@@ -34,6 +34,9 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
 
       UserSession CurrentUserSession { get; }
 
+      /// <summary>The vim binding's client of the connection.</summary>
+      EvteTo.Vim.VimClient ViNetClient { get; }
+
       void Login(string protocol, string server, int port, string username, string password);
 
       void Login(string protocol, string server, int port, string username, string password,
@@ -109,7 +112,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    /// <summary>
    /// Finds inventory objects.
    /// </summary>
-   public interface InventoryService
+   public partial interface InventoryService
    {
       TaggingService TaggingService { get; }
    }
@@ -117,7 +120,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    /// <summary>
    /// Datastores.
    /// </summary>
-   public interface StorageService
+   public partial interface StorageService
    {
       DatastoreInterop NewNfsDatastore(VMHostInterop vmHost, string name, string[] nfsHost, string path,
                                        bool readOnly, bool kerberos, Version fileSystemVersion);
@@ -144,6 +147,9 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
       IEnumerable<VIAccountInterop> GetVIAccount(string[] names, bool user, bool group);
 
       IEnumerable<VIAccountInterop> GetVIAccount(string domain, string[] ids, bool user, bool group);
+
+      /// <summary>The server's advanced settings of the given keys.</summary>
+      AdvancedSettingInterop[] GetAdvancedSetting(VIServerInterop server, string[] names);
    }
 
    #region Services the module's other parts only pass on

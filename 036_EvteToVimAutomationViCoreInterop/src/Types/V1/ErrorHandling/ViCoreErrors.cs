@@ -6,7 +6,7 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.ErrorHandling
    /// <summary>
    /// An argument the server or the module refuses.
    /// </summary>
-   public class InvalidArgument : VimException
+   public class InvalidArgument : ViError
    {
       public InvalidArgument(string errorId, ErrorCategory errorCategory, string message, VimExceptionSeverity severity,
                              object targetObject, Exception innerException, string recommendedAction, string connectionId)
@@ -18,7 +18,7 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.ErrorHandling
    /// <summary>
    /// An object that is not (or no longer) on the server.
    /// </summary>
-   public class ManagedObjectNotFound : VimException
+   public class ManagedObjectNotFound : ViError
    {
       public ManagedObjectNotFound(string errorId, ErrorCategory errorCategory, string message, VimExceptionSeverity severity,
                                    object targetObject, Exception innerException, string recommendedAction, string connectionId)
@@ -30,7 +30,7 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.ErrorHandling
    /// <summary>
    /// The user may not do what was asked.
    /// </summary>
-   public class SecurityError : VimException
+   public class SecurityError : ViError
    {
       public SecurityError(string errorId, ErrorCategory errorCategory, string message, VimExceptionSeverity severity,
                            object targetObject, Exception innerException, string recommendedAction, string connectionId)

@@ -10,6 +10,8 @@ using EvteTo.VimAutomation.vROps.Types.V1;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VCenter
 {
+   using OMResource = EvteTo.VimAutomation.vROps.Types.V1.OMResource;
+
    /// <summary>
    /// Chosen for cluster compute resources; each matching server connection is asked for clusters
    /// with the derived id.
@@ -26,7 +28,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VC
       /// Yields clusters from every matching connection, so one resource can map to several objects
       /// or none.
       /// </summary>
-      public IEnumerable<Cluster> ToCuster()
+      public IEnumerable<Cluster> ToCluster()
       {
          return GetRelatedObject<Cluster>();
       }

@@ -10,6 +10,8 @@ using EvteTo.VimAutomation.vROps.Types.V1;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VCenter
 {
+   using OMResource = EvteTo.VimAutomation.vROps.Types.V1.OMResource;
+
    /// <summary>
    /// Chosen for datacenter resources; the derived id type comes from the resource kind itself.
    /// </summary>

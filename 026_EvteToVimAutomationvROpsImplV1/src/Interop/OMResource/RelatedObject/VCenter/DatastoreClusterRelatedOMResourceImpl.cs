@@ -10,6 +10,8 @@ using EvteTo.VimAutomation.vROps.Types.V1;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VCenter
 {
+   using OMResource = EvteTo.VimAutomation.vROps.Types.V1.OMResource;
+
    /// <summary>
    /// Chosen for storage pod resources, which map to datastore clusters on the connected server.
    /// </summary>

@@ -10,6 +10,8 @@ using EvteTo.VimAutomation.vROps.Types.V1;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VCenter
 {
+   using OMResource = EvteTo.VimAutomation.vROps.Types.V1.OMResource;
+
    /// <summary>
    /// One class serves all five folder kinds, so every folder resource maps to the same folder
    /// lookup.

@@ -4,6 +4,7 @@ using System.Linq;
 using EvteTo.VimAutomation.Sdk.Interop.V1;
 using EvteTo.VimAutomation.Sdk.Types.V1.ErrorHandling.VimException;
 using EvteTo.VimAutomation.ViCore.Util10;
+using MoHelper = EvteTo.VimAutomation.Sdk.Util10.MoHelper;
 using EvteTo.VimAutomation.vROps.Impl.V1.Util;
 using EvteTo.VimAutomation.vROps.Impl.Resources;
 using EvteTo.VimAutomation.vROps.Interop.V1;

@@ -9,6 +9,8 @@ using EvteTo.VimAutomation.vROps.Types.V1;
 
 namespace EvteTo.VimAutomation.vROps.Impl.V1.Interop.OMResource.RelatedObject.VDS
 {
+   using OMResource = EvteTo.VimAutomation.vROps.Types.V1.OMResource;
+
    /// <summary>
    /// Chosen for resources of the distributed switch kind; the mapped objects come from the
    /// distributed switch client rather than the inventory client.

@@ -1,0 +1,71 @@
+namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
+{
+   using EvteTo.VimAutomation.ViCore.Interop.V1;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
+
+   // The inventory objects found by id (the related objects of other products): a name and the id of the vim
+   // object ("Datacenter-datacenter-2").
+
+   public class DatacenterImpl : VIObjectImpl, Datacenter
+   {
+      public DatacenterImpl(string id, string name, VIAutomation client)
+         : base(id, name, "Datacenter", client)
+      {
+      }
+   }
+
+   public class ClusterImpl : VIObjectImpl, Cluster
+   {
+      public ClusterImpl(string id, string name, VIAutomation client)
+         : base(id, name, "Cluster", client)
+      {
+      }
+   }
+
+   public class ResourcePoolImpl : VIObjectImpl, ResourcePool
+   {
+      public ResourcePoolImpl(string id, string name, VIAutomation client)
+         : base(id, name, "ResourcePool", client)
+      {
+      }
+   }
+
+   public class VirtualMachineImpl : VIObjectImpl, VirtualMachine
+   {
+      public VirtualMachineImpl(string id, string name, VIAutomation client)
+         : base(id, name, "VirtualMachine", client)
+      {
+      }
+   }
+
+   public class FolderImpl : VIObjectImpl, FolderInterop
+   {
+      private readonly FolderType _type;
+
+      public FolderImpl(string id, string name, FolderType type, VIAutomation client)
+         : base(id, name, "Folder", client)
+      {
+         _type = type;
+      }
+
+      public FolderType Type
+      {
+         get { return _type; }
+      }
+   }
+}
+
+namespace EvteTo.VimAutomation.ViCore.Impl.V1.DatastoreManagement
+{
+   using EvteTo.VimAutomation.ViCore.Interop.V1;
+   using EvteTo.VimAutomation.ViCore.Types.V1.DatastoreManagement;
+
+   public class DatastoreClusterImpl : VIObjectImpl, DatastoreCluster
+   {
+      public DatastoreClusterImpl(string id, string name, VIAutomation client)
+         : base(id, name, "DatastoreCluster", client)
+      {
+      }
+   }
+}
