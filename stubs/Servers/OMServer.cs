@@ -2,7 +2,8 @@
 // made at start. It answers the operations the OM cmdlets reach (token acquire/release, adapter kinds, resource
 // kinds and their stat keys, resources with name/kind/id filters and paging, resource properties, stat keys and
 // stats, adapter instances, users, alerts with types, modify, definitions and recommendations) from an in-memory
-// model seeded at start. Bodies are written and read with XmlSerializer over the project's schema classes (028),
+// model seeded at start. Its central-server resources (an adapter instance with the vim stand-in's instance uuid,
+// a host, the datacenter and a datastore with the vim stand-in's object ids) resolve to the vim stand-in's objects. Bodies are written and read with XmlSerializer over the project's schema classes (028),
 // so both ends share one XML shape. Every call but the token acquire needs "Authorization: OpsToken <token>".
 using System;
 using System.Collections.Generic;
@@ -89,10 +90,12 @@ namespace StandIn.Servers
 
          // The central-server adapter: its instance stands for the vim stand-in (its instance uuid), its resources for
          // objects there (their vim ids). A second instance stands for a server that is not connected.
-         AddAdapterKind("CENTRAL", "Central server adapter", new[] { CentralServerKind, "HostSystem", "Datacenter" });
+         AddAdapterKind("CENTRAL", "Central server adapter", new[] { CentralServerKind, "HostSystem", "Datacenter", "Datastore" });
          AddCentralServer("r-vc", "vc.stand-in.local", VimServer.InstanceUuid);
          AddResource("r-vc-host1", "host-01.stand-in.local", "CENTRAL", "HostSystem", "STARTED", "r-vc", "host-10");
          AddResource("r-vc-dc", "Datacenter", "CENTRAL", "Datacenter", "STARTED", "r-vc", "datacenter-2");
+         // The first datastore the vim stand-in makes (on its first host).
+         AddResource("r-vc-ds1", "datastore1", "CENTRAL", "Datastore", "STARTED", "r-vc", "datastore-102");
          AddCentralServer("r-vc2", "vc2.stand-in.local", "0a0b0c0d-0000-4000-8000-000000000002");
          AddResource("r-vc2-host", "host-03.other.local", "CENTRAL", "HostSystem", "STARTED", "r-vc2", "host-10");
 

@@ -56,7 +56,8 @@ namespace EvteTo.VimAutomation.Tests.License
          client.Logout();
 
          var result = _runspace.Invoke(
-            "$m = Get-LicenseDataManager -ErrorVariable e -ErrorAction SilentlyContinue; $null -eq $m; $e.Count; $e[0].Exception.Message; $e[0].CategoryInfo.Category.ToString(); $e[0].FullyQualifiedErrorId").ToList();
+            "$m = Get-LicenseDataManager -ErrorVariable e -ErrorAction SilentlyContinue; $null -eq $m; $e.Count\n" +
+            "$e[0].Exception.Message; $e[0].CategoryInfo.Category.ToString(); $e[0].FullyQualifiedErrorId").ToList();
          Assert.True((bool)result[0].BaseObject);
          Assert.Equal(1, (int)result[1].BaseObject);
          Assert.Contains("not authenticated", (string)result[2].BaseObject);

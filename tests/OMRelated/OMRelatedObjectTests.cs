@@ -43,6 +43,7 @@ namespace EvteTo.VimAutomation.Tests.OMRelated
          Assert.Equal(new[] { "host-01.stand-in.local HostSystem-host-10" },
                       s.Values("$global:h = @((Get-OMResource host-01.stand-in.local).ToVMHost()); $h | % { $_.Name + ' ' + $_.Id }"));
          Assert.Equal(new[] { "Datacenter" }, s.Values("(Get-OMResource Datacenter).ToDatacenter() | % Name"));
+         Assert.Equal(new[] { "datastore1" }, s.Values("(Get-OMResource datastore1).ToDatastore() | % Name"));
 
          Assert.Equal(new[] { "r-vc-host1" }, s.Values("Get-OMResource -Entity $h | % Id"));
          Assert.Equal(new[] { "vc.stand-in.local" }, s.Values("$vi | Get-OMResource | % Name"));
