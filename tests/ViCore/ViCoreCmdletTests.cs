@@ -141,8 +141,9 @@ namespace EvteTo.VimAutomation.Tests.ViCore
          Assert.NotEmpty(groups);
          Assert.All(groups, g => Assert.Contains("VIGroupAccount", g.TypeNames.First()));
 
-         // The server knows no domain of that name.
+         // The server knows no domain of that name, and no user of that id (users being the default).
          Assert.Contains("nodomain", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Domain nodomain")).Message);
+         Assert.Contains("nosuchuser", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Id nosuchuser")).Message);
       }
    }
 }

@@ -36,13 +36,19 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       }
 
       /// <summary>
-      /// Remembers the current values of all parameters.
+      /// Remembers the current values of the parameters the record was bound with. A parameter that was
+      /// not given keeps what the cmdlet sets it to (e.g. Get-VIAccount's default -User, which its
+      /// not-found report at the end reads).
       /// </summary>
       internal void Backup()
       {
          _backup.Clear();
+         var bound = _cmdlet.MyInvocation.BoundParameters;
          foreach (var property in GetParameterProperties(_cmdlet.GetType()))
-            _backup[property] = property.GetValue(_cmdlet, null);
+         {
+            if (bound.ContainsKey(property.Name))
+               _backup[property] = property.GetValue(_cmdlet, null);
+         }
       }
 
       /// <summary>
