@@ -139,8 +139,9 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
       [Fact]
       public void SyncPatch_GivesThePatchesOrTheTask()
       {
-         Assert.Equal(4, Run("Sync-Patch").Length);
-         Assert.Contains("Task", Assert.Single(Run("Sync-Patch -RunAsync")).GetType().Name);
+         // Waited for, the download task's patch keys come back as the patches.
+         Assert.Equal(4, (int)Run("(Sync-Patch).Count")[0]);
+         Assert.StartsWith("Task-", (string)Prop(Assert.Single(Run("Sync-Patch -RunAsync")), "Id"));
       }
 
       #endregion
@@ -154,6 +155,7 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
          Run("Add-EntityBaseline -Entity $args[0] -Baseline (Get-Baseline -Name 'Critical*')", host);
          Assert.Equal("Unknown", Prop(Assert.Single(Run("Get-Compliance -Entity $args[0]", host)), "Status").ToString());
 
+         Assert.StartsWith("Task-", (string)Prop(Assert.Single(Run("Test-Compliance -Entity $args[0] -RunAsync", host)), "Id"));
          Run("Test-Compliance -Entity $args[0]", host);
          var detailed = Assert.Single(Run("Get-Compliance -Entity $args[0] -Detailed", host));
          Assert.Equal("NotCompliant", Prop(detailed, "Status").ToString());
