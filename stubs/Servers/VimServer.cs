@@ -74,6 +74,14 @@ namespace StandIn.Servers
 
       public override string Name => "vim (SOAP)";
 
+      /// <summary>Answers as a host (API type HostAgent) instead of a central server.</summary>
+      public void AnswerAsHost()
+      {
+         var about = ((ServiceContent)_objects["ServiceInstance"].Props["content"]).About;
+         about.ApiType = "HostAgent";
+         about.ProductLineId = "embeddedEsx";
+      }
+
       /// <summary>The SOAP endpoint, e.g. "http://127.0.0.1:8402/sdk".</summary>
       public string SdkUrl => Address + "sdk";
 

@@ -47,6 +47,21 @@ namespace EvteTo.VimAutomation.Tests.License
       }
 
       [Fact]
+      public void GetLicenseDataManager_ConnectedToAHost_WritesANonTerminatingError()
+      {
+         using var host = new VimServer(0);
+         host.AnswerAsHost();
+         host.Start();
+         var result = _runspace.Invoke(
+            "$h = Connect-VIServer 127.0.0.1 -Port $args[0] -Protocol http -User $args[1] -Password $args[2] -NotDefault\n" +
+            "$m = Get-LicenseDataManager -Server $h -ErrorVariable e -ErrorAction SilentlyContinue; $null -eq $m; $e.Count\n" +
+            "$e[0].FullyQualifiedErrorId", host.Port, VimServer.UserName, VimServer.Password).ToList();
+         Assert.True((bool)result[0].BaseObject);
+         Assert.Equal(1, (int)result[1].BaseObject);
+         Assert.StartsWith("Client20_GetLicenseDataManager_TryValidateVCenterConnection_NotConnectedToVC", (string)result[2].BaseObject);
+      }
+
+      [Fact]
       public void GetLicenseDataManager_ServerRefusesTheSession_WritesANonTerminatingError()
       {
          // The session of the default server ends on the server side.
