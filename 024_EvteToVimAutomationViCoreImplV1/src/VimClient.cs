@@ -25,6 +25,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
       private readonly StorageServiceImpl _storageService;
       private readonly VirtualNetworkServiceImpl _virtualNetworkService;
       private readonly SystemManagementServiceImpl _systemManagementService;
+      private readonly TaskServiceImpl _taskService;
       private readonly CisServiceImpl _cisService = new CisServiceImpl();
       private readonly RelatedSrmServiceImpl _relatedSrmService;
 
@@ -40,6 +41,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
          _storageService = new StorageServiceImpl(this);
          _virtualNetworkService = new VirtualNetworkServiceImpl(this);
          _systemManagementService = new SystemManagementServiceImpl(this);
+         _taskService = new TaskServiceImpl(this);
          _relatedSrmService = new RelatedSrmServiceImpl(this);
       }
 
@@ -108,6 +110,11 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
          get { return _systemManagementService; }
       }
 
+      public TaskService TaskService
+      {
+         get { return _taskService; }
+      }
+
       // The services below have no members the module calls; no part of it needs an instance.
 
       public MoCacheService MoCacheService
@@ -121,11 +128,6 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
       }
 
       public RuntimeDataService RuntimeDataService
-      {
-         get { return null; }
-      }
-
-      public TaskService TaskService
       {
          get { return null; }
       }

@@ -56,6 +56,8 @@ namespace EvteTo.Vim
    [XmlInclude(typeof(DatastoreHostMount))]
    [XmlInclude(typeof(HostMountInfo))]
    [XmlInclude(typeof(UserSearchResult))]
+   [XmlInclude(typeof(TaskInfo))]
+   [XmlInclude(typeof(LocalizedMethodFault))]
    #endregion
    #region faults
    [XmlInclude(typeof(MethodFault))]
@@ -87,6 +89,7 @@ namespace EvteTo.Vim
    [XmlInclude(typeof(ArrayOfPhysicalNic))]
    [XmlInclude(typeof(ArrayOfDatastoreHostMount))]
    [XmlInclude(typeof(ArrayOfUserSession))]
+   [XmlInclude(typeof(ArrayOfInt))]
    #endregion
    public class DynamicData
    {

@@ -8,10 +8,14 @@ namespace StandIn.Servers
 {
    public partial class VimServer
    {
-      /// <summary>Lists the update-manager stand-in as the "com.evteto.vcIntegrity" extension.</summary>
+      /// <summary>Lists the update-manager stand-in as the "com.evteto.vcIntegrity" extension, and its tasks
+      /// among the task manager's recent tasks.</summary>
       public void Link(VumServer vum)
       {
          Extensions.Add(NewExtension(VumServer.ExtensionKey, "Update manager", vum.SdkUrl));
+         lock (_lock) {
+            _taskSources.Add(vum);
+         }
       }
 
       /// <summary>Lists the SRM stand-in as the "com.evteto.vcDr" extension.</summary>

@@ -4,7 +4,8 @@
 // session tickets, license data) that the code reaches. Requests and answers are read and written with XmlSerializer
 // from the binding's own data classes (037 EvteTo.Vim, 038 InternalVimApi_50). The session is the cookie
 // "evteto_soap_session". Files: VimServer.cs (transport, sessions, inventory), VimServer.Properties.cs (property
-// collector), VimServer.Host.cs (networking, datastores, users), VimServer.License.cs (internal operations).
+// collector), VimServer.Host.cs (networking, datastores, users), VimServer.License.cs (internal operations), VimServer.Tasks.cs
+// (task manager).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -70,6 +71,7 @@ namespace StandIn.Servers
          _options.Add(new OptionValue { Key = "VirtualCenter.InstanceName", Value = "vc.stand-in.local" });
          _options.Add(new OptionValue { Key = "config.vpxd.sso.sts.uri", Value = "https://127.0.0.1/sts/STSService" });
          BuildInventory();
+         AddTaskManager();
       }
 
       public override string Name => "vim (SOAP)";
@@ -163,7 +165,7 @@ namespace StandIn.Servers
          Add("LicenseDataManager", "LicenseDataManager");
          Add("ServiceDirectory", "ServiceDirectory");
 
-         Add("Folder", "group-d1", ("name", "Datacenters"),
+         Add("Folder", "group-d1", ("name", "Datacenters"), ("childType", new[] { "Folder", "Datacenter" }),
             ("childEntity", new[] { new ManagedObjectReference("Datacenter", "datacenter-2") }));
          Add("Datacenter", "datacenter-2", ("name", "Datacenter"), ("parent", new ManagedObjectReference("Folder", "group-d1")),
             ("vmFolder", new ManagedObjectReference("Folder", "group-v3")),
@@ -173,10 +175,10 @@ namespace StandIn.Servers
             ("datastore", (Func<object>)(() => _datastores.ToArray())),
             ("network", (Func<object>)(() => _networks.ToArray())));
          var datacenter = new ManagedObjectReference("Datacenter", "datacenter-2");
-         Add("Folder", "group-v3", ("name", "vm"), ("parent", datacenter), ("childEntity", new ManagedObjectReference[0]));
-         Add("Folder", "group-h4", ("name", "host"), ("parent", datacenter), ("childEntity", (Func<object>)(() => _computeResources.ToArray())));
-         Add("Folder", "group-s5", ("name", "datastore"), ("parent", datacenter), ("childEntity", (Func<object>)(() => _datastores.ToArray())));
-         Add("Folder", "group-n6", ("name", "network"), ("parent", datacenter), ("childEntity", (Func<object>)(() => _networks.ToArray())));
+         Add("Folder", "group-v3", ("name", "vm"), ("childType", new[] { "Folder", "VirtualMachine" }), ("parent", datacenter), ("childEntity", new ManagedObjectReference[0]));
+         Add("Folder", "group-h4", ("name", "host"), ("childType", new[] { "Folder", "ComputeResource" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _computeResources.ToArray())));
+         Add("Folder", "group-s5", ("name", "datastore"), ("childType", new[] { "Folder", "Datastore" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _datastores.ToArray())));
+         Add("Folder", "group-n6", ("name", "network"), ("childType", new[] { "Folder", "Network" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _networks.ToArray())));
 
          AddHost(1, "host-01.stand-in.local");
          AddHost(2, "host-02.stand-in.local");

@@ -42,16 +42,30 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
    public class FolderImpl : VIObjectImpl, FolderInterop
    {
       private readonly FolderType _type;
+      private readonly string[] _childTypes;
 
-      public FolderImpl(string id, string name, FolderType type, VIAutomation client)
+      public FolderImpl(string id, string name, FolderType type, string[] childTypes, VIAutomation client)
          : base(id, name, "Folder", client)
       {
          _type = type;
+         _childTypes = childTypes ?? new string[0];
       }
 
       public FolderType Type
       {
          get { return _type; }
+      }
+
+      /// <summary>The folder's childType (from the server) names virtual machines.</summary>
+      public bool IsChildTypeVm
+      {
+         get { return System.Array.IndexOf(_childTypes, "VirtualMachine") >= 0; }
+      }
+
+      /// <summary>The folder's childType (from the server) names compute resources.</summary>
+      public bool IsChildTypeComputeResource
+      {
+         get { return System.Array.IndexOf(_childTypes, "ComputeResource") >= 0; }
       }
    }
 }

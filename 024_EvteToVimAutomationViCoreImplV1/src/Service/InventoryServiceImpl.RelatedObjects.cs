@@ -39,7 +39,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       public IEnumerable<FolderInterop> GetFolderStream(string[] ids)
       {
          return GetEntities("Folder", ids,
-            (id, name, content) => new FolderImpl(id, name, ToFolderType((string[])GetProperty(content, "childType")), _client),
+            (id, name, content) => new FolderImpl(id, name, ToFolderType((string[])VimBinding.VIConvert.FromWire(GetProperty(content, "childType"))),
+                                                        (string[])VimBinding.VIConvert.FromWire(GetProperty(content, "childType")), _client),
             "childType");
       }
 
@@ -66,7 +67,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
                new VimBinding.SelectionSpec { Name = "vmFolderTraversal" },
                new VimBinding.SelectionSpec { Name = "datastoreFolderTraversal" },
                new VimBinding.SelectionSpec { Name = "networkFolderTraversal" },
-               new VimBinding.SelectionSpec { Name = "computeResourcePoolTraversal" }
+               new VimBinding.SelectionSpec { Name = "computeResourcePoolTraversal" },
+               new VimBinding.SelectionSpec { Name = "computeResourceHostTraversal" }
             }
          };
          var traversals = new List<VimBinding.SelectionSpec> { folderTraversal };
@@ -82,6 +84,10 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          {
             Name = "computeResourcePoolTraversal", Type = "ComputeResource", Path = "resourcePool", Skip = false,
             SelectSet = new[] { new VimBinding.SelectionSpec { Name = "resourcePoolTraversal" } }
+         });
+         traversals.Add(new VimBinding.TraversalSpec
+         {
+            Name = "computeResourceHostTraversal", Type = "ComputeResource", Path = "host", Skip = false
          });
          traversals.Add(new VimBinding.TraversalSpec
          {

@@ -60,6 +60,11 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.Inventory
 
    public interface Folder : VIContainer
    {
+      /// <summary>The folder holds virtual machines.</summary>
+      bool IsChildTypeVm { get; }
+
+      /// <summary>The folder holds hosts and clusters (compute resources).</summary>
+      bool IsChildTypeComputeResource { get; }
    }
 
    public interface Cluster : VIContainer

@@ -90,6 +90,19 @@ namespace EvteTo.VimAutomation.ViCore.Util10Ps.BaseCmdlet
       }
 
       /// <summary>
+      /// Waits for a server task through its client's task service and returns the task's result; a
+      /// client-side task is waited for as the base does.
+      /// </summary>
+      protected override object WaitForTask(SdkTaskInterop task)
+      {
+         var serverTask = task as TaskInterop;
+         var viObject = task as VIObjectCoreInterop;
+         if (serverTask == null || viObject == null)
+            return base.WaitForTask(task);
+         return viObject.Client.TaskService.WaitForTask(serverTask);
+      }
+
+      /// <summary>
       /// A parameter marked <see cref="VmHostContextParameterAttribute"/> that was not given stands
       /// for the host of the connection; that is only known when every connection in scope is to
       /// a host itself.

@@ -166,10 +166,6 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    {
    }
 
-   public interface TaskService
-   {
-   }
-
    public interface VirtualDeviceService
    {
    }
