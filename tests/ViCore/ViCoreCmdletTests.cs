@@ -98,6 +98,8 @@ namespace EvteTo.VimAutomation.Tests.ViCore
          Connect();
          // Without -VMHost a vCenter connection has no host to default to.
          Assert.Contains("VMHost", ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -Name vSwitch1")).Message);
+         // A host name that matches no host.
+         Assert.Contains("nosuchhost", ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -VMHost nosuchhost -Name vSwitch1")).Message);
          // A NIC name that is not on the host.
          ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -VMHost $args[0] -Name vSwitch1 -Nic vmnic9", Host1));
          // The server refuses a second switch of the same name.
