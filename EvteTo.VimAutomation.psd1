@@ -22,11 +22,12 @@
       'EvteTo.VimAutomation.ViCore.Cmdlets.dll',
       'EvteTo.VimAutomation.License.Commands.dll',
       'EvteTo.VimAutomation.vROps.Commands.dll',
-      'EvteTo.VimAutomation.HorizonView.Commands.dll'
+      'EvteTo.VimAutomation.HorizonView.Commands.dll',
+      'EvteTo.VumAutomation.dll'
    )
 
    # Format files join as they are written (e.g. EvteTo.VumAutomation.Format.ps1xml for 031).
-   FormatsToProcess  = @()
+   FormatsToProcess  = @('EvteTo.VumAutomation.Format.ps1xml')
 
    CmdletsToExport   = '*'
    FunctionsToExport = @()

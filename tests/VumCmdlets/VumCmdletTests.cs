@@ -80,6 +80,18 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
       }
 
       [Fact]
+      public void GetBaseline_ConnectedToAHost_IsRefused()
+      {
+         using var host = new VimServer(0);
+         host.AnswerAsHost();
+         host.Start();
+         var errorId = Run("$h = Connect-VIServer 127.0.0.1 -Port $args[0] -Protocol http -User $args[1] -Password $args[2] -NotDefault\n" +
+                           "try { Get-Baseline -Server $h } catch { $_.FullyQualifiedErrorId }",
+                           host.Port, VimServer.UserName, VimServer.Password);
+         Assert.StartsWith("NotSupportedConnectionType", (string)Assert.Single(errorId));
+      }
+
+      [Fact]
       public void GetPatchBaseline_GivesThePatchBaselinesWithTheirPatches()
       {
          var baseline = Assert.Single(Run("Get-PatchBaseline -Name 'Critical*'"));

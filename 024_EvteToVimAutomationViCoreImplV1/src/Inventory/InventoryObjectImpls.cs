@@ -31,10 +31,19 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
       }
    }
 
-   public class VirtualMachineImpl : VIObjectImpl, VirtualMachine
+   public class VirtualMachineImpl : VIObjectImpl, VirtualMachineInterop
    {
       public VirtualMachineImpl(string id, string name, VIAutomation client)
          : base(id, name, "VirtualMachine", client)
+      {
+      }
+   }
+
+   /// <summary>A virtual machine marked as a template ("VirtualMachine-vm-20").</summary>
+   public class TemplateImpl : VIObjectImpl, TemplateInterop
+   {
+      public TemplateImpl(string id, string name, VIAutomation client)
+         : base(id, name, "Template", client)
       {
       }
    }
@@ -66,6 +75,12 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
       public bool IsChildTypeComputeResource
       {
          get { return System.Array.IndexOf(_childTypes, "ComputeResource") >= 0; }
+      }
+
+      /// <summary>The folder's childType (from the server) names datacenters.</summary>
+      public bool IsChildTypeDatacenter
+      {
+         get { return System.Array.IndexOf(_childTypes, "Datacenter") >= 0; }
       }
    }
 }

@@ -5,6 +5,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    using System.Linq;
    using System.Management.Automation;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
    using VimBinding = EvteTo.Vim;
 
@@ -29,7 +30,11 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             (id, name, content) => Item(new VMHostImpl(id, name, (string)GetProperty(content, "config.product.apiVersion"), _client), content),
             "config.product.apiVersion", "parent"));
          items.AddRange(GetEntities("ResourcePool", null, (id, name, content) => Item(new ResourcePoolImpl(id, name, _client), content), "parent"));
-         items.AddRange(GetEntities("VirtualMachine", null, (id, name, content) => Item(new VirtualMachineImpl(id, name, _client), content), "parent"));
+         items.AddRange(GetEntities("VirtualMachine", null,
+            (id, name, content) => Item(true.Equals(GetProperty(content, "config.template"))
+                                           ? (VIObjectImpl)new TemplateImpl(id, name, _client)
+                                           : new VirtualMachineImpl(id, name, _client), content),
+            "config.template", "parent"));
 
          // A host's parent is its compute resource, which is no inventory object here: its parent stands in for it.
          var parents = items.ToDictionary(item => item.Item1.Id, item => item.Item2);
@@ -45,6 +50,28 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             .Where(item => locationIds == null || IsIn(item.Id, locationIds, recursive, parents))
             .OfType<T>()
             .ToList();
+      }
+
+      public List<VirtualMachineInterop> GetVM(string[] names, string[] ids, string[] noteNames,
+                                               List<VIContainerInterop> location, bool recursive, object filter)
+      {
+         return GetInventory<VirtualMachineInterop>(ids, names, ToContainers(location), recursive).ToList();
+      }
+
+      public List<VMHostInterop> GetVMHost(string[] names, string[] ids, List<VIContainerInterop> location, bool recursive,
+                                           object state, object filter, object vm, object resourcePool)
+      {
+         return GetInventory<VMHostInterop>(ids, names, ToContainers(location), recursive).ToList();
+      }
+
+      public List<TemplateInterop> GetTemplate(string[] names, string[] ids, List<VIContainerInterop> location, bool recursive)
+      {
+         return GetInventory<TemplateInterop>(ids, names, ToContainers(location), recursive).ToList();
+      }
+
+      private static VIContainer[] ToContainers(List<VIContainerInterop> location)
+      {
+         return location == null ? null : location.ToArray<VIContainer>();
       }
 
       private static Tuple<VIObjectImpl, VimBinding.ManagedObjectReference> Item(VIObjectImpl item,

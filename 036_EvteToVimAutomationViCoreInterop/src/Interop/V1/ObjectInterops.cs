@@ -24,6 +24,20 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Inventory
       /// <summary>The API version of the host, e.g. "5.5".</summary>
       string ApiVersion { get; }
    }
+
+   /// <summary>
+   /// A virtual machine.
+   /// </summary>
+   public interface VirtualMachineInterop : InventoryItemInterop, VirtualMachine
+   {
+   }
+
+   /// <summary>
+   /// A virtual machine template.
+   /// </summary>
+   public interface TemplateInterop : InventoryItemInterop, Template
+   {
+   }
 }
 
 namespace EvteTo.VimAutomation.ViCore.Interop.V1.Host.Networking

@@ -65,6 +65,9 @@ namespace EvteTo.VimAutomation.ViCore.Types.V1.Inventory
 
       /// <summary>The folder holds hosts and clusters (compute resources).</summary>
       bool IsChildTypeComputeResource { get; }
+
+      /// <summary>The folder holds datacenters.</summary>
+      bool IsChildTypeDatacenter { get; }
    }
 
    public interface Cluster : VIContainer

@@ -3,6 +3,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    using System.Collections.Generic;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Task;
+   using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
 
    /// <summary>
    /// The server's tasks (the task manager's recent tasks), and waiting for one to end.
@@ -29,5 +30,19 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
       /// <paramref name="recursive"/>). A null filter does not filter.
       /// </summary>
       IEnumerable<T> GetInventory<T>(string[] ids, string[] names, VIContainer[] location, bool recursive);
+
+      /// <summary>
+      /// The virtual machines (no templates) with the given names and ids found in the containers; the other
+      /// arguments are not used here. A null filter does not filter.
+      /// </summary>
+      List<VirtualMachineInterop> GetVM(string[] names, string[] ids, string[] noteNames, List<VIContainerInterop> location,
+                                        bool recursive, object filter);
+
+      /// <summary>The hosts with the given names and ids found in the containers; the other arguments are not used here.</summary>
+      List<VMHostInterop> GetVMHost(string[] names, string[] ids, List<VIContainerInterop> location, bool recursive,
+                                    object state, object filter, object vm, object resourcePool);
+
+      /// <summary>The templates with the given names and ids found in the containers.</summary>
+      List<TemplateInterop> GetTemplate(string[] names, string[] ids, List<VIContainerInterop> location, bool recursive);
    }
 }
