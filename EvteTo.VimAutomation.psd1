@@ -13,11 +13,7 @@
    PowerShellVersion = '7.4'
    CompatiblePSEditions = @('Core')
 
-   # The cmdlet assemblies. Join when they build into the module folder:
-   #   'EvteTo.VimAutomation.HorizonView.Commands.dll'   (015)
-   #   'EvteTo.VimAutomation.License.Commands.dll'       (018)
-   #   'EvteTo.VimAutomation.ViCore.Cmdlets.dll'         (023)
-   #   'EvteTo.VumAutomation.dll'                        (031)
+   # The cmdlet assemblies: 023 ViCore, 018 License, 025 OM, 015 HorizonView, 031 Vum.
    NestedModules     = @(
       'EvteTo.VimAutomation.ViCore.Cmdlets.dll',
       'EvteTo.VimAutomation.License.Commands.dll',
@@ -26,7 +22,7 @@
       'EvteTo.VumAutomation.dll'
    )
 
-   # Format files join as they are written (e.g. EvteTo.VumAutomation.Format.ps1xml for 031).
+   # The format file the Vum snap-in names (031).
    FormatsToProcess  = @('EvteTo.VumAutomation.Format.ps1xml')
 
    CmdletsToExport   = '*'
