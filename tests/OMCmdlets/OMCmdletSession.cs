@@ -25,32 +25,14 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
    }
 
    /// <summary>
-   /// The OM stand-in, a fresh module data folder and a runspace with the module imported, on a host
-   /// that answers prompts as told and records what it was shown.
+   /// The OM stand-in and a runspace with the module imported (see CmdletSession).
    /// </summary>
-   internal sealed class OMCmdletSession : IDisposable
+   internal sealed class OMCmdletSession : CmdletSession<OMServer>
    {
-      private const string DataFolderVariable = "EVTETO_VIMAUTOMATION_DATA";
-
-      private readonly Runspace _runspace;
-      private readonly string _previousDataFolder = Environment.GetEnvironmentVariable(DataFolderVariable);
-      private readonly string _dataFolder = Path.Combine(Path.GetTempPath(), "om-cmdlets-" + Guid.NewGuid().ToString("N"));
-
       public OMCmdletSession()
+         : base(new OMServer(0))
       {
-         Directory.CreateDirectory(_dataFolder);
-         Environment.SetEnvironmentVariable(DataFolderVariable, _dataFolder);
-         Server = new OMServer(0);
-         Server.Start();
-         Host = new TestHost();
-         _runspace = RunspaceFactory.CreateRunspace(Host, InitialSessionState.CreateDefault2());
-         _runspace.Open();
-         Invoke("Import-Module $args[0] -ErrorAction Stop", ModuleRunspace.ManifestPath);
       }
-
-      public OMServer Server { get; }
-
-      public TestHost Host { get; }
 
       /// <summary>The connect arguments of the stand-in, e.g. "-Server 127.0.0.1 -Port 1234".</summary>
       public string Target
@@ -58,40 +40,10 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          get { return "-Server 127.0.0.1 -Port " + Server.Port; }
       }
 
-      public List<ErrorRecord> Errors { get; } = new List<ErrorRecord>();
-
-      public List<string> Warnings { get; } = new List<string>();
-
-      /// <summary>Writes Settings.xml with the invalid-certificate action.</summary>
-      public void SetInvalidCertificateAction(string action)
-      {
-         File.WriteAllText(Path.Combine(_dataFolder, "Settings.xml"),
-                           "<Settings><InvalidCertificateAction>" + action + "</InvalidCertificateAction></Settings>");
-      }
-
-      /// <summary>Runs the script; its errors and warnings are added to Errors and Warnings.</summary>
-      public Collection<PSObject> Invoke(string script, params object[] args)
-      {
-         using (var powerShell = PowerShell.Create())
-         {
-            powerShell.Runspace = _runspace;
-            powerShell.AddScript(script);
-            foreach (var arg in args)
-               powerShell.AddArgument(arg);
-
-            var result = powerShell.Invoke();
-            Errors.AddRange(powerShell.Streams.Error);
-            Warnings.AddRange(powerShell.Streams.Warning.Select(w => w.Message));
-            return result;
-         }
-      }
-
-      /// <summary>The first result as a string.</summary>
-      public string Value(string script)
-      {
-         var result = Invoke(script);
-         return result.Count == 0 || result[0] == null ? null : result[0].ToString();
-      }
+      protected override string DisconnectAllScript =>
+         "$all = @([EvteTo.VimAutomation.Sdk.Interop.V1.CoreServiceFactory]::CoreService.ConnectionService.ConnectionList |" +
+         " ? { $_ -is [EvteTo.VimAutomation.vROps.Types.V1.OMServer] });" +
+         " if ($all) { Disconnect-OMServer -Server $all -Force -Confirm:$false }";
 
       /// <summary>The results as strings.</summary>
       public string[] Values(string script)
@@ -105,18 +57,6 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          Invoke("Connect-OMServer " + Target + " -User admin -Password admin -Force");
          Assert.Empty(Errors);
          Warnings.Clear();
-      }
-
-      public void Dispose()
-      {
-         // Every OM connection of the process, so that none outlives its stand-in.
-         Invoke("$all = @([EvteTo.VimAutomation.Sdk.Interop.V1.CoreServiceFactory]::CoreService.ConnectionService.ConnectionList |" +
-                " ? { $_ -is [EvteTo.VimAutomation.vROps.Types.V1.OMServer] });" +
-                " if ($all) { Disconnect-OMServer -Server $all -Force -Confirm:$false }");
-         _runspace.Dispose();
-         Server.Dispose();
-         Environment.SetEnvironmentVariable(DataFolderVariable, _previousDataFolder);
-         Directory.Delete(_dataFolder, true);
       }
    }
 
