@@ -39,11 +39,9 @@ namespace StandIn.Servers
                      },
                   };
                   var importer = new XmlReflectionImporter();
-                  var serializers = XmlSerializer.FromMappings(new XmlMapping[] {
-                     importer.ImportMembersMapping(operation, ns, inMembers, true),
-                     importer.ImportMembersMapping(operation + "Response", ns, outMembers, true),
-                  });
-                  pair = (serializers[0], serializers[1]);
+                  // One mapping per call, as the SOAP client builds them: mappings of the same member types collide.
+                  pair = (XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(operation, ns, inMembers, true) })[0],
+                          XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(operation + "Response", ns, outMembers, true) })[0]);
                }
                _serializers[(proxy, operation)] = pair;
             }

@@ -37,8 +37,6 @@ namespace StandIn.Servers
       private static string _callSession;
 
       private readonly object _lock = new object();
-      private readonly Dictionary<string, (XmlSerializer Request, XmlSerializer Response)> _serializers =
-         new Dictionary<string, (XmlSerializer, XmlSerializer)>();
       private readonly Dictionary<string, string> _sessions = new Dictionary<string, string>();
       private readonly SortedDictionary<int, BaselineInfo> _baselines = new SortedDictionary<int, BaselineInfo>();
       private readonly SortedDictionary<int, SoftwareUpdate> _patches = new SortedDictionary<int, SoftwareUpdate>();
@@ -148,7 +146,7 @@ namespace StandIn.Servers
             }
             string operation = call.LocalName;
             var handler = GetType().GetMethod(operation, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            var serializers = GetSerializers(operation);
+            var serializers = ProxySoap.GetSerializers(typeof(IntegrityService), operation, IntegrityService.Namespace);
             if (handler == null || serializers.Request == null) {
                throw new VumFault("NotImplemented", "The operation " + operation + " is not supported.");
             }
@@ -185,37 +183,6 @@ namespace StandIn.Servers
          }
          context.Response.ContentType = "text/xml; charset=utf-8";
          await context.Response.Body.WriteAsync(answer);
-      }
-
-      /// <summary>The request and response serializers of a proxy operation, built as the SOAP client builds them.</summary>
-      private (XmlSerializer Request, XmlSerializer Response) GetSerializers(string operation)
-      {
-         lock (_serializers) {
-            if (!_serializers.TryGetValue(operation, out var pair)) {
-               var method = typeof(IntegrityService).GetMethods().FirstOrDefault(m => m.Name == operation &&
-                  m.GetCustomAttribute<SoapDocumentMethodAttribute>() != null);
-               if (method != null) {
-                  var inMembers = method.GetParameters().Select(p => new XmlReflectionMember {
-                     MemberName = p.Name, MemberType = p.ParameterType, XmlAttributes = new XmlAttributes(p),
-                  }).ToArray();
-                  var outMembers = method.ReturnType == typeof(void) ? new XmlReflectionMember[0] : new[] {
-                     new XmlReflectionMember {
-                        MemberName = operation + "Result", MemberType = method.ReturnType,
-                        XmlAttributes = new XmlAttributes(method.ReturnTypeCustomAttributes), IsReturnValue = true,
-                     },
-                  };
-                  var importer = new XmlReflectionImporter();
-                  var mappings = new XmlMapping[] {
-                     importer.ImportMembersMapping(operation, IntegrityService.Namespace, inMembers, true),
-                     importer.ImportMembersMapping(operation + "Response", IntegrityService.Namespace, outMembers, true),
-                  };
-                  var serializers = XmlSerializer.FromMappings(mappings);
-                  pair = (serializers[0], serializers[1]);
-               }
-               _serializers[operation] = pair;
-            }
-            return pair;
-         }
       }
 
       private static byte[] WriteEnvelope(Action<XmlWriter> writeBody)
