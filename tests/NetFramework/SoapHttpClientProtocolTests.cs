@@ -14,6 +14,8 @@ using SmsProxyService;
 using StandIn.Servers;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EvteTo.VimAutomation.Tests.NetFramework
 {
    /// <summary>
@@ -222,6 +224,8 @@ namespace EvteTo.VimAutomation.Tests.NetFramework
 
    /// <summary>The certificate callback is process-wide: these tests run alone.</summary>
    [CollectionDefinition(Name, DisableParallelization = true)]
+   // The certificate callback is process-wide and the module's connect cmdlets and several proxies set it: the
+   // test classes run one after another so that none sees another's callback.
    public class SoapCertificateCollection
    {
       public const string Name = "Process-wide certificate callback";
