@@ -70,6 +70,8 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
          Assert.Equal(new[] { "Critical Host Patches (Predefined)" }, Names(Run("Get-Baseline -Name 'critical*'")));
          Assert.Equal(new[] { "VM Hardware Upgrade to Match Host (Predefined)", "VM Tools Upgrade to Match Host (Predefined)" },
                       Names(Run("Get-Baseline -Name '*(Predefined)' -TargetType VM")));
+         // A later command that stops the pipeline ends the cmdlet without an error.
+         Assert.Single(Run("Get-Baseline | Select-Object -First 1"));
       }
 
       [Fact]

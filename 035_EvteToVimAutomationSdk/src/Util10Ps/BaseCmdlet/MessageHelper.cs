@@ -43,6 +43,9 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       /// </summary>
       public void WriteNonTerminatingError(Exception ex, string connectionId)
       {
+         // A later command that stops the pipeline (e.g. Select-Object -First) is no error.
+         if (ex is PipelineStoppedException)
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
          WriteNonTerminatingError(ToVimException(ex, connectionId));
       }
 
