@@ -204,9 +204,7 @@ namespace StandIn.Servers
             return;
          }
 
-         var body = new MemoryStream();
-         await context.Request.Body.CopyToAsync(body);
-         body.Position = 0;
+         var body = await ReadBodyAsync(context);
          byte[] answer;
          if (path == BasePath + "/secure/query") {
             if (!authenticated) {
@@ -239,13 +237,11 @@ namespace StandIn.Servers
          if (!authenticated) {
             throw new IsFault("The session is not authenticated.", new InventoryServiceNotAuthenticatedFault());
          }
-         string operation = call?.LocalName;
-         var handler = operation == null ? null : GetType().GetMethod(operation, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-         var serializers = operation == null ? default : ProxySoap.GetSerializers(typeof(DataserviceService), operation, Is);
-         if (handler == null || serializers.Request == null) {
-            throw new IsFault("The operation " + operation + " is not supported.", new InvalidArgument());
+         var (handler, request, response) = ProxySoap.FindOperation(this, typeof(DataserviceService), call, Is);
+         if (handler == null || request == null) {
+            throw new IsFault("The operation " + call?.LocalName + " is not supported.", new InvalidArgument());
          }
-         var arguments = (object[])serializers.Request.Deserialize(new XmlNodeReader(call));
+         var arguments = (object[])request.Deserialize(new XmlNodeReader(call));
          object result;
          lock (_lock) {
             try {
@@ -254,7 +250,7 @@ namespace StandIn.Servers
                throw ex.InnerException;
             }
          }
-         return ProxySoap.WriteEnvelope(writer => serializers.Response.Serialize(writer, handler.ReturnType == typeof(void) ? new object[0] : new[] { result }));
+         return ProxySoap.WriteResult(handler, response, result);
       }
 
       private ManagedObjectReference CreateInventoryServiceCategory(ManagedObjectReference _this, InventoryServiceCategoryInfo info)

@@ -1,6 +1,7 @@
-// Helper of the SOAP stand-ins InventoryServiceServer and SrmServer (not a real product server): reads a request and
-// writes its answer with the serializers the SOAP client replacement builds from the proxy method of the operation,
-// so stand-in and client share one message shape, and writes SOAP 1.1 faults.
+// Helper of the SOAP stand-ins (not a real product server): reads a request and writes its answer with the
+// serializers the SOAP client replacement builds from the proxy method of the operation, so stand-in and client share
+// one message shape (InventoryServiceServer, SrmServer, VumServer), and writes SOAP 1.1 envelopes and faults (also
+// VimServer).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,6 +50,25 @@ namespace StandIn.Servers
          }
       }
 
+      /// <summary>The stand-in's handler of the call (its own non-public method named for the operation) and the
+      /// operation's serializers on <paramref name="proxy"/>; nulls where either is missing.</summary>
+      public static (MethodInfo Handler, XmlSerializer Request, XmlSerializer Response) FindOperation(object server, Type proxy, XmlElement call, string ns)
+      {
+         string operation = call?.LocalName;
+         if (operation == null) {
+            return default;
+         }
+         var handler = server.GetType().GetMethod(operation, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+         var serializers = GetSerializers(proxy, operation, ns);
+         return (handler, serializers.Request, serializers.Response);
+      }
+
+      /// <summary>The answer that carries what the handler returned.</summary>
+      public static byte[] WriteResult(MethodInfo handler, XmlSerializer response, object result)
+      {
+         return WriteEnvelope(writer => response.Serialize(writer, handler.ReturnType == typeof(void) ? new object[0] : new[] { result }));
+      }
+
       /// <summary>The first element of the SOAP body, or null.</summary>
       public static XmlElement ReadCall(Stream body)
       {
@@ -61,12 +81,15 @@ namespace StandIn.Servers
       {
          var output = new MemoryStream();
          using (var writer = XmlWriter.Create(output, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
+            writer.WriteStartDocument();
             writer.WriteStartElement("soapenv", "Envelope", SoapEnvelopeNamespace);
             writer.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
+            writer.WriteAttributeString("xmlns", "xsd", null, "http://www.w3.org/2001/XMLSchema");
             writer.WriteStartElement("soapenv", "Body", SoapEnvelopeNamespace);
             writeBody(writer);
             writer.WriteEndElement();
             writer.WriteEndElement();
+            writer.WriteEndDocument();
          }
          return output.ToArray();
       }

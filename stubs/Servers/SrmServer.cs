@@ -7,7 +7,6 @@
 // API port is 9007, so this server listens there unless started with another port.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Xml;
@@ -80,19 +79,15 @@ namespace StandIn.Servers
             context.Response.StatusCode = 404;
             return;
          }
-         var body = new MemoryStream();
-         await context.Request.Body.CopyToAsync(body);
-         body.Position = 0;
+         var body = await ReadBodyAsync(context);
          byte[] answer;
          try {
             var call = ProxySoap.ReadCall(body);
-            string operation = call?.LocalName;
-            var handler = operation == null ? null : GetType().GetMethod(operation, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            var serializers = operation == null ? default : ProxySoap.GetSerializers(typeof(SrmBinding), operation, Srm);
-            if (handler == null || serializers.Request == null) {
-               throw new SrmFault("NotSupported", "The operation " + operation + " is not supported.");
+            var (handler, request, response) = ProxySoap.FindOperation(this, typeof(SrmBinding), call, Srm);
+            if (handler == null || request == null) {
+               throw new SrmFault("NotSupported", "The operation " + call?.LocalName + " is not supported.");
             }
-            var arguments = (object[])serializers.Request.Deserialize(new XmlNodeReader(call));
+            var arguments = (object[])request.Deserialize(new XmlNodeReader(call));
             object result;
             lock (_lock) {
                _callContext = context;
@@ -104,7 +99,7 @@ namespace StandIn.Servers
                   _callContext = null;
                }
             }
-            answer = ProxySoap.WriteEnvelope(writer => serializers.Response.Serialize(writer, handler.ReturnType == typeof(void) ? new object[0] : new[] { result }));
+            answer = ProxySoap.WriteResult(handler, response, result);
          } catch (SrmFault ex) {
             context.Response.StatusCode = 500;
             answer = ProxySoap.WriteFault(ex.Message, writer => writer.WriteElementString(ex.FaultName + "Fault", Srm, ""));

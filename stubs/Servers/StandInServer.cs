@@ -1,6 +1,7 @@
 // Stand-in server base: a plain Kestrel host on a loopback address, HTTPS with a certificate made at start where
 // the code insists on it. Not a real product server; each subclass keeps its state in memory.
 using System;
+using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -39,6 +40,15 @@ namespace StandIn.Servers
 
       /// <summary>Answers one request.</summary>
       protected abstract Task HandleAsync(HttpContext context);
+
+      /// <summary>The request body, read to its end and rewound.</summary>
+      protected static async Task<MemoryStream> ReadBodyAsync(HttpContext context)
+      {
+         var body = new MemoryStream();
+         await context.Request.Body.CopyToAsync(body);
+         body.Position = 0;
+         return body;
+      }
 
       public void Start()
       {

@@ -9,9 +9,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Serialization;
@@ -31,7 +29,6 @@ namespace StandIn.Servers
 
       public const string SessionCookie = "evteto_soap_session";
 
-      private const string SoapEnvelopeNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
       private const string Vim25 = "urn:vim25";
       private const string InternalVim25 = "urn:internalvim25";
       public const string InstanceUuid = "5f1c2a3e-7b44-4d1e-9a21-3c0d6e8f9b10";
@@ -283,14 +280,10 @@ namespace StandIn.Servers
             return;
          }
 
-         var document = new XmlDocument();
-         using (var body = new MemoryStream()) {
-            await context.Request.Body.CopyToAsync(body);
-            body.Position = 0;
-            document.Load(body);
+         SoapRequest request;
+         using (var body = await ReadBodyAsync(context)) {
+            request = new SoapRequest { Element = ProxySoap.ReadCall(body) };
          }
-         XmlElement bodyElement = document.GetElementsByTagName("Body", SoapEnvelopeNamespace).OfType<XmlElement>().FirstOrDefault();
-         var request = new SoapRequest { Element = bodyElement?.ChildNodes.OfType<XmlElement>().FirstOrDefault() };
          if (request.Element == null) {
             context.Response.StatusCode = 400;
             return;
@@ -319,7 +312,7 @@ namespace StandIn.Servers
 
       private byte[] WriteResponse(SoapRequest request, object result)
       {
-         return WriteEnvelope(writer => {
+         return ProxySoap.WriteEnvelope(writer => {
             writer.WriteStartElement(request.Operation + "Response", request.Namespace);
             var items = result is Array array ? array.Cast<object>() : result == null ? Enumerable.Empty<object>() : new[] { result };
             foreach (var item in items) {
@@ -332,16 +325,9 @@ namespace StandIn.Servers
       private byte[] WriteFault(VimFaultException ex)
       {
          bool isInternal = ex.Fault is InternalVim.MethodFault;
-         return WriteEnvelope(writer => {
-            writer.WriteStartElement("soapenv", "Fault", SoapEnvelopeNamespace);
-            writer.WriteElementString("faultcode", "ServerFaultCode");
-            writer.WriteElementString("faultstring", ex.Message);
-            writer.WriteStartElement("detail");
+         return ProxySoap.WriteFault(ex.Message, writer =>
             GetSerializer(isInternal ? typeof(InternalVim.MethodFault) : typeof(MethodFault), ex.Fault.GetType().Name + "Fault",
-               isInternal ? InternalVim25 : Vim25).Serialize(writer, ex.Fault);
-            writer.WriteEndElement();
-            writer.WriteEndElement();
-         });
+               isInternal ? InternalVim25 : Vim25).Serialize(writer, ex.Fault));
       }
 
       /// <summary>A data object is written through its base class, so it carries its xsi:type.</summary>
@@ -354,23 +340,6 @@ namespace StandIn.Servers
             return typeof(InternalVim.DynamicData);
          }
          return item.GetType();
-      }
-
-      private static byte[] WriteEnvelope(Action<XmlWriter> writeBody)
-      {
-         var output = new MemoryStream();
-         using (var writer = XmlWriter.Create(output, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
-            writer.WriteStartDocument();
-            writer.WriteStartElement("soapenv", "Envelope", SoapEnvelopeNamespace);
-            writer.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
-            writer.WriteAttributeString("xmlns", "xsd", null, "http://www.w3.org/2001/XMLSchema");
-            writer.WriteStartElement("soapenv", "Body", SoapEnvelopeNamespace);
-            writeBody(writer);
-            writer.WriteEndElement();
-            writer.WriteEndElement();
-            writer.WriteEndDocument();
-         }
-         return output.ToArray();
       }
 
       #endregion

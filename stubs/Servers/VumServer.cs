@@ -5,10 +5,8 @@
 // The vim stand-in lists this server in its extension record (ExtensionKey, SdkUrl) and its tasks (Tasks).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using System.Xml;
@@ -25,7 +23,6 @@ namespace StandIn.Servers
       /// <summary>Key of the vCenter extension record that points at this server.</summary>
       public const string ExtensionKey = "com.evteto.vcIntegrity";
 
-      private const string SoapEnvelopeNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
       private const string SessionCookie = "vci_session";
       private const string SdkPath = "/vci/sdk";
 
@@ -133,24 +130,19 @@ namespace StandIn.Servers
             context.Response.StatusCode = 404;
             return;
          }
-         var body = new MemoryStream();
-         await context.Request.Body.CopyToAsync(body);
-         body.Position = 0;
+         var body = await ReadBodyAsync(context);
          byte[] answer;
          try {
-            var document = new XmlDocument();
-            document.Load(body);
-            var call = document.DocumentElement?["Body", SoapEnvelopeNamespace]?.ChildNodes.OfType<XmlElement>().FirstOrDefault();
+            var call = ProxySoap.ReadCall(body);
             if (call == null) {
                throw new VumFault("InvalidRequest", "The request has no SOAP body.");
             }
             string operation = call.LocalName;
-            var handler = GetType().GetMethod(operation, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            var serializers = ProxySoap.GetSerializers(typeof(IntegrityService), operation, IntegrityService.Namespace);
-            if (handler == null || serializers.Request == null) {
+            var (handler, request, response) = ProxySoap.FindOperation(this, typeof(IntegrityService), call, IntegrityService.Namespace);
+            if (handler == null || request == null) {
                throw new VumFault("NotImplemented", "The operation " + operation + " is not supported.");
             }
-            var arguments = (object[])serializers.Request.Deserialize(new XmlNodeReader(call));
+            var arguments = (object[])request.Deserialize(new XmlNodeReader(call));
             object result;
             lock (_lock) {
                _callSession = context.Request.Cookies[SessionCookie];
@@ -167,35 +159,14 @@ namespace StandIn.Servers
             if (result is IntegrityUserSession session) {
                context.Response.Cookies.Append(SessionCookie, session.key);
             }
-            answer = WriteEnvelope(writer => serializers.Response.Serialize(writer, handler.ReturnType == typeof(void) ? new object[0] : new[] { result }));
+            answer = ProxySoap.WriteResult(handler, response, result);
          } catch (Exception ex) when (ex is VumFault || ex is XmlException || ex is InvalidOperationException) {
             string faultName = ex is VumFault fault ? fault.FaultName : "InvalidRequest";
             context.Response.StatusCode = 500;
-            answer = WriteEnvelope(writer => {
-               writer.WriteStartElement("soapenv", "Fault", SoapEnvelopeNamespace);
-               writer.WriteElementString("faultcode", "soapenv:Server");
-               writer.WriteElementString("faultstring", ex.Message);
-               writer.WriteStartElement("detail");
-               writer.WriteElementString(faultName + "Fault", "");
-               writer.WriteEndElement();
-               writer.WriteEndElement();
-            });
+            answer = ProxySoap.WriteFault(ex.Message, writer => writer.WriteElementString(faultName + "Fault", ""));
          }
          context.Response.ContentType = "text/xml; charset=utf-8";
          await context.Response.Body.WriteAsync(answer);
-      }
-
-      private static byte[] WriteEnvelope(Action<XmlWriter> writeBody)
-      {
-         var output = new MemoryStream();
-         using (var writer = XmlWriter.Create(output, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
-            writer.WriteStartElement("soapenv", "Envelope", SoapEnvelopeNamespace);
-            writer.WriteStartElement("soapenv", "Body", SoapEnvelopeNamespace);
-            writeBody(writer);
-            writer.WriteEndElement();
-            writer.WriteEndElement();
-         }
-         return output.ToArray();
       }
 
       #endregion
