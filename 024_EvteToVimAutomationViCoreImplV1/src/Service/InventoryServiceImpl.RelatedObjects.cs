@@ -103,19 +103,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             PropSet = new[] { new VimBinding.PropertySpec { Type = type, PathSet = new[] { "name" }.Concat(properties).ToArray() } }
          };
 
-         VimBinding.ObjectContent[] contents;
-         try
-         {
-            var propertyCollector = new VimBinding.PropertyCollector(BindingClient, BindingClient.ServiceContent.PropertyCollector);
-            contents = propertyCollector.RetrieveProperties(new[] { spec });
-         }
-         catch (Exception ex)
-         {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
-         }
-
          var result = new List<T>();
-         foreach (var content in contents ?? new VimBinding.ObjectContent[0])
+         foreach (var content in RetrieveContents(spec))
          {
             var id = InteropHelper.ConvertToStringId(content.Obj);
             if (content.Obj.Type == type && (ids == null || ids.Contains(id)))

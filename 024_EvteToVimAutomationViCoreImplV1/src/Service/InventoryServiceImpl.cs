@@ -80,19 +80,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             PropSet = new[] { new VimBinding.PropertySpec { Type = "HostSystem", PathSet = new[] { "name", "config.product.apiVersion" } } }
          };
 
-         VimBinding.ObjectContent[] contents;
-         try
-         {
-            var propertyCollector = new VimBinding.PropertyCollector(BindingClient, BindingClient.ServiceContent.PropertyCollector);
-            contents = propertyCollector.RetrieveProperties(new[] { spec });
-         }
-         catch (Exception ex)
-         {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
-         }
-
          var hosts = new List<VMHostImpl>();
-         foreach (var content in contents ?? new VimBinding.ObjectContent[0])
+         foreach (var content in RetrieveContents(spec))
          {
             if (content.Obj.Type != "HostSystem")
                continue;
@@ -101,6 +90,22 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             hosts.Add(new VMHostImpl(InteropHelper.ConvertToStringId(content.Obj), name, apiVersion, _client));
          }
          return hosts;
+      }
+
+      /// <summary>
+      /// The objects and properties the spec selects; none when the server has none.
+      /// </summary>
+      private VimBinding.ObjectContent[] RetrieveContents(VimBinding.PropertyFilterSpec spec)
+      {
+         try
+         {
+            var propertyCollector = new VimBinding.PropertyCollector(BindingClient, BindingClient.ServiceContent.PropertyCollector);
+            return propertyCollector.RetrieveProperties(new[] { spec }) ?? new VimBinding.ObjectContent[0];
+         }
+         catch (Exception ex)
+         {
+            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
+         }
       }
 
       private static object GetProperty(VimBinding.ObjectContent content, string name)
