@@ -43,9 +43,6 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
       /// </summary>
       public void WriteNonTerminatingError(Exception ex, string connectionId)
       {
-         // A later command that stops the pipeline (e.g. Select-Object -First) is no error.
-         if (ex is PipelineStoppedException)
-            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
          WriteNonTerminatingError(ToVimException(ex, connectionId));
       }
 
@@ -198,6 +195,9 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
 
       private static VimException ToVimException(Exception ex, string connectionId)
       {
+         // A later command that stops the pipeline (e.g. Select-Object -First) is no error: it goes on up.
+         if (ex is PipelineStoppedException)
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
          return ex as VimException
                 ?? new VimException(ex.GetType().Name, Types.V1.ErrorHandling.VimException.ErrorCategory.NotSpecified, ex.Message,
                                     innerException: ex, connectionId: connectionId);
