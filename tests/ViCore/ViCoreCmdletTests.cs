@@ -103,7 +103,9 @@ namespace EvteTo.VimAutomation.Tests.ViCore
          // A NIC name that is not on the host.
          ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -VMHost $args[0] -Name vSwitch1 -Nic vmnic9", Host1));
          // The server refuses a second switch of the same name.
-         Assert.Contains("already exists", ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -VMHost $args[0] -Name vSwitch0", Host1)).Message);
+         var duplicate = ErrorOf(() => _runspace.Invoke("New-VirtualSwitch -VMHost $args[0] -Name vSwitch0", Host1)).Message;
+         Assert.Contains("already exists", duplicate);
+         Assert.Contains("'vSwitch0' on host '" + Host1 + "'", duplicate);
       }
 
       [Fact]

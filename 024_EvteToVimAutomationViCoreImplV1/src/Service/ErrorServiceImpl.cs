@@ -9,7 +9,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 
    /// <summary>
    /// Turns what a server call threw into the module's errors: the fault of a vim error picks the
-   /// error type and category, the text of the error id (if any) goes before the server's message.
+   /// error type and category, the text of the error id (if any, formatted with the arguments) goes before the server's message.
    /// </summary>
    public class ErrorServiceImpl : ErrorService
    {
@@ -20,17 +20,18 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          _client = client;
       }
 
-      public VimException ConvertRawServerException(string errorId, Exception exception)
+      public VimException ConvertRawServerException(string errorId, Exception exception, params object[] args)
       {
-         return ConvertRawServerException(errorId, exception, null);
+         return ConvertRawServerException(errorId, exception, null, args);
       }
 
       public VimException ConvertRawServerException(string errorId, ErrorCategory category, Exception exception)
       {
-         return ConvertRawServerException(errorId, exception, category);
+         return ConvertRawServerException(errorId, exception, category, null);
       }
 
-      private VimException ConvertRawServerException(string errorId, Exception exception, ErrorCategory? category)
+      private VimException ConvertRawServerException(string errorId, Exception exception, ErrorCategory? category,
+                                                     object[] args)
       {
          var vimException = exception as VimException;
          if (vimException != null)
@@ -41,6 +42,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             exception = VimBinding.VimException.FromSoapException(soapException);
 
          var text = ResourceHelper.ResourceService.GetString(errorId);
+         if (!string.IsNullOrEmpty(text) && args != null && args.Length > 0)
+            text = string.Format(text, args);
          var message = string.IsNullOrEmpty(text) ? exception.Message : text + " " + exception.Message;
          var fault = exception is VimBinding.VimException ? ((VimBinding.VimException)exception).MethodFault : null;
          var connectionId = _client.ConnectionId;

@@ -59,7 +59,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          }
          catch (Exception ex)
          {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_StorageServiceImpl_NewDatastore_Error", ex);
+            throw _client.ErrorService.ConvertRawServerException("ViCore_StorageServiceImpl_NewDatastore_Error", ex, name, vmHost.Name);
          }
       }
 
@@ -95,7 +95,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          }
          catch (Exception ex)
          {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_StorageServiceImpl_NewDatastore_Error", ex);
+            throw _client.ErrorService.ConvertRawServerException("ViCore_StorageServiceImpl_NewDatastore_Error", ex, name, vmHost.Name);
          }
       }
 

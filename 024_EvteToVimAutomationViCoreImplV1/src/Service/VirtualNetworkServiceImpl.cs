@@ -49,7 +49,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          }
          catch (Exception ex)
          {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_VirtualNetworkServiceImpl_NewVirtualSwitch_Error", ex);
+            throw _client.ErrorService.ConvertRawServerException("ViCore_VirtualNetworkServiceImpl_NewVirtualSwitch_Error", ex, name,
+                                                               vmHost.Name);
          }
       }
 
@@ -75,7 +76,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          }
          catch (Exception ex)
          {
-            throw _client.ErrorService.ConvertRawServerException("ViCore_VirtualNetworkServiceImpl_NewVirtualPortGroup_Error", ex);
+            throw _client.ErrorService.ConvertRawServerException("ViCore_VirtualNetworkServiceImpl_NewVirtualPortGroup_Error", ex, name,
+                                                               virtualSwitch.Name);
          }
       }
    }

@@ -103,7 +103,7 @@ namespace EvteTo.VimAutomation.ViCore.Interop.V1.Service
    /// </summary>
    public interface ErrorService
    {
-      SdkVimException ConvertRawServerException(string errorId, Exception exception);
+      SdkVimException ConvertRawServerException(string errorId, Exception exception, params object[] args);
 
       SdkVimException ConvertRawServerException(string errorId, Sdk.Types.V1.ErrorHandling.VimException.ErrorCategory category,
                                                 Exception exception);
