@@ -9,6 +9,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    using EvteTo.VimAutomation.ViCore.Interop.V1;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Types.V1;
+   using EvteTo.VimAutomation.ViCore.Types.V1.DatastoreManagement;
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking;
    using EvteTo.VimAutomation.ViCore.Types.V1.Host.Networking.Nic;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
@@ -17,23 +18,24 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
    using SdkProvider = EvteTo.VimAutomation.Sdk.Interop.V1.ObjectInteropCoreServiceProvider2;
 
    /// <summary>
-   /// Finds ViCore objects by name on the vim connections: servers, hosts, and the standard
-   /// switches and physical NICs of hosts (of the context hosts when there are any), and tags. The hosts of
-   /// a connection are read once while a cmdlet resolves its parameters.
+   /// Finds ViCore objects by name on the vim connections: servers, the inventory objects (hosts, virtual
+   /// machines, templates, folders, datacenters, clusters, resource pools, datastores and datastore clusters),
+   /// the standard switches, port groups and physical NICs of hosts (of the context hosts when there are any),
+   /// and tags. The inventory of a connection is read once while a cmdlet resolves its parameters.
    /// </summary>
    public class ViCoreObjectInteropCoreServiceProvider : SdkProvider
    {
       [ThreadStatic]
-      private static Dictionary<string, List<Inventory.VMHostImpl>> _hostCache;
+      private static Dictionary<string, List<VIObjectImpl>> _inventoryCache;
 
       public void CreateObjectCache()
       {
-         _hostCache = new Dictionary<string, List<Inventory.VMHostImpl>>();
+         _inventoryCache = new Dictionary<string, List<VIObjectImpl>>();
       }
 
       public void DestroyObjectCache()
       {
-         _hostCache = null;
+         _inventoryCache = null;
       }
 
       public VIObjectCore GetObjectById(string id)
@@ -64,10 +66,12 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
             {
                if (type == typeof(VIServer))
                   candidates.Add(clientManager.GetServerByConnectionId(connectionId));
-               else if (type == typeof(VMHost))
-                  candidates.AddRange(GetHosts(client));
+               else if (typeof(InventoryItem).IsAssignableFrom(type) || type == typeof(Datastore) || type == typeof(DatastoreCluster))
+                  candidates.AddRange(GetInventory(client).Where(type.IsInstanceOfType));
                else if (type == typeof(VirtualSwitch))
                   candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetVirtualSwitches(h)));
+               else if (type == typeof(VirtualPortGroup))
+                  candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetVirtualPortGroups(h)));
                else if (type == typeof(PhysicalNic))
                   candidates.AddRange(GetContextHosts(client, contextList).SelectMany(h => client.Inventory.GetPhysicalNics(h)));
                else if (type == typeof(Tag))
@@ -89,22 +93,22 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1
       private static IEnumerable<VMHostInterop> GetContextHosts(VimClient client, IList<object> contextList)
       {
          if (contextList == null || contextList.Count == 0)
-            return GetHosts(client);
+            return GetInventory(client).OfType<VMHostInterop>();
 
          return contextList.OfType<VMHostInterop>()
             .Where(h => string.Equals(DistinguishedName.GetConnectionDn(h.Uid), client.ConnectionId, StringComparison.OrdinalIgnoreCase));
       }
 
-      private static List<Inventory.VMHostImpl> GetHosts(VimClient client)
+      private static List<VIObjectImpl> GetInventory(VimClient client)
       {
-         List<Inventory.VMHostImpl> hosts;
-         if (_hostCache != null && _hostCache.TryGetValue(client.ConnectionId, out hosts))
-            return hosts;
+         List<VIObjectImpl> inventory;
+         if (_inventoryCache != null && _inventoryCache.TryGetValue(client.ConnectionId, out inventory))
+            return inventory;
 
-         hosts = client.Inventory.GetVMHosts();
-         if (_hostCache != null)
-            _hostCache[client.ConnectionId] = hosts;
-         return hosts;
+         inventory = client.Inventory.GetInventory<VIObjectImpl>(null, null, null, false).ToList();
+         if (_inventoryCache != null)
+            _inventoryCache[client.ConnectionId] = inventory;
+         return inventory;
       }
    }
 }

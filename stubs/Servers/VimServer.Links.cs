@@ -1,6 +1,7 @@
 // Part of the vim stand-in (see VimServer.cs): the records that point the code at the other stand-ins, the
 // update-manager and SRM extensions and the inventory service's entry in the service directory. They are added
 // once the other servers have started, so their addresses are known.
+using System.Linq;
 using EvteTo.Vim;
 using InternalVim = InternalVimApi_50;
 
@@ -9,12 +10,14 @@ namespace StandIn.Servers
    public partial class VimServer
    {
       /// <summary>Lists the update-manager stand-in as the "com.evteto.vcIntegrity" extension, and its tasks
-      /// among the task manager's recent tasks.</summary>
+      /// among the task manager's recent tasks; gives it the inventory tree.</summary>
       public void Link(VumServer vum)
       {
          Extensions.Add(NewExtension(VumServer.ExtensionKey, "Update manager", vum.SdkUrl));
          lock (_lock) {
             _taskSources.Add(vum);
+            vum.Parents = _objects.Values.Where(o => o.Get("parent") is ManagedObjectReference).ToDictionary(
+               o => o.Type + ":" + o.Value, o => ((ManagedObjectReference)o.Get("parent")).Type + ":" + ((ManagedObjectReference)o.Get("parent")).Value);
          }
       }
 

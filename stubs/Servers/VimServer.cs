@@ -1,5 +1,5 @@
 // Stand-in for the vim SOAP API 5.5 (not a real product server) on /sdk, with /sdk/vimServiceVersions.xml. It keeps
-// an inventory in memory (a datacenter with two hosts, their physical NICs, network and datastore systems, the users
+// an inventory in memory (a datacenter with two hosts and a virtual machine, their physical NICs, network and datastore systems, the users
 // and groups) and answers the vim operations (urn:vim25) and the internal ones (urn:internalvim25: service directory,
 // session tickets, license data) that the code reaches. Requests and answers are read and written with XmlSerializer
 // from the binding's own data classes (037 EvteTo.Vim, 038 InternalVimApi_50). The session is the cookie
@@ -172,13 +172,16 @@ namespace StandIn.Servers
             ("datastore", (Func<object>)(() => _datastores.ToArray())),
             ("network", (Func<object>)(() => _networks.ToArray())));
          var datacenter = new ManagedObjectReference("Datacenter", "datacenter-2");
-         Add("Folder", "group-v3", ("name", "vm"), ("childType", new[] { "Folder", "VirtualMachine" }), ("parent", datacenter), ("childEntity", new ManagedObjectReference[0]));
+         Add("Folder", "group-v3", ("name", "vm"), ("childType", new[] { "Folder", "VirtualMachine" }), ("parent", datacenter),
+            ("childEntity", new[] { new ManagedObjectReference("VirtualMachine", "vm-30") }));
          Add("Folder", "group-h4", ("name", "host"), ("childType", new[] { "Folder", "ComputeResource" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _computeResources.ToArray())));
          Add("Folder", "group-s5", ("name", "datastore"), ("childType", new[] { "Folder", "Datastore" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _datastores.ToArray())));
          Add("Folder", "group-n6", ("name", "network"), ("childType", new[] { "Folder", "Network" }), ("parent", datacenter), ("childEntity", (Func<object>)(() => _networks.ToArray())));
 
          AddHost(1, "host-01.stand-in.local");
          AddHost(2, "host-02.stand-in.local");
+         Add("VirtualMachine", "vm-30", ("name", "vm-01"), ("parent", new ManagedObjectReference("Folder", "group-v3")),
+            ("config", new { template = false }), ("runtime", new { host = new ManagedObjectReference("HostSystem", "host-10") }));
 
          ServiceEndpoints.Add(new InternalVim.ServiceEndpoint {
             key = "vimApi-" + InstanceUuid, instanceUuid = InstanceUuid, instanceName = "vc.stand-in.local",

@@ -1,6 +1,7 @@
 // Stand-in for the update-manager SOAP service (not a real product server). It answers the IntegrityApi operations
 // the update-manager cmdlets reach (039_IntegrityApi) from memory: baselines (four system-defined ones), patches,
-// baseline attachments, per-entity compliance and tasks. Requests and answers are read and written with
+// baseline attachments, per-entity compliance and tasks. Attachments to a folder, datacenter or cluster apply to
+// the hosts and machines below it, and a scan or remediation of one reaches them, by the vim inventory tree (Parents). Requests and answers are read and written with
 // XmlSerializer from the IntegrityService proxy's own method descriptions, so both ends share one message shape.
 // The vim stand-in lists this server in its extension record (ExtensionKey, SdkUrl) and its tasks (Tasks).
 using System;
@@ -82,6 +83,10 @@ namespace StandIn.Servers
       }
 
       public override string Name => "Update manager (SOAP)";
+
+      /// <summary>The vim inventory this server serves: each object's parent, by "Type:value" keys. The vim stand-in
+      /// sets it when it is linked to this server.</summary>
+      public Dictionary<string, string> Parents { get; set; } = new Dictionary<string, string>();
 
       /// <summary>The SOAP address for the extension record's server entry (Type "SOAP").</summary>
       public string SdkUrl => "https://" + HostAndPort + SdkPath;
@@ -248,7 +253,7 @@ namespace StandIn.Servers
                if (!_collectors.TryGetValue(obj.Value, out var entityKey)) {
                   throw new VumFault("ManagedObjectNotFound", "The status collector " + obj.Value + " does not exist.");
                }
-               return AttachedTo(entityKey).Select(id => new BaselineComplianceStatus { key = id, status = Status(entityKey, id) }).ToArray();
+               return Applying(entityKey).Select(id => new BaselineComplianceStatus { key = id, status = Status(entityKey, id) }).ToArray();
             default:
                throw new VumFault("InvalidProperty", "The object " + obj?.type + " has no property " + path + ".");
          }
@@ -339,12 +344,17 @@ namespace StandIn.Servers
          Attachment(entity).RemoveAll(id => baselineId != null && baselineId.Contains(id));
       }
 
-      /// <summary>The baselines attached to the entity itself; the server knows no inventory tree, so inheritance
-      /// from parents and children adds nothing.</summary>
+      /// <summary>The baselines attached to the entity and, as the spec asks, to the objects above it (inheritFromParent)
+      /// and below it (includeChild) that have any: one group per object.</summary>
       private BaselineManagerTargetBaselineGroup[] QueryBaselinesForEntity(ManagedObjectReference _this, ManagedObjectReference entity,
                                                                             BaselineManagerBaselinesSearchSpec spec)
       {
-         return new[] { new BaselineManagerTargetBaselineGroup { entity = entity, baselineId = AttachedTo(Key(entity)).ToArray() } };
+         string key = Key(entity);
+         var related = (spec?.inheritFromParent == true ? Ancestors(key) : new string[0])
+            .Concat(spec?.includeChild == true ? Descendants(key) : new string[0]).Where(_attachments.ContainsKey);
+         return new[] { new BaselineManagerTargetBaselineGroup { entity = entity, baselineId = AttachedTo(key).ToArray() } }
+            .Concat(related.Select(k => new BaselineManagerTargetBaselineGroup { entity = _attachments[k].Entity, baselineId = AttachedTo(k).ToArray() }))
+            .ToArray();
       }
 
       private BaselineManagerUpdateBaselinesGroup[] QueryBaselinesForUpdate(ManagedObjectReference _this, int[] updateId)
@@ -384,34 +394,34 @@ namespace StandIn.Servers
          return StartTask("DownloadUpdateSignatures_Task", _this, _patches.Keys.ToArray());
       }
 
-      /// <summary>Scans the entities: from now on their compliance is known.</summary>
+      /// <summary>Scans the entities and what is below them: from now on their compliance is known.</summary>
       private ManagedObjectReference Scan_Task(ManagedObjectReference _this, ManagedObjectReference[] entity, UpdateManagerScanSpec spec)
       {
-         foreach (var item in entity ?? new ManagedObjectReference[0]) {
-            _scanned.Add(Key(item));
+         foreach (var key in Targets(entity)) {
+            _scanned.Add(key);
          }
          return StartTask("Scan_Task", entity?.FirstOrDefault() ?? _this, null);
       }
 
-      /// <summary>Stages the current patches of the baselines on the entities.</summary>
+      /// <summary>Stages the current patches of the baselines on the entities and what is below them.</summary>
       private ManagedObjectReference Stage_Task(ManagedObjectReference _this, ManagedObjectReference[] entity, string[] update, UpdateManagerStageSpec spec)
       {
-         foreach (var item in entity ?? new ManagedObjectReference[0]) {
+         foreach (var key in Targets(entity)) {
             foreach (var baseline in (spec?.baselineId ?? new int[0]).Select(id => FindBaseline(id, false)).OfType<UpdateBaselineInfo>()) {
                foreach (int patch in CurrentPatches(baseline).Except(spec.excludedUpdateId ?? new int[0])) {
-                  _staged.Add((Key(item), patch));
+                  _staged.Add((key, patch));
                }
             }
          }
          return StartTask("Stage_Task", entity?.FirstOrDefault() ?? _this, null);
       }
 
-      /// <summary>Installs the current patches (or the upgrade) of the baselines on the entities, which also scans them.</summary>
+      /// <summary>Installs the current patches (or the upgrade) of the baselines on the entities and what is below them,
+      /// which also scans them.</summary>
       private ManagedObjectReference Remediate_Task(ManagedObjectReference _this, ManagedObjectReference[] entity, string[] update,
                                                     UpdateManagerRemediationSpec spec)
       {
-         foreach (var item in entity ?? new ManagedObjectReference[0]) {
-            string key = Key(item);
+         foreach (var key in Targets(entity)) {
             foreach (int id in spec?.baselineId ?? new int[0]) {
                var baseline = FindBaseline(id, false);
                if (baseline is UpdateBaselineInfo updateBaseline) {
@@ -564,6 +574,32 @@ namespace StandIn.Servers
       private IEnumerable<int> AttachedTo(string entityKey)
       {
          return _attachments.TryGetValue(entityKey, out var attachment) ? attachment.Baselines.Where(_baselines.ContainsKey) : new int[0];
+      }
+
+      /// <summary>The baselines of the entity's target type attached to it or to an object above it.</summary>
+      private IEnumerable<int> Applying(string entityKey)
+      {
+         string target = entityKey.StartsWith("HostSystem:") ? "HOST" : entityKey.StartsWith("VirtualMachine:") ? "VM" : null;
+         return new[] { entityKey }.Concat(Ancestors(entityKey)).SelectMany(AttachedTo).Distinct()
+            .Where(id => target == null || Same(_baselines[id].spec.attribute.targetType, target));
+      }
+
+      private IEnumerable<string> Ancestors(string entityKey)
+      {
+         for (string key = entityKey; Parents.TryGetValue(key, out key);) {
+            yield return key;
+         }
+      }
+
+      private IEnumerable<string> Descendants(string entityKey)
+      {
+         return Parents.Keys.Where(key => Ancestors(key).Contains(entityKey));
+      }
+
+      /// <summary>The entities and the objects below them.</summary>
+      private IEnumerable<string> Targets(ManagedObjectReference[] entity)
+      {
+         return (entity ?? new ManagedObjectReference[0]).Select(Key).SelectMany(key => new[] { key }.Concat(Descendants(key))).Distinct().ToList();
       }
 
       private ManagedObjectReference StartTask(string name, ManagedObjectReference entity, object result)

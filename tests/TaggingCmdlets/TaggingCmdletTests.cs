@@ -84,6 +84,14 @@ namespace EvteTo.VimAutomation.Tests.TaggingCmdlets
       }
 
       [Fact]
+      public void NewTagAssignment_DatastoreByName_TakesOnlyTagsOfItsType()
+      {
+         _runspace.Invoke("New-TagAssignment -Tag Admins -Entity datastore1");
+         Assert.StartsWith("urn:vmomi:Datastore:", Assert.Single(_inventoryService.Assignments).Entity);
+         Assert.Contains("Datastore", Assert.ThrowsAny<Exception>(() => _runspace.Invoke("New-TagAssignment -Tag Finance -Entity datastore1")).Message);
+      }
+
+      [Fact]
       public void Errors_NoSuchNameRefusedAssignmentAndEntityOfAnotherServer()
       {
          Assert.Contains("Nope", Assert.ThrowsAny<Exception>(() => _runspace.Invoke("Get-TagCategory -Name Nope")).Message);

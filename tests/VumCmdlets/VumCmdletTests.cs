@@ -180,6 +180,22 @@ namespace EvteTo.VimAutomation.Tests.VumCmdlets
          Assert.Equal("Compliant", Prop(Assert.Single(Run("Get-Compliance -Entity $args[0]", host)), "Status").ToString());
       }
 
+      [Fact]
+      public void Datacenter_TakesBaselinesAndGivesTheComplianceOfTheHostsAndMachinesBelowIt()
+      {
+         Run("Add-EntityBaseline -Entity Datacenter -Baseline (Get-Baseline -Name 'Non-Critical*', 'VM Tools*')");
+         Run("Test-Compliance -Entity Datacenter");
+         var compliance = Run("Get-Compliance -Entity Datacenter")
+            .Where(c => ((string)Prop(Prop(c, "Baseline"), "Name")).StartsWith("Non-Critical") || ((string)Prop(Prop(c, "Baseline"), "Name")).StartsWith("VM Tools"))
+            .Select(c => Prop(Prop(c, "Entity"), "Name") + " " + Prop(Prop(c, "Baseline"), "Name") + " " + Prop(c, "Status"))
+            .OrderBy(c => c);
+         Assert.Equal(new[] {
+            "host-01.stand-in.local Non-Critical Host Patches (Predefined) NotCompliant",
+            "host-02.stand-in.local Non-Critical Host Patches (Predefined) NotCompliant",
+            "vm-01 VM Tools Upgrade to Match Host (Predefined) NotCompliant"
+         }, compliance);
+      }
+
       #endregion
    }
 }

@@ -7,7 +7,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
    // The inventory objects found by id (the related objects of other products): a name and the id of the vim
    // object ("Datacenter-datacenter-2").
 
-   public class DatacenterImpl : VIObjectImpl, Datacenter
+   public class DatacenterImpl : VIObjectImpl, VIContainerInterop, Datacenter
    {
       public DatacenterImpl(string id, string name, VIAutomation client)
          : base(id, name, "Datacenter", client)
@@ -15,7 +15,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
       }
    }
 
-   public class ClusterImpl : VIObjectImpl, Cluster
+   public class ClusterImpl : VIObjectImpl, VIContainerInterop, Cluster
    {
       public ClusterImpl(string id, string name, VIAutomation client)
          : base(id, name, "Cluster", client)
@@ -23,7 +23,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Inventory
       }
    }
 
-   public class ResourcePoolImpl : VIObjectImpl, ResourcePool
+   public class ResourcePoolImpl : VIObjectImpl, VIContainerInterop, ResourcePool
    {
       public ResourcePoolImpl(string id, string name, VIAutomation client)
          : base(id, name, "ResourcePool", client)

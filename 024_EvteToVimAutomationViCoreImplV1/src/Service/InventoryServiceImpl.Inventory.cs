@@ -4,6 +4,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    using System.Collections.Generic;
    using System.Linq;
    using System.Management.Automation;
+   using EvteTo.VimAutomation.ViCore.Impl.V1.DatastoreManagement;
    using EvteTo.VimAutomation.ViCore.Impl.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Interop.V1.Inventory;
    using EvteTo.VimAutomation.ViCore.Types.V1.Inventory;
@@ -19,32 +20,25 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 
       public IEnumerable<T> GetInventory<T>(string[] ids, string[] names, VIContainer[] location, bool recursive)
       {
-         var items = new List<Tuple<VIObjectImpl, VimBinding.ManagedObjectReference>>();
-         items.AddRange(GetEntities("Folder", null,
-            (id, name, content) => Item(new FolderImpl(id, name, ToFolderType((string[])VimBinding.VIConvert.FromWire(GetProperty(content, "childType"))),
-                                                        (string[])VimBinding.VIConvert.FromWire(GetProperty(content, "childType")), _client), content),
-            "childType", "parent"));
-         items.AddRange(GetEntities("Datacenter", null, (id, name, content) => Item(new DatacenterImpl(id, name, _client), content), "parent"));
-         items.AddRange(GetEntities("ClusterComputeResource", null, (id, name, content) => Item(new ClusterImpl(id, name, _client), content), "parent"));
-         items.AddRange(GetEntities("HostSystem", null,
-            (id, name, content) => Item(new VMHostImpl(id, name, (string)GetProperty(content, "config.product.apiVersion"), _client), content),
-            "config.product.apiVersion", "parent"));
-         items.AddRange(GetEntities("ResourcePool", null, (id, name, content) => Item(new ResourcePoolImpl(id, name, _client), content), "parent"));
-         items.AddRange(GetEntities("VirtualMachine", null,
-            (id, name, content) => Item(true.Equals(GetProperty(content, "config.template"))
-                                           ? (VIObjectImpl)new TemplateImpl(id, name, _client)
-                                           : new VirtualMachineImpl(id, name, _client), content),
-            "config.template", "parent"));
-
-         // A host's parent is its compute resource, which is no inventory object here: its parent stands in for it.
-         var parents = items.ToDictionary(item => item.Item1.Id, item => item.Item2);
-         foreach (var computeResource in GetEntities("ComputeResource", null, (id, name, content) => Tuple.Create(id, content), "parent"))
-            parents[computeResource.Item1] = (VimBinding.ManagedObjectReference)GetProperty(computeResource.Item2, "parent");
+         // Every object's parent is kept: a host's is its compute resource, which is no inventory object here but a
+         // step on the way to the host's folder.
+         var items = new List<VIObjectImpl>();
+         var parents = new Dictionary<string, VimBinding.ManagedObjectReference>();
+         foreach (var content in RetrieveEntities(
+            Properties("Folder", "childType"), Properties("Datacenter"), Properties("ClusterComputeResource"),
+            Properties("ComputeResource"), Properties("HostSystem", "config.product.apiVersion"), Properties("ResourcePool"),
+            Properties("VirtualMachine", "config.template"), Properties("Datastore", "summary", "info"), Properties("StoragePod")))
+         {
+            var id = InteropHelper.ConvertToStringId(content.Obj);
+            parents[id] = (VimBinding.ManagedObjectReference)GetProperty(content, "parent");
+            var item = CreateInventoryItem(id, (string)GetProperty(content, "name"), content);
+            if (item != null)
+               items.Add(item);
+         }
 
          var patterns = names == null ? null : names.Select(n => new WildcardPattern(n, WildcardOptions.IgnoreCase)).ToArray();
          var locationIds = location == null ? null : location.Select(container => container.Id).ToArray();
          return items
-            .Select(item => item.Item1)
             .Where(item => ids == null || ids.Contains(InteropHelper.ConvertToMoRef(item.Id).Value))
             .Where(item => patterns == null || patterns.Any(pattern => pattern.IsMatch(item.Name)))
             .Where(item => locationIds == null || IsIn(item.Id, locationIds, recursive, parents))
@@ -74,10 +68,41 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
          return location == null ? null : location.ToArray<VIContainer>();
       }
 
-      private static Tuple<VIObjectImpl, VimBinding.ManagedObjectReference> Item(VIObjectImpl item,
-                                                                                       VimBinding.ObjectContent content)
+      private static VimBinding.PropertySpec Properties(string type, params string[] properties)
       {
-         return Tuple.Create(item, (VimBinding.ManagedObjectReference)GetProperty(content, "parent"));
+         return new VimBinding.PropertySpec { Type = type, PathSet = new[] { "name", "parent" }.Concat(properties).ToArray() };
+      }
+
+      /// <summary>
+      /// The inventory object of the content's type; none for a compute resource, which stands for its host.
+      /// </summary>
+      private VIObjectImpl CreateInventoryItem(string id, string name, VimBinding.ObjectContent content)
+      {
+         switch (content.Obj.Type)
+         {
+            case "Folder":
+               var childTypes = (string[])VimBinding.VIConvert.FromWire(GetProperty(content, "childType"));
+               return new FolderImpl(id, name, ToFolderType(childTypes), childTypes, _client);
+            case "Datacenter":
+               return new DatacenterImpl(id, name, _client);
+            case "ClusterComputeResource":
+               return new ClusterImpl(id, name, _client);
+            case "HostSystem":
+               return new VMHostImpl(id, name, (string)GetProperty(content, "config.product.apiVersion"), _client);
+            case "ResourcePool":
+               return new ResourcePoolImpl(id, name, _client);
+            case "VirtualMachine":
+               return true.Equals(GetProperty(content, "config.template"))
+                  ? (VIObjectImpl)new TemplateImpl(id, name, _client)
+                  : new VirtualMachineImpl(id, name, _client);
+            case "Datastore":
+               return new DatastoreImpl(id, (VimBinding.DatastoreSummary)GetProperty(content, "summary"),
+                                        (VimBinding.DatastoreInfo)GetProperty(content, "info"), _client);
+            case "StoragePod":
+               return new DatastoreClusterImpl(id, name, _client);
+            default:
+               return null;
+         }
       }
 
       /// <summary>

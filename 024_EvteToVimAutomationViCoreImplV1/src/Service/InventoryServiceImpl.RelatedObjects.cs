@@ -56,6 +56,21 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       internal List<T> GetEntities<T>(string type, string[] ids, Func<string, string, VimBinding.ObjectContent, T> create,
                                       params string[] properties)
       {
+         var result = new List<T>();
+         foreach (var content in RetrieveEntities(new VimBinding.PropertySpec { Type = type, PathSet = new[] { "name" }.Concat(properties).ToArray() }))
+         {
+            var id = InteropHelper.ConvertToStringId(content.Obj);
+            if (content.Obj.Type == type && (ids == null || ids.Contains(id)))
+               result.Add(create(id, (string)GetProperty(content, "name"), content));
+         }
+         return result;
+      }
+
+      /// <summary>
+      /// The inventory objects of the property specs' types, from the root folder down, in one read.
+      /// </summary>
+      private VimBinding.ObjectContent[] RetrieveEntities(params VimBinding.PropertySpec[] propertySpecs)
+      {
          _client.ConnectivityService.TryVerifyIsConnected();
          var folderTraversal = new VimBinding.TraversalSpec
          {
@@ -100,17 +115,9 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
             {
                new VimBinding.ObjectSpec { Obj = BindingClient.ServiceContent.RootFolder, Skip = false, SelectSet = traversals.ToArray() }
             },
-            PropSet = new[] { new VimBinding.PropertySpec { Type = type, PathSet = new[] { "name" }.Concat(properties).ToArray() } }
+            PropSet = propertySpecs
          };
-
-         var result = new List<T>();
-         foreach (var content in RetrieveContents(spec))
-         {
-            var id = InteropHelper.ConvertToStringId(content.Obj);
-            if (content.Obj.Type == type && (ids == null || ids.Contains(id)))
-               result.Add(create(id, (string)GetProperty(content, "name"), content));
-         }
-         return result;
+         return RetrieveContents(spec);
       }
 
       /// <summary>

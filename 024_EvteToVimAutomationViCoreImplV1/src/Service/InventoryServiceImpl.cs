@@ -154,6 +154,25 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       }
 
       /// <summary>
+      /// The port groups of the host's standard switches.
+      /// </summary>
+      internal List<VirtualPortGroupImpl> GetVirtualPortGroups(VMHostInterop host)
+      {
+         try
+         {
+            var networkInfo = GetNetworkSystem(host).NetworkInfo;
+            var switches = (networkInfo.Vswitch ?? new VimBinding.HostVirtualSwitch[0])
+               .Select(s => new VirtualSwitchImpl(s, host.Id, _client)).ToList();
+            return (networkInfo.Portgroup ?? new VimBinding.HostPortGroup[0])
+               .Select(p => new VirtualPortGroupImpl(p, switches.First(s => s.Key == p.Vswitch), _client)).ToList();
+         }
+         catch (Exception ex)
+         {
+            throw _client.ErrorService.ConvertRawServerException("ViCore_InventoryServiceImpl_Read_Error", ex);
+         }
+      }
+
+      /// <summary>
       /// The physical network adapters of the host.
       /// </summary>
       internal List<PhysicalNicImpl> GetPhysicalNics(VMHostInterop host)

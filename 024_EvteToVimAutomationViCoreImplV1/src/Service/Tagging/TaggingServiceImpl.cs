@@ -219,11 +219,17 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging
       }
 
       /// <summary>
-      /// The inventory service's name of the entity (an object of this vCenter server).
+      /// The inventory service's name of the entity (an object of this vCenter server); a standard port group is
+      /// the network of its name.
       /// </summary>
       private string GetEntityQsId(VIObjectCoreInterop entity)
       {
-         return ToQsId(((VIObjectInterop)entity).Id, _client.ConnectivityService.InstanceUuid);
+         var id = ((VIObjectInterop)entity).Id;
+         var portGroup = entity as Interop.V1.Host.Networking.VirtualPortGroupInterop;
+         if (portGroup != null)
+            id = _client.Inventory.GetEntities("Network", null, (networkId, name, content) => name == portGroup.Name ? networkId : null)
+               .First(networkId => networkId != null);
+         return ToQsId(id, _client.ConnectivityService.InstanceUuid);
       }
 
       #endregion
