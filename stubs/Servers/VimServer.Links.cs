@@ -16,8 +16,9 @@ namespace StandIn.Servers
          Extensions.Add(NewExtension(VumServer.ExtensionKey, "Update manager", vum.SdkUrl));
          lock (_lock) {
             _taskSources.Add(vum);
-            vum.Parents = _objects.Values.Where(o => o.Get("parent") is ManagedObjectReference).ToDictionary(
-               o => o.Type + ":" + o.Value, o => ((ManagedObjectReference)o.Get("parent")).Type + ":" + ((ManagedObjectReference)o.Get("parent")).Value);
+            string Key(ManagedObjectReference moRef) => moRef.Type + ":" + moRef.Value;
+            vum.Parents = _objects.Values.Where(o => o.Get("parent") is ManagedObjectReference)
+               .ToDictionary(o => Key(o.Ref), o => Key((ManagedObjectReference)o.Get("parent")));
          }
       }
 

@@ -9,7 +9,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 
    /// <summary>
    /// Turns what a server call threw into the module's errors: the fault of a vim error picks the
-   /// error type and category, the text of the error id (if any, formatted with the arguments) goes before the server's message.
+   /// error type and category, the text of the error id (if any, formatted with the arguments) goes
+   /// before the server's message.
    /// </summary>
    public class ErrorServiceImpl : ErrorService
    {

@@ -12,8 +12,8 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
    using VimBinding = EvteTo.Vim;
 
    /// <summary>
-   /// Reads the inventory of the server: the hosts (from the root folder through the datacenters'
-   /// host folders and the compute resources) and their switches and adapters.
+   /// Reads the inventory of the server: the hosts (from the root folder, as all inventory objects) and their
+   /// switches and adapters.
    /// </summary>
    public partial class InventoryServiceImpl : InventoryService
    {
@@ -46,50 +46,9 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
       /// </summary>
       internal List<VMHostImpl> GetVMHosts()
       {
-         _client.ConnectivityService.TryVerifyIsConnected();
-         var root = BindingClient.ServiceContent.RootFolder;
-         var folderTraversal = new VimBinding.TraversalSpec
-         {
-            Name = "folderTraversal", Type = "Folder", Path = "childEntity", Skip = false,
-            SelectSet = new[]
-            {
-               new VimBinding.SelectionSpec { Name = "folderTraversal" },
-               new VimBinding.SelectionSpec { Name = "datacenterHostTraversal" },
-               new VimBinding.SelectionSpec { Name = "computeResourceHostTraversal" }
-            }
-         };
-         var datacenterTraversal = new VimBinding.TraversalSpec
-         {
-            Name = "datacenterHostTraversal", Type = "Datacenter", Path = "hostFolder", Skip = false,
-            SelectSet = new[] { new VimBinding.SelectionSpec { Name = "folderTraversal" } }
-         };
-         var computeResourceTraversal = new VimBinding.TraversalSpec
-         {
-            Name = "computeResourceHostTraversal", Type = "ComputeResource", Path = "host", Skip = false
-         };
-         var spec = new VimBinding.PropertyFilterSpec
-         {
-            ObjectSet = new[]
-            {
-               new VimBinding.ObjectSpec
-               {
-                  Obj = root, Skip = true,
-                  SelectSet = new VimBinding.SelectionSpec[] { folderTraversal, datacenterTraversal, computeResourceTraversal }
-               }
-            },
-            PropSet = new[] { new VimBinding.PropertySpec { Type = "HostSystem", PathSet = new[] { "name", "config.product.apiVersion" } } }
-         };
-
-         var hosts = new List<VMHostImpl>();
-         foreach (var content in RetrieveContents(spec))
-         {
-            if (content.Obj.Type != "HostSystem")
-               continue;
-            var name = (string)GetProperty(content, "name");
-            var apiVersion = (string)GetProperty(content, "config.product.apiVersion");
-            hosts.Add(new VMHostImpl(InteropHelper.ConvertToStringId(content.Obj), name, apiVersion, _client));
-         }
-         return hosts;
+         return GetEntities("HostSystem", null,
+            (id, name, content) => new VMHostImpl(id, name, (string)GetProperty(content, "config.product.apiVersion"), _client),
+            "config.product.apiVersion");
       }
 
       /// <summary>
