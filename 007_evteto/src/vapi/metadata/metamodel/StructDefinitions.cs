@@ -349,7 +349,7 @@ public class StructDefinitions{
     public static Lazy<StructType> userDefinedType = new Lazy<StructType>(() => {
         Dictionary<String, IType> fields = new Dictionary<String, IType>();
         fields.Add("resource_type", new StringType());
-        fields.Add("resource_id", new IdType("com.evteto.vapi.structure"));
+        fields.Add("resource_id", new IdType(new string[] {"com.evteto.vapi.structure", "com.evteto.vapi.enumeration"}, "resource_type"));
         // An empty validator list, with no constraints, as with the null lists used elsewhere.
         var validators = new List<ConstraintValidator>(0);
         
