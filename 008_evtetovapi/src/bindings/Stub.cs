@@ -272,9 +272,8 @@ namespace evteto.vapi.bindings
                 var wireData = invocationConfig.ExecutionContext.ExecApplicationData.WireData;
                 foreach(KeyValuePair<string, string> entry in wireData)
                 {
-                    // Dictionary.Add throws if the caller's wire data holds an "opId" key, so
-                    // callers cannot replace the generated id.
-                    applicationContext.Add(entry.Key, entry.Value);
+                    // An "opId" key in the caller's wire data replaces the generated id.
+                    applicationContext[entry.Key] = entry.Value;
                 }
             }
             return new ExecutionContext.ApplicationData(applicationContext);
