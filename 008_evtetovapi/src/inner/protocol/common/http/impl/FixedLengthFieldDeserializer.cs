@@ -28,8 +28,7 @@
           */
          public FixedLengthFieldDeserializer(int length)
          {
-            // A length of zero is allowed, but Read still waits for at least one read before it
-            // returns.
+            // A length of zero is allowed, and Read then returns an empty field without reading.
             if (length < 0)
             {
                throw new ArgumentOutOfRangeException();
@@ -57,6 +56,11 @@
             {
                throw new Exception("Field already extracted. The deserializer can be used " +
                      "only for a single field.");
+            }
+            if (currentSize == capacity)
+            {
+               done = true;
+               return data;
             }
             while (true)
             {
