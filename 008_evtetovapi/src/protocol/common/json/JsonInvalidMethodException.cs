@@ -36,9 +36,8 @@ namespace evteto.vapi.protocol.common.json
          * @param message exception message
          */
         public JsonInvalidMethodException(string id, string jsonMethod, string message)
+            : base(message)
         {
-            // The message goes only to ExMessage. The base Exception message is not set, so
-            // Message shows the default text and not this value.
             this.Id = id;
             this.JsonMethod = jsonMethod;
             this.ExMessage = message;

@@ -29,8 +29,8 @@ namespace evteto.vapi.protocol.common.json
         * @param message exception message
         */
         public JsonInvalidMethodParamsException(string id, string message)
+            : base(message)
         {
-            // The text is kept in ExMessage only. Exception.Message does not carry it.
             this.Id = id;
             this.ExMessage = message;
         }

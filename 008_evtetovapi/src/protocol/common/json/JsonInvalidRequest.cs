@@ -28,9 +28,8 @@ namespace evteto.vapi.protocol.common.json
          * @param message exception message
          */
         public JsonInvalidRequest(string id, string message)
+            : base(message)
         {
-            // The message is stored in Msg only, and the base Exception message stays at its
-            // default.
             this.Id = id;
             this.Msg = message;
         }

@@ -27,6 +27,7 @@ namespace evteto.vapi.protocol.common.json
          * @param message exception message
          */
         public JsonInvalidResponse(string message)
+            : base(message)
         {
             // This constructor leaves JsonErrorCode null.
             this.Msg = message;
@@ -39,8 +40,9 @@ namespace evteto.vapi.protocol.common.json
         * @param jsonErrorCode error code
         */
         public JsonInvalidResponse(string message, string jsonErrorCode)
+            : base(jsonErrorCode == null ? message : message + " (error code: " + jsonErrorCode + ")")
         {
-            // Neither value reaches Exception.Message. Callers must read Msg and JsonErrorCode.
+            // Both values reach Exception.Message; Msg and JsonErrorCode also hold them separately.
             this.Msg = message;
             this.JsonErrorCode = jsonErrorCode;
         }

@@ -19,8 +19,8 @@ namespace evteto.vapi.protocol.common.json
         * @param message exception message
         */
         public JsonRpcException(string message)
+            : base(message)
         {
-            // Exception.Message is not set, so the text is only available through ExMessage.
             this.ExMessage = message;
         }
     }
