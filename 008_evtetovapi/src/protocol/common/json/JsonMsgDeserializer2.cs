@@ -55,6 +55,8 @@ namespace evteto.vapi.protocol.common.json {
                 return new IntegerValue((long)obj);
             } else if (obj is double) {
                 return new DoubleValue((double) obj);
+            } else if (obj is decimal) {
+                return new DoubleValue((double)(decimal) obj);
             } else if (obj is bool) {
                 return BooleanValue.Instance((bool)obj);
             } else if (obj is string) {
