@@ -84,11 +84,12 @@ namespace evteto.vapi.security
     /// </returns>
         public override Dictionary<string, object> GetAllProperties()
         {
-            // Only the session ID is listed; the authentication scheme returned by GetProperty is
-            // left out of this dictionary.
+            // The session ID and the authentication scheme returned by GetProperty are both
+            // listed in this dictionary.
             return new Dictionary<string, object>
             {
-                { SESSION_ID_KEY, SessionId }
+                { SESSION_ID_KEY, SessionId },
+                { ExecutionContext.SecurityContext.AUTHENTICATION_SCHEME_ID, StdSecuritySchemes.SESSION }
             };
         }
 
