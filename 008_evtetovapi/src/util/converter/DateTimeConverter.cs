@@ -145,7 +145,7 @@ namespace evteto.vapi.util.converter
             }
             // The output depends on formaterString. The constructor does not check that it matches
             // the pattern FromStringValue parses.
-            return dt.ToString(formaterString);
+            return dt.ToString(formaterString, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private static bool IsYearBC(DateTimeOffset dto)
