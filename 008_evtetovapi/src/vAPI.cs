@@ -21,6 +21,7 @@ namespace evteto.vapi {
             // configuration under this exact source name, so renaming the string cuts off any
             // configured output.
             traceSource = new TraceSource("vAPI Runtime");
+            AppDomain.CurrentDomain.ProcessExit += (sender, args) => traceSource.Close();
         }
 
         private Logger(Type type) {
@@ -40,16 +41,15 @@ namespace evteto.vapi {
         }
 
         /// <summary>
-        /// Every entry is flushed and the shared source closed straight away, so each message
-        /// reaches the listeners before Log returns. The cost is a flush and close on every call,
-        /// through one static TraceSource used by all Logger instances.
+        /// Every entry is flushed straight away, so each message reaches the listeners before Log
+        /// returns. The cost is a flush on every call, through one static TraceSource used by all
+        /// Logger instances. The source is closed when the process exits.
         /// </summary>
         private void Log(TraceEventType eventType, string log) {
             // Uses event id 0 for every entry. The logging type's full name is put in front of the
             // text so that entries from different classes can be told apart in the single source.
             traceSource.TraceEvent(eventType, 0, type.FullName + ": " + log);
             traceSource.Flush();
-            traceSource.Close();
         }
 
         public void Info(string info) {
@@ -611,6 +611,7 @@ namespace evteto.vapi.std.errors {
             // other, so their order can be swapped without effect.
             this.__origStructValue = CreateEmptyStructValue();
             SetMessages(messages);
+            SetData(data);
         }
         
         /// <summary>
