@@ -12,7 +12,7 @@ namespace EvteTo.VimAutomation.Cloud.Schema {
         
         private string sspiServiceProviderNameField;
 
-        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Xml.Serialization.XmlAttributeAttribute("sspiServiceProviderName")]
         public string SspiServiceProviderName
         {
             get {
