@@ -137,15 +137,20 @@ namespace EvteTo.VimAutomation.Tests.ViCore
       public void GetVIAccount_UsersGroupsAndNotFound()
       {
          Connect();
-         var users = _runspace.Invoke("Get-VIAccount");
-         Assert.Contains(users, u => (string)u.Properties["Id"].Value == VimServer.UserName);
+         // With neither switch, users and groups come together.
+         var accounts = _runspace.Invoke("Get-VIAccount");
+         Assert.Contains(accounts, u => (string)u.Properties["Id"].Value == VimServer.UserName);
+         Assert.Contains(accounts, a => a.TypeNames.First().Contains("VIGroupAccount"));
+         var users = _runspace.Invoke("Get-VIAccount -User");
          Assert.All(users, u => Assert.Contains("VIUserAccount", u.TypeNames.First()));
 
          var groups = _runspace.Invoke("Get-VIAccount -Group");
          Assert.NotEmpty(groups);
          Assert.All(groups, g => Assert.Contains("VIGroupAccount", g.TypeNames.First()));
 
-         // The server knows no domain of that name, and no user of that id (users being the default).
+         // A user's id is found without a not-found error for the groups; the server knows no domain
+         // of that name, and no account of that id.
+         _runspace.Invoke("Get-VIAccount -Id $args[0] -User -Group", VimServer.UserName);
          Assert.Contains("nodomain", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Domain nodomain")).Message);
          Assert.Contains("nosuchuser", ErrorOf(() => _runspace.Invoke("Get-VIAccount -Id nosuchuser")).Message);
       }

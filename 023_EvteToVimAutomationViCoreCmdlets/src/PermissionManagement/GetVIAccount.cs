@@ -163,10 +163,11 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.PermissionManagement
 
       protected override bool TryValidateParameterListEx_OnProcessRecord()
       {
-         // With neither switch set, only users are returned, not users and groups together.
+         // With neither switch set, users and groups are returned together.
          if (!_group && !_user)
          {
             _user = true;
+            _group = true;
          }
 
          return true;
@@ -229,14 +230,18 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.PermissionManagement
             }
          }
 
-         if (_user)
+         if (_user && _group)
+         {
+            _outputHelper.ReportErrorIfNotFound(_id, typeof(VIAccount).GetProperty(ID_PARAMETER_SET), users.Concat(groups).ToList());
+         }
+         else if (_user)
          {
             // An error is raised per requested identifier that has no match of the requested kind.
             // Id is null in the name parameter set.
             _outputHelper.ReportErrorIfNotFound(_id, typeof(VIAccount).GetProperty(ID_PARAMETER_SET), users);
          }
 
-         if (_group)
+         else if (_group)
          {
             _outputHelper.ReportErrorIfNotFound(_id, typeof(VIAccount).GetProperty(ID_PARAMETER_SET), groups);
          }

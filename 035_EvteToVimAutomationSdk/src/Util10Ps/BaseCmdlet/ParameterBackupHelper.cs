@@ -37,8 +37,8 @@ namespace EvteTo.VimAutomation.Sdk.Util10Ps.BaseCmdlet
 
       /// <summary>
       /// Remembers the current values of the parameters the record was bound with. A parameter that was
-      /// not given keeps what the cmdlet sets it to (e.g. Get-VIAccount's default -User, which its
-      /// not-found report at the end reads).
+      /// not given keeps what the cmdlet sets it to (e.g. Get-VIAccount's default -User and -Group,
+      /// which its not-found report at the end reads).
       /// </summary>
       internal void Backup()
       {
