@@ -1402,10 +1402,11 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
 
          foreach (var namespaces in hierarchies.Keys)
          {
-            var value = hierarchies[namespaces];
+            var rootMo = esxCliMoInstances.Values.FirstOrDefault(mo => mo.Type == namespaces);
+            var value = rootMo != null ? rootMo.Id : hierarchies[namespaces];
             var nameTokens = namespaces.Split(new[] { '.' });
             var rootElementName = nameTokens[nameTokens.Length - 1];
-            var isValidMoRef = esxCliMoInstances.ContainsKey(namespaces);
+            var isValidMoRef = rootMo != null;
             var rootElement = new EsxCliElementImpl(
                value,
                rootElementName,
