@@ -114,6 +114,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging
          _rootMoRef = new ManagedObjectReference { type = IS_MOREF_TYPE, Value = IS_MOREF_VALUE };
          _sessionManagerMoRef = new ManagedObjectReference { type = IS_SESSION_MANAGER_MOREF_TYPE, Value = IS_SESSION_MANAGER_MOREF_VALUE };
          _tagManagerMoRef = new ManagedObjectReference { type = IS_TAG_MANAGER_MOREF_TYPE, Value = IS_TAG_MANAGER_MOREF_VALUE };
+         _inventoryServiceClient = new DataserviceService();
       }
  
       /// <summary>
@@ -274,19 +275,20 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging
          string ticket = internalVimSvc.AcquireSessionTicket(sessionManagerMo, InventoryServiceInfo.serviceKey);
  
          HttpWebRequest loginRequest = InventoryServiceEndpointHelper.CreateLoginByTicketWebRequest(InventoryServiceInfo.serviceUri.ToString(), ticket);
-         HttpWebResponse loginResponse = (HttpWebResponse)loginRequest.GetResponse();
- 
-         string cookieHeader = loginResponse.Headers["Set-Cookie"];
-         // The session cookie is stored only when the login response sets one. Otherwise the
-         // client keeps the null container left by InitInventoryServiceClient, and later requests
-         // go out unauthenticated.
-         if (!String.IsNullOrEmpty(cookieHeader))
+         using (HttpWebResponse loginResponse = (HttpWebResponse)loginRequest.GetResponse())
          {
-            CookieContainer cookieContainer = new CookieContainer();
-            // The cookies are scoped to the response URI, which may differ from the request URI
-            // after a redirect.
-            cookieContainer.SetCookies(loginResponse.ResponseUri, cookieHeader);
-            _inventoryServiceClient.CookieContainer = cookieContainer;
+            string cookieHeader = loginResponse.Headers["Set-Cookie"];
+            // The session cookie is stored only when the login response sets one. Otherwise the
+            // client keeps the null container left by InitInventoryServiceClient, and later requests
+            // go out unauthenticated.
+            if (!String.IsNullOrEmpty(cookieHeader))
+            {
+               CookieContainer cookieContainer = new CookieContainer();
+               // The cookies are scoped to the response URI, which may differ from the request URI
+               // after a redirect.
+               cookieContainer.SetCookies(loginResponse.ResponseUri, cookieHeader);
+               _inventoryServiceClient.CookieContainer = cookieContainer;
+            }
          }
       }
  
