@@ -88,7 +88,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Cmdlets
 
         public void WriteOutput(object obj)
         {
-            WriteObject(obj);
+            WriteObject(obj, true);
         }
 
         /// <summary>
