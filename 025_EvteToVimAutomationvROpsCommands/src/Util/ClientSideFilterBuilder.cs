@@ -105,7 +105,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
          else
          {
             // If the parameter is null, the predicate is not supposed to do any filtering
-            operationIfParameterNotNull = Expression.OrElse(Expression.Equal(accessCmdletParam, NULL_EXPRESSION),
+            operationIfParameterNotNull = Expression.OrElse(Expression.Equal(Expression.Convert(accessCmdletParam, typeof(object)), NULL_EXPRESSION),
                                                             callEquals);
          }
          return operationIfParameterNotNull;
