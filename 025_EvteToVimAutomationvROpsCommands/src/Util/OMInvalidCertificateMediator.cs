@@ -44,11 +44,11 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
                case UiEventRequestType.PromptDone:
                   break;
                case UiEventRequestType.Prompt:
-                  // The flag is never reset here, so a later Warn request on the same object still
-                  // reports it as true.
+                  // The flag is cleared again when a Warn request is reported.
                   UiEventRequest.PromptInvalidCertificateAction = true;
                   return UiEventRequest;
                case UiEventRequestType.Warn:
+                  UiEventRequest.PromptInvalidCertificateAction = false;
                   return UiEventRequest;
                case UiEventRequestType.WarnDone:
                   break;
