@@ -43,6 +43,13 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
       public void ConnectOMServerWithoutForceWarnsAndAsksAboutTheCertificate()
       {
          var s = _session;
+         // Warn connects and shows the certificate's errors.
+         s.SetInvalidCertificateAction("Warn");
+         s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator -NotDefault");
+         Assert.Empty(s.Errors);
+         Assert.Contains(s.Warnings, w => w.Contains(s.Server.Certificate.Thumbprint));
+         s.Warnings.Clear();
+
          // Unset refuses the certificate.
          s.SetInvalidCertificateAction("Unset");
          s.Invoke("Connect-OMServer " + s.Target + " -User operator -Password operator");

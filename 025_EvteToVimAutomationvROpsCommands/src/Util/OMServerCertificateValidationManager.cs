@@ -65,11 +65,8 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
                else if(action == BadCertificateAction.Unset)
                   action = BadCertificateAction.Fail;
 
-               // With Warn, an empty message is passed on here.
-               if (action != BadCertificateAction.Warn)
-               {
-                  warningMessage = sb.ToString();
-               }
+               // The list of certificate problems is passed on for every action, Warn included.
+               warningMessage = sb.ToString();
 
                // This blocks until the UI reports that the warning was written.
                Mediator.WriteValidationWarning(warningMessage);
