@@ -49,10 +49,10 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1
       public OMAlertType Type { get; private set; }
       public OMAlertStatus? Status { get; private set; }
       /// <summary>
-      /// Impact is not stored on the alert but read through the definition, so this throws if
+      /// Impact is not stored on the alert but read through the definition, so this is null if
       /// AlertDefinition is null, as it always is after the id-only constructor.
       /// </summary>
-      public OMImpact? Impact { get { return AlertDefinition.Impact; } }
+      public OMImpact? Impact { get { return AlertDefinition == null ? (OMImpact?)null : AlertDefinition.Impact; } }
       public OMCriticality? Criticality { get; private set; }
       public DateTime? StartTime { get; private set; }
       public DateTime? UpdateTime { get; private set; }
