@@ -150,10 +150,11 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1
                GetClientByConnectionId(GetClientConnectionId(server, username, authSource, port));
             if (existingClient != null && existingClient.ConnectionService.IsConnected)
             {
-               // The new client takes over the old count plus one, so with an existing count of 2
-               // the new one gets 3; the old client is then replaced in the map under the same
-               // key.
-               client.RefCount = existingClient.RefCount + 1;
+               // The duplicate login is closed and the live client is reused, so with an existing
+               // count of 2 it gets 3 and stays in the map under the same key.
+               client.ConnectionService.Disconnect();
+               client = existingClient;
+               client.RefCount++;
             }
             else
             {

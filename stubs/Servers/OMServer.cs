@@ -56,6 +56,9 @@ namespace StandIn.Servers
 
       public override string Name => "OM";
 
+      /// <summary>The sessions logged in and not yet released.</summary>
+      public int SessionCount { get { lock (_lock) return _tokens.Count; } }
+
       /// <summary>Sample time of the seeded stats: the first sample, then one every five minutes.</summary>
       public static readonly long FirstSampleTime = new DateTimeOffset(2026, 1, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
 

@@ -102,6 +102,7 @@ namespace EvteTo.VimAutomation.Tests.OMCmdlets
          Assert.Equal("True", s.Value("$om.IsConnected"));
          s.Invoke("Disconnect-OMServer -Server 127.0.0.1 -Force -Confirm:$false");
          Assert.Equal("False", s.Value("$om.IsConnected"));
+         Assert.Equal(0, s.Server.SessionCount);
          Assert.Empty(s.Errors);
       }
 
