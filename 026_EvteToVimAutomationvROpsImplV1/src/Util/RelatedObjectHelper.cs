@@ -33,7 +33,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Util
       {
          if (_adapterInstanceInfoList == null)
          {
-            _adapterInstanceInfoList = new List<InteropAdapterInstanceInfo>();
+            var adapterInstanceInfoList = new List<InteropAdapterInstanceInfo>();
 
             // Get only adapters which has related solutions
             var adapterInstanceIds = _client.OmAdapterService.GetApiAdapterInstance(null).Select(ai => ai.Id).ToArray();
@@ -46,10 +46,11 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Util
                      props.Property.Where(p => _supportedRelatedSolutionUuidProperties.Contains(p.Name)).Select(p => p.Value).FirstOrDefault();
                   if (vcUuid != null)
                   {
-                     _adapterInstanceInfoList.Add(new InteropAdapterInstanceInfo(omAdapterInstance.Id, vcUuid));
+                     adapterInstanceInfoList.Add(new InteropAdapterInstanceInfo(omAdapterInstance.Id, vcUuid));
                   }
                }
             }
+            _adapterInstanceInfoList = adapterInstanceInfoList;
          }
       }
 
