@@ -159,8 +159,8 @@ namespace EvteTo.VumAutomation.Commands
          if (client.UpdateManager.IsVUMContainer(moList[0] as InventoryItemInterop))
          {        
             List<VIContainerInterop> containers = new List<VIContainerInterop>();
-            // _entity is cast straight to VIContainerInterop instead of moList[0].
-            containers.Add(_entity as VIContainerInterop);
+            // The converted moList[0] is cast to VIContainerInterop.
+            containers.Add(moList[0] as VIContainerInterop);
             // Every virtual machine found under the container, recursively, is checked, and so are
             // the hosts and templates after it; output comes in that order: VMs, then hosts, then
             // templates.
