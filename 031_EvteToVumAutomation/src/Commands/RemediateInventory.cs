@@ -46,7 +46,10 @@ namespace EvteTo.VumAutomation.Commands
          // skipping them during parameter backup keeps those read-back defaults from being written
          // back as if the user had chosen them.
          _parameterBackupHelper.SetPropertySkipList("GuestCreateSnapshot", "GuestKeepSnapshotHours", "GuestTakeMemoryDump", "HostRetryDelaySeconds", "HostNumberOfRetries",
-                                                    "HostFailureAction", "HostDisableMediaDevices");
+                                                    "HostFailureAction", "HostDisableMediaDevices", "HostPreRemediationPowerAction",
+                                                    "HostIgnoreThirdPartyDrivers", "HostEnablePXEbootHostPatching",
+                                                    "ClusterDisableDistributedPowerManagement", "ClusterDisableHighAvailability",
+                                                    "ClusterDisableFaultTolerance", "ClusterEnableParallelRemediation");
       }
 
       [Parameter]
