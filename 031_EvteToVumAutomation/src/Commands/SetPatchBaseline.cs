@@ -247,20 +247,20 @@ namespace EvteTo.VumAutomation.Commands
 
             // Only these patches which are suitable for the baseline 
             // should be stored in IncludePatch
-            if (_updateData.IncludePatches != null && _updateData.IncludePatches.Length > 0) {
+            if (_includePatches != null && _includePatches.Length > 0) {
                 // The filtered array is written back into the update data. For example, 4 include
                 // patches with 1 inapplicable leave 3, and one warning is written.
-                int oldLength = _updateData.IncludePatches.Length;
-                _updateData.IncludePatches = GetApplicablePatches (_updateData.IncludePatches, pTargetType).ToArray ();
+                int oldLength = _includePatches.Length;
+                _updateData.IncludePatches = GetApplicablePatches (_includePatches, pTargetType).ToArray ();
                 if (oldLength != _updateData.IncludePatches.Length) {
                     WriteWarning (StringResources.PatchBaseline_PatchesWithWrongTargetType_Error);
                 }
             }
 
             // The same as above
-            if (_updateData.ExcludePatches != null && _updateData.ExcludePatches.Length > 0) {
-                int oldLength = _updateData.ExcludePatches.Length;
-                _updateData.ExcludePatches = GetApplicablePatches (_updateData.ExcludePatches, pTargetType).ToArray ();
+            if (_excludePatches != null && _excludePatches.Length > 0) {
+                int oldLength = _excludePatches.Length;
+                _updateData.ExcludePatches = GetApplicablePatches (_excludePatches, pTargetType).ToArray ();
                 if (oldLength != _updateData.ExcludePatches.Length) {
                     WriteWarning (StringResources.PatchBaseline_PatchesWithWrongTargetType_Error);
                 }
@@ -364,6 +364,8 @@ namespace EvteTo.VumAutomation.Commands
         PatchBaseline _baseline;
         string [] _vendors;
         string [] _products;
+        Patch [] _includePatches;
+        Patch [] _excludePatches;
         #region Parameters
 
         /// <summary>
@@ -441,6 +443,7 @@ namespace EvteTo.VumAutomation.Commands
                     // apart from "given as empty".
                     value = new Patch [0];
                 }
+                _includePatches = value;
                 _updateData.IncludePatches = value;
             }
         }
@@ -464,6 +467,7 @@ namespace EvteTo.VumAutomation.Commands
                     // array means given but empty.
                     value = new Patch [0];
                 }
+                _excludePatches = value;
                 _updateData.ExcludePatches = value;
             }
         }
