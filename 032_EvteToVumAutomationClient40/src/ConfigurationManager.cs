@@ -227,11 +227,11 @@ namespace EvteTo.VumAutomation.Client40
                 }
             }
 
-            // Branch order matters. When DirectlyConnectToInternet is set, an existing shared
+            // Branch order matters. When DirectlyConnectToInternet is true, an existing shared
             // repository is disabled, not deleted, and any new address is ignored. When
             // DirectlyConnectToInternet is set but no shared repository exists, control falls
             // through to the address branches.
-            if (updateData.DirectlyConnectToInternet != null && sharedRepositoryObject != null)
+            if (updateData.DirectlyConnectToInternet == true && sharedRepositoryObject != null)
             {
                 this.WebService.SetURLEnabledByName(VumServiceContent.optionManager, sharedRepositoryObject.url, false); 
             }
