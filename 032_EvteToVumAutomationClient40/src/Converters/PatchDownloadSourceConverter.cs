@@ -39,6 +39,9 @@ namespace EvteTo.VumAutomation.Client40.Converters
             switch (urlType)
             {
                case UrlType.HOST_DOWNLOADED_UPDATES:
+                  psType = PatchSourceType.Depot;
+                  psComponent = PatchSourceComponent.Patch;
+                  break;
                case UrlType.VA_DOWNLOADED_UPDATES:
                   psType = PatchSourceType.Depot;
                   psComponent = PatchSourceComponent.Upgrade;
