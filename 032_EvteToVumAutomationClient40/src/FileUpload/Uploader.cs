@@ -171,7 +171,7 @@ namespace EvteTo.VumAutomation.Client40.FileUpload
 
             // Write the file stream to the webserver.
             _currentTask = UploaderTask.WriteFileStream;
-            string jobId = DoUpload(_fileName);
+            string jobId = _aborted ? null : DoUpload(_fileName);
             // An empty job id also skips polling, because DoUpload returns the server's job id
             // even when it is empty.
             if (!_aborted && !string.IsNullOrEmpty(jobId))
@@ -181,7 +181,7 @@ namespace EvteTo.VumAutomation.Client40.FileUpload
                BeginCheckImportStatus(jobId);
                // Reached only after polling returns. Polling can return on a failure path, so also
                // check IsAborted.
-               _isUploadSuccessful = true;
+               _isUploadSuccessful = !_aborted;
             }
          }
          finally
@@ -224,16 +224,14 @@ namespace EvteTo.VumAutomation.Client40.FileUpload
       {
          UploaderResponse response = DoLogin();
 
-         // DoLogin may already have aborted on an exception. Calling OnLoginException(null) here
-         // clears the exception it recorded.
+         // DoLogin may already have aborted on an exception. The exception it recorded is kept.
          if (_aborted)
          {
-            OnLoginException(null);
+            OnLoginException(_uploaderException);
             return;
          }
 
-         // A non-success login leaves _sessionCookie unset. The following upload would then add a
-         // null cookie.
+         // A non-success login leaves _sessionCookie unset. The following upload is then skipped.
          if (response == null || response.CodeType != StatusCodeType.Success)
          {
             _status = (response == null) ? StatusCodeType.FailureUnknownError : response.CodeType;
