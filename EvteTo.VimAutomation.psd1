@@ -1,6 +1,6 @@
 #
 # Module manifest of EvteTo.VimAutomation. Kept at the repo root; the build of
-# 035_EvteToVimAutomationSdk copies it into out/EvteTo.VimAutomation/.
+# EvteTo.VimAutomation.Sdk copies it into out/EvteTo.VimAutomation/.
 # The root module (the Sdk) runs the module start when imported (see DESIGN.md, "The start").
 #
 @{
@@ -13,7 +13,7 @@
    PowerShellVersion = '7.4'
    CompatiblePSEditions = @('Core')
 
-   # The cmdlet assemblies: 023 ViCore, 018 License, 025 OM, 015 HorizonView, 031 Vum.
+   # The cmdlet assemblies: ViCore, License, OM (vROps), HorizonView, Vum.
    NestedModules     = @(
       'EvteTo.VimAutomation.ViCore.Cmdlets.dll',
       'EvteTo.VimAutomation.License.Commands.dll',
@@ -22,7 +22,7 @@
       'EvteTo.VumAutomation.dll'
    )
 
-   # The format file the Vum snap-in names (031).
+   # The format file the Vum snap-in names (EvteTo.VumAutomation).
    FormatsToProcess  = @('EvteTo.VumAutomation.Format.ps1xml')
 
    CmdletsToExport   = '*'

@@ -3,10 +3,10 @@
 //  - GET {is}/login?action=loginByTicket&ticket=T: a session for a ticket of the vim stand-in's form
 //    ("ticket-" and 32 hex digits, from AcquireSessionTicket); the session is the cookie "invsvc_session". 401 else.
 //  - GET {is}/login?action=logout: ends the session (401 without one).
-//  - POST {is}/secure/query: the tagging XQueries (024 XQueryBuilder), recognised by their text and answered from
+//  - POST {is}/secure/query: the tagging XQueries (ViCore.Impl XQueryBuilder), recognised by their text and answered from
 //    the model with the elements their return clauses build, inside one <results> element; 401 without a session.
 //  - POST {is}/vmomi/sdk: the tag SOAP operations (urn:inventoryservice), read and written with the serializers of
-//    the 004 DataserviceService proxy. Faults carry one detail element named after the fault type plus "Fault".
+//    the InventoryService55 DataserviceService proxy. Faults carry one detail element named after the fault type plus "Fault".
 // Ids: a category is "urn:vmomi:InventoryServiceCategory:{guid}:{InstanceId}", a tag
 // "urn:vmomi:InventoryServiceTag:{guid}:{InstanceId}"; their SOAP MoRefs have that id as Value and the type
 // "InventoryServiceCategory"/"InventoryServiceTag". An inventory object is named by the id the client sends, read as

@@ -3,7 +3,7 @@
 // kinds and their stat keys, resources with name/kind/id filters and paging, resource properties, stat keys and
 // stats, adapter instances, users, alerts with types, modify, definitions and recommendations) from an in-memory
 // model seeded at start. Its central-server resources (an adapter instance with the vim stand-in's instance uuid,
-// a host, the datacenter and a datastore with the vim stand-in's object ids) resolve to the vim stand-in's objects. Bodies are written and read with XmlSerializer over the project's schema classes (028),
+// a host, the datacenter and a datastore with the vim stand-in's object ids) resolve to the vim stand-in's objects. Bodies are written and read with XmlSerializer over the project's schema classes (VROps.Schema),
 // so both ends share one XML shape. Every call but the token acquire needs "Authorization: OpsToken <token>".
 using System;
 using System.Collections.Generic;

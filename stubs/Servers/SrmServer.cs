@@ -1,5 +1,5 @@
 // Stand-in for the public SRM SOAP API (urn:srm0, API 5.8) on HTTPS at /dr (not a real product server). It answers
-// the service-instance operations of the 040 SrmBinding proxy, read and written with that proxy's serializers:
+// the service-instance operations of the Srm.Views SrmBinding proxy, read and written with that proxy's serializers:
 // RetrieveContent (no session needed), LoginLocale and SrmLoginSites (the vim stand-in's users, for the local and the
 // remote site alike) and LogoutLocale. The session is the cookie "evteto_soap_session". A fault's detail holds one
 // element named after the fault plus "Fault" (InvalidLoginFault, NotAuthenticatedFault, ...).

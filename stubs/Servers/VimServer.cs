@@ -2,7 +2,7 @@
 // an inventory in memory (a datacenter with two hosts and a virtual machine, the hosts' physical NICs, network and
 // datastore systems, the users and groups) and answers the vim operations (urn:vim25) and the internal ones
 // (urn:internalvim25: service directory, session tickets, license data) that the code reaches. Requests and answers
-// are read and written with XmlSerializer from the binding's own data classes (037 EvteTo.Vim, 038 InternalVimApi_50).
+// are read and written with XmlSerializer from the binding's own data classes (EvteTo.Vim, InternalVimApi_50).
 // The session is the cookie "evteto_soap_session". Files: VimServer.cs (transport, sessions, inventory),
 // VimServer.Properties.cs (property collector), VimServer.Host.cs (networking, datastores, users), VimServer.License.cs
 // (internal operations), VimServer.Tasks.cs (task manager).

@@ -1,5 +1,5 @@
 // Stand-in for the update-manager SOAP service (not a real product server). It answers the IntegrityApi operations
-// the update-manager cmdlets reach (039_IntegrityApi) from memory: baselines (four system-defined ones), patches,
+// the update-manager cmdlets reach (IntegrityApi) from memory: baselines (four system-defined ones), patches,
 // baseline attachments, per-entity compliance and tasks. Attachments to a folder, datacenter or cluster apply to the
 // hosts and machines below it, and a scan or remediation of one reaches them, by the vim inventory tree (Parents).
 // Requests and answers are read and written with XmlSerializer from the IntegrityService proxy's own method

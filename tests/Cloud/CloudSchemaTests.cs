@@ -7,7 +7,7 @@ using Xunit;
 namespace EvteTo.VimAutomation.Tests.Cloud
 {
    /// <summary>
-   /// The cloud API schema classes (013) read and write the API's documents through XmlSerializer.
+   /// The cloud API schema classes (Cloud.Schema) read and write the API's documents through XmlSerializer.
    /// </summary>
    public class CloudSchemaTests
    {

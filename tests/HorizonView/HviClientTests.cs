@@ -1,4 +1,4 @@
-// The Horizon view client library (011_EvteToHv over 009_ViewApi) through its public calls against the HorizonViewServer stand-in.
+// The Horizon view client library (EvteTo.Hv over ViewApi) through its public calls against the HorizonViewServer stand-in.
 using System;
 using System.Linq;
 using System.Net;

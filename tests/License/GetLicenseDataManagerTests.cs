@@ -8,7 +8,7 @@ namespace EvteTo.VimAutomation.Tests.License
    using Xunit;
 
    /// <summary>
-   /// Get-LicenseDataManager (018) through the module in a runspace, connected with Connect-VIServer
+   /// Get-LicenseDataManager (License.Commands) through the module in a runspace, connected with Connect-VIServer
    /// to the vim stand-in, and the calls on the manager it writes.
    /// </summary>
    public class GetLicenseDataManagerTests : IDisposable

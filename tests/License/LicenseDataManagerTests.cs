@@ -8,7 +8,7 @@ namespace EvteTo.VimAutomation.Tests.License
    using Xunit;
 
    /// <summary>
-   /// The license data manager (019) through its public calls against the vim stand-in's internal
+   /// The license data manager (License.Impl) through its public calls against the vim stand-in's internal
    /// license operations, on a session logged in with the vim binding.
    /// </summary>
    public class LicenseDataManagerTests : IDisposable

@@ -20,7 +20,7 @@ namespace EvteTo.VimAutomation.Tests.NetFramework
 {
    /// <summary>
    /// The SOAP client replacement (stubs/NetFramework) through a proxy written the way the generated ones are,
-   /// on the data types of 005, against a listener that answers fixed SOAP envelopes.
+   /// on the data types of SmsProxyService, against a listener that answers fixed SOAP envelopes.
    /// </summary>
    [Collection(SoapCertificateCollection.Name)]
    public class SoapHttpClientProtocolTests

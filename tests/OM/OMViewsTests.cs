@@ -1,4 +1,4 @@
-// The views client (030) through ServerApi against the OM stand-in, over the Spring.Rest replacement.
+// The views client (VROps.Views) through ServerApi against the OM stand-in, over the Spring.Rest replacement.
 using System;
 using System.Collections.Generic;
 using System.Linq;

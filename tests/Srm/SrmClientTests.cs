@@ -1,4 +1,4 @@
-// The SRM binding (040 SrmClient) through its public calls against the SrmServer stand-in, as the SRM connect code
+// The SRM binding (Srm.Views SrmClient) through its public calls against the SrmServer stand-in, as the SRM connect code
 // makes them: a client on "/dr", the API version, login and logout.
 using System;
 using System.Net;

@@ -1,4 +1,4 @@
-// The inventory-service SOAP proxy (004 DataserviceService) through its public calls against the
+// The inventory-service SOAP proxy (InventoryService55 DataserviceService) through its public calls against the
 // InventoryServiceServer stand-in, after the ticket login the tagging code makes.
 using System;
 using System.Net;

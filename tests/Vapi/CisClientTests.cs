@@ -1,4 +1,4 @@
-// CIS connection management (012 + Cis.Core.Impl) against the vAPI stand-in: connect through CisServiceFactory,
+// CIS connection management (Cis.Core.Interop + Cis.Core.Impl) against the vAPI stand-in: connect through CisServiceFactory,
 // generated stubs from the connection service, service listing, log out; refused logins.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// The vAPI runtime (008) and generated stubs (007) against the vAPI stand-in: stub calls (sync, async, progress,
+// The vAPI runtime (evteto.vapi) and generated stubs (evteto) against the vAPI stand-in: stub calls (sync, async, progress,
 // typed errors), conversion, authentication (user/password, session, SAML holder-of-key signing).
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using InternalVim = InternalVimApi_50;
 namespace EvteTo.VimAutomation.Tests.Vim
 {
    /// <summary>
-   /// The vim binding (037) and the internal vim proxy (038) through their public calls against the vim stand-in.
+   /// The vim binding (EvteTo.Vim) and the internal vim proxy (InternalVimApi_50) through their public calls against the vim stand-in.
    /// </summary>
    public class VimBindingTests : IDisposable
    {

@@ -1,4 +1,4 @@
-// The update-manager SOAP proxy (039_IntegrityApi) through its public calls against the VumServer stand-in.
+// The update-manager SOAP proxy (IntegrityApi) through its public calls against the VumServer stand-in.
 using System;
 using System.Linq;
 using System.Net;

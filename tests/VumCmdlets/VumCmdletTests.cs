@@ -1,4 +1,4 @@
-// The update-manager cmdlets (031) through the module, connected with Connect-VIServer to the vim stand-in whose
+// The update-manager cmdlets (EvteTo.VumAutomation) through the module, connected with Connect-VIServer to the vim stand-in whose
 // extension record points at the update-manager stand-in.
 namespace EvteTo.VimAutomation.Tests.VumCmdlets
 {
