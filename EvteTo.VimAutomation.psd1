@@ -1,7 +1,7 @@
 #
 # Module manifest of EvteTo.VimAutomation. Kept at the repo root; the build of
 # EvteTo.VimAutomation.Sdk copies it into out/EvteTo.VimAutomation/.
-# The root module (the Sdk) runs the module start when imported (see DESIGN.md, "The start").
+# The root module (the Sdk) runs the module start when imported (README, "The module start").
 #
 @{
    RootModule        = 'EvteTo.VimAutomation.Sdk.dll'
