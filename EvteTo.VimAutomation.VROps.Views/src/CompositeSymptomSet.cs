@@ -41,7 +41,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             base.PopulateSchemaObject(schemaObject);
             schemaObject.@operator = this.Operator;
             // The cast to ViewBase selects the ToSchemaObject overload that takes a view.
-            schemaObject.symptomsets = ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.compositeSymptomSetSymptomsets>((ViewBase)this.Symptomsets);
+            schemaObject.symptomsets = ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.compositeSymptomSetSymptomsets>(this.Symptomsets);
         }
 
         protected override object ToSchemaObject()

@@ -60,7 +60,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             schemaObject.resourceIdentifiers = ConvertArray<Namevalue, EvteTo.VimAutomation.VROps.Schema.namevalue>(this.ResourceIdentifiers, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.namevalue>);
             // The cast to ViewBase selects the ToSchemaObject overload that takes a view, the same
             // way as for CompositeSymptomSet.Symptomsets.
-            schemaObject.credential = ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.credentialInstance>((ViewBase)this.Credential);
+            schemaObject.credential = ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.credentialInstance>(this.Credential);
             schemaObject.monitoringInterval = this.MonitoringInterval;
             // When MonitoringIntervalSpecified is left false, the schema object marks
             // monitoringInterval as not present, so a value set on MonitoringInterval alone is not

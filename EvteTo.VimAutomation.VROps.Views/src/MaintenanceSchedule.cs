@@ -36,7 +36,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       {
          base.PopulateSchemaObject(schemaObject);
          // The cast to ViewBase selects the base conversion helper for the nested Schedule view.
-         schemaObject.schedule = ToSchemaObject<schedule>((ViewBase)Schedule);
+         schemaObject.schedule = ToSchemaObject<schedule>(Schedule);
          schemaObject.Any = Any;
          schemaObject.id = Id;
          schemaObject.key = Key;

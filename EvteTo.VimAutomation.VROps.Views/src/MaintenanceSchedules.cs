@@ -34,7 +34,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          base.PopulateSchemaObject(schemaObject);
          // The page info is converted back through the ViewBase cast so the base conversion helper
          // is used.
-         schemaObject.pageInfo = ToSchemaObject<pageInfo>((ViewBase)PageInfo);
+         schemaObject.pageInfo = ToSchemaObject<pageInfo>(PageInfo);
          schemaObject.links = ConvertArray<LinkTag, linkTag>(Links, ToSchemaObject<linkTag>);
          // Items are converted back one by one with the typed ToSchemaObject helper, in the same
          // order.

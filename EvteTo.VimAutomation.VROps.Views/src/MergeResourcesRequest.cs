@@ -34,9 +34,9 @@ namespace EvteTo.VimAutomation.VROps.Views
          base.PopulateSchemaObject(schemaObject);
          // Old and new fields are written back in the same order in which they were read, so the
          // two directions stay easy to compare.
-         schemaObject.oldResourceKey = ToSchemaObject<resourcekey>((ViewBase)OldResourceKey);
+         schemaObject.oldResourceKey = ToSchemaObject<resourcekey>(OldResourceKey);
          schemaObject.oldResourceId = OldResourceId;
-         schemaObject.newResourceKey = ToSchemaObject<resourcekey>((ViewBase)NewResourceKey);
+         schemaObject.newResourceKey = ToSchemaObject<resourcekey>(NewResourceKey);
          schemaObject.newResourceId = NewResourceId;
       }
       /// <summary>

@@ -14,7 +14,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       /// The base constructor receives the object cast to condition, so the shared fields are
       /// filled before the fields of this type.
       /// </summary>
-      public MessageEventCondition(IRestOperations client, messageEventCondition schemaObject) : base(client, (condition)schemaObject)
+      public MessageEventCondition(IRestOperations client, messageEventCondition schemaObject) : base(client, schemaObject)
       {
          PopulateFromSchemaObject(schemaObject);
       }

@@ -14,7 +14,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       /// The schema object is cast to condition so the Condition base can populate the shared
       /// fields.
       /// </summary>
-      public MetricEventCondition(IRestOperations client, metricEventCondition schemaObject) : base(client, (condition)schemaObject)
+      public MetricEventCondition(IRestOperations client, metricEventCondition schemaObject) : base(client, schemaObject)
       {
          PopulateFromSchemaObject(schemaObject);
       }

@@ -16,7 +16,7 @@ namespace EvteTo.VimAutomation.VROps.Views {
         /// already copies the inherited fields, so the call below copies them a second time from
         /// the same object, with the same result.
         /// </summary>
-        public NumericPropertyCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.numericPropertyCondition schemaObject) : base(client, (EvteTo.VimAutomation.VROps.Schema.propertyCondition)schemaObject) {
+        public NumericPropertyCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.numericPropertyCondition schemaObject) : base(client, schemaObject) {
             PopulateFromSchemaObject(schemaObject);
         }
 

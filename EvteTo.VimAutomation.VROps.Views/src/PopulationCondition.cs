@@ -14,7 +14,7 @@ namespace EvteTo.VimAutomation.VROps.Views {
         /// The cast selects the Condition base constructor. That constructor receives the inherited
         /// part of the same schema object.
         /// </summary>
-        public PopulationCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.populationCondition schemaObject) : base(client, (EvteTo.VimAutomation.VROps.Schema.condition)schemaObject) {
+        public PopulationCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.populationCondition schemaObject) : base(client, schemaObject) {
             PopulateFromSchemaObject(schemaObject);
         }
 

@@ -13,7 +13,7 @@ namespace EvteTo.VimAutomation.VROps.Views {
         /// The type is abstract and has no ToSchemaObject override, so each concrete subclass must
         /// build its own schema object and call PopulateSchemaObject.
         /// </summary>
-        public PropertyCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.propertyCondition schemaObject) : base(client, (EvteTo.VimAutomation.VROps.Schema.condition)schemaObject) {
+        public PropertyCondition(IRestOperations client, EvteTo.VimAutomation.VROps.Schema.propertyCondition schemaObject) : base(client, schemaObject) {
             // This binds to PropertyCondition's own overload, because the method is not virtual.
             // Subclasses then copy their extra fields in their own constructors.
             PopulateFromSchemaObject(schemaObject);

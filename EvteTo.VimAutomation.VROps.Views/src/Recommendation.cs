@@ -136,7 +136,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 
         // The server reply is turned into a new view; this instance is left as it was, so callers
         // should use the returned object.
-        return FromSchemaObject<Recommendation>(Client, (EvteTo.VimAutomation.VROps.Schema.recommendation) ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams));
+        return FromSchemaObject<Recommendation>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams));
       }
 
       [EmitterInfo("Href", "/api/recommendations")]
@@ -146,7 +146,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         // URI Template Arguments
         var uriParams = new Params();
 
-        return FromSchemaObject<Recommendation>(Client, (EvteTo.VimAutomation.VROps.Schema.recommendation) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams, cancellationToken));
+        return FromSchemaObject<Recommendation>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams, cancellationToken));
       }
 
       [EmitterInfo("Href", "/api/recommendations")]
@@ -156,7 +156,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         // URI Template Arguments
         var uriParams = new Params();
 
-        return FromSchemaObject<Recommendation>(Client, (EvteTo.VimAutomation.VROps.Schema.recommendation) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams));
+        return FromSchemaObject<Recommendation>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.recommendation>("./api/recommendations", HttpMethod.PUT, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.recommendation>(this), uriParams));
       }
     
    }

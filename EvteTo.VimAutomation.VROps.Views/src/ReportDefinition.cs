@@ -119,7 +119,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddTemplateArgument(uriParams, "id", this.Id);
 
         // The reply is cast to the schedules schema type and wrapped as a view.
-        return FromSchemaObject<ReportSchedules>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedules) ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams));
+        return FromSchemaObject<ReportSchedules>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams));
       }
 
       /// <summary>
@@ -137,7 +137,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddQueryArgument(uriParams, "pageSize", ConvertToString(pageSize));
         AddTemplateArgument(uriParams, "id", this.Id);
 
-        return FromSchemaObject<ReportSchedules>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedules) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams, cancellationToken));
+        return FromSchemaObject<ReportSchedules>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams, cancellationToken));
       }
       
       [EmitterInfo("Href", "/api/reportdefinitions/{id}/schedules")]
@@ -152,7 +152,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddQueryArgument(uriParams, "pageSize", ConvertToString(pageSize));
         AddTemplateArgument(uriParams, "id", this.Id);
 
-        return FromSchemaObject<ReportSchedules>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedules) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams));
+        return FromSchemaObject<ReportSchedules>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedules>("./api/reportdefinitions/{id}/schedules", HttpMethod.GET, null, uriParams));
       }
     
       /// <summary>
@@ -169,7 +169,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddTemplateArgument(uriParams, "id", this.Id);
 
         // The input view is converted to its schema type to form the POST body.
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams));
+        return FromSchemaObject<ReportSchedule>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams));
       }
 
       [EmitterInfo("Href", "/api/reportdefinitions/{id}/schedules")]
@@ -181,7 +181,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         
         AddTemplateArgument(uriParams, "id", this.Id);
 
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams, cancellationToken));
+        return FromSchemaObject<ReportSchedule>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams, cancellationToken));
       }
 
       [EmitterInfo("Href", "/api/reportdefinitions/{id}/schedules")]
@@ -193,7 +193,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         
         AddTemplateArgument(uriParams, "id", this.Id);
 
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams));
+        return FromSchemaObject<ReportSchedule>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules", HttpMethod.POST, ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.reportSchedule>(input), uriParams));
       }
     
       /// <summary>
@@ -216,7 +216,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         // Both template values are needed; a blank Id also yields a wrong path.
         AddTemplateArgument(uriParams, "scheduleId", scheduleId);
 
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams));
+        return FromSchemaObject<ReportSchedule>(Client, ExchangeForMessage<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams));
       }
 
       [EmitterInfo("Href", "/api/reportdefinitions/{id}/schedules/{scheduleId}")]
@@ -234,7 +234,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddTemplateArgument(uriParams, "id", this.Id);
         AddTemplateArgument(uriParams, "scheduleId", scheduleId);
 
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams, cancellationToken));
+        return FromSchemaObject<ReportSchedule>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams, cancellationToken));
       }
       
       [EmitterInfo("Href", "/api/reportdefinitions/{id}/schedules/{scheduleId}")]
@@ -252,7 +252,7 @@ namespace EvteTo.VimAutomation.VROps.Views
         AddTemplateArgument(uriParams, "id", this.Id);
         AddTemplateArgument(uriParams, "scheduleId", scheduleId);
 
-        return FromSchemaObject<ReportSchedule>(Client, (EvteTo.VimAutomation.VROps.Schema.reportSchedule) await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams));
+        return FromSchemaObject<ReportSchedule>(Client, await ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.reportSchedule>("./api/reportdefinitions/{id}/schedules/{scheduleId}", HttpMethod.GET, null, uriParams));
       }
     
    }

@@ -192,7 +192,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          
          // The cast to object fixes which ExchangeAsync overload is chosen. A bare null could be
          // ambiguous among the overloads.
-         await this.ExchangeAsync ("./api/resources/{resourceId}", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{resourceId}", HttpMethod.DELETE, null
            , __params, cancellationToken);
       }
       
@@ -202,7 +202,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "resourceId", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{resourceId}", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{resourceId}", HttpMethod.DELETE, null
            , __params);
       }
       
@@ -260,7 +260,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddTemplateArgument(__params, "id", Identifier);
          
          // The cast to object selects the body-taking ExchangeAsync overload.
-         await this.ExchangeAsync ("./api/resources/{id}/geolocation", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/geolocation", HttpMethod.PUT, null
            , __params, cancellationToken);
       }
       
@@ -272,7 +272,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "longitude", ConvertToString(longitude));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/geolocation", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/geolocation", HttpMethod.PUT, null
            , __params);
       }
       
@@ -353,7 +353,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "statKey", ConvertArrayToString<string> (statKey));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -372,7 +372,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "statKey", ConvertArrayToString<string> (statKey));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats", HttpMethod.GET, null
            , __params));
       }
       
@@ -408,7 +408,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "smoothFactor", ConvertToString(smoothFactor));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/dt", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/dt", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -424,7 +424,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "smoothFactor", ConvertToString(smoothFactor));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/dt", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/dt", HttpMethod.GET, null
            , __params));
       }
       
@@ -450,7 +450,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "statKey", ConvertArrayToString<string> (statKey));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/latest", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/latest", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -463,7 +463,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "statKey", ConvertArrayToString<string> (statKey));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/latest", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourcesStats> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourcesStats> ("./api/resources/{id}/stats/latest", HttpMethod.GET, null
            , __params));
       }
       
@@ -564,7 +564,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "topN", ConvertToString(topN));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourceStatGroupList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceStatGroupList> ("./api/resources/{id}/stats/topn", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceStatGroupList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceStatGroupList> ("./api/resources/{id}/stats/topn", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -586,7 +586,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "topN", ConvertToString(topN));
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourceStatGroupList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceStatGroupList> ("./api/resources/{id}/stats/topn", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceStatGroupList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceStatGroupList> ("./api/resources/{id}/stats/topn", HttpMethod.GET, null
            , __params));
       }
       
@@ -720,7 +720,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "duration", ConvertToString(duration));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.PUT, null
            , __params, cancellationToken);
       }
       
@@ -732,7 +732,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "duration", ConvertToString(duration));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.PUT, null
            , __params);
       }
       
@@ -753,7 +753,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.DELETE, null
            , __params, cancellationToken);
       }
       
@@ -764,7 +764,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/maintained", HttpMethod.DELETE, null
            , __params);
       }
       
@@ -790,7 +790,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "relationshipType", relationshipType);
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{id}/relationships", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{id}/relationships", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -803,7 +803,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "relationshipType", relationshipType);
          AddTemplateArgument(__params, "id", Identifier);
          
-         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{id}/relationships", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{id}/relationships", HttpMethod.GET, null
            , __params));
       }
       
@@ -932,7 +932,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddTemplateArgument(__params, "resourceId", Identifier);
          AddTemplateArgument(__params, "relationshipType", relationshipType);
          
-         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{resourceId}/relationships/{relationshipType}", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{resourceId}/relationships/{relationshipType}", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -949,7 +949,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddTemplateArgument(__params, "resourceId", Identifier);
          AddTemplateArgument(__params, "relationshipType", relationshipType);
          
-         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{resourceId}/relationships/{relationshipType}", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceRelationDto> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceRelationDto> ("./api/resources/{resourceId}/relationships/{relationshipType}", HttpMethod.GET, null
            , __params));
       }
       
@@ -972,7 +972,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "adapterId", ConvertArrayToString<string> (adapterId));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/stop", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/stop", HttpMethod.PUT, null
            , __params, cancellationToken);
       }
       
@@ -984,7 +984,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "adapterId", ConvertArrayToString<string> (adapterId));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/stop", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/stop", HttpMethod.PUT, null
            , __params);
       }
       
@@ -1007,7 +1007,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "adapterId", ConvertArrayToString<string> (adapterId));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/start", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/start", HttpMethod.PUT, null
            , __params, cancellationToken);
       }
       
@@ -1019,7 +1019,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddQueryArgument(__params, "adapterId", ConvertArrayToString<string> (adapterId));
          AddTemplateArgument(__params, "id", Identifier);
          
-         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/start", HttpMethod.PUT, (object) null
+         await this.ExchangeAsync ("./api/resources/{id}/monitoringstate/start", HttpMethod.PUT, null
            , __params);
       }
       
@@ -1039,7 +1039,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "resourceId", Identifier);
          
-         return FromSchemaObject<ResourceProperties> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceProperties> ("./api/resources/{resourceId}/properties", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceProperties> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceProperties> ("./api/resources/{resourceId}/properties", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -1049,7 +1049,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "resourceId", Identifier);
          
-         return FromSchemaObject<ResourceProperties> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceProperties> ("./api/resources/{resourceId}/properties", HttpMethod.GET, (object) null
+         return FromSchemaObject<ResourceProperties> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.resourceProperties> ("./api/resources/{resourceId}/properties", HttpMethod.GET, null
            , __params));
       }
       
@@ -1090,7 +1090,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddTemplateArgument(__params, "relationshipType", relationshipType);
          AddTemplateArgument(__params, "relatedId", relatedId);
          
-         await this.ExchangeAsync ("./api/resources/{resourceId}/relationships/{relationshipType}/{relatedId}", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{resourceId}/relationships/{relationshipType}/{relatedId}", HttpMethod.DELETE, null
            , __params, cancellationToken);
       }
       
@@ -1109,7 +1109,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          AddTemplateArgument(__params, "relationshipType", relationshipType);
          AddTemplateArgument(__params, "relatedId", relatedId);
          
-         await this.ExchangeAsync ("./api/resources/{resourceId}/relationships/{relationshipType}/{relatedId}", HttpMethod.DELETE, (object) null
+         await this.ExchangeAsync ("./api/resources/{resourceId}/relationships/{relationshipType}/{relatedId}", HttpMethod.DELETE, null
            , __params);
       }
       
@@ -1129,7 +1129,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "resourceId", Identifier);
          
-         return FromSchemaObject<StatKeyList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.statKeyList> ("./api/resources/{resourceId}/statkeys", HttpMethod.GET, (object) null
+         return FromSchemaObject<StatKeyList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.statKeyList> ("./api/resources/{resourceId}/statkeys", HttpMethod.GET, null
            , __params, cancellationToken));
       }
       
@@ -1139,7 +1139,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          Params __params = new Params();
          AddTemplateArgument(__params, "resourceId", Identifier);
          
-         return FromSchemaObject<StatKeyList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.statKeyList> ("./api/resources/{resourceId}/statkeys", HttpMethod.GET, (object) null
+         return FromSchemaObject<StatKeyList> (Client, await this.ExchangeForMessageAsync<global::EvteTo.VimAutomation.VROps.Schema.statKeyList> ("./api/resources/{resourceId}/statkeys", HttpMethod.GET, null
            , __params));
       }
       #endregion

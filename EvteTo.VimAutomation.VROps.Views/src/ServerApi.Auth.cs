@@ -28,7 +28,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             var uriParams = new ViewBase.Params();
             // If Client does not implement IRestOperations, this is null rather than an exception.
             // The null is then what gets handed to FromSchemaObject.
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The caller's Userrole is converted to its schema form before sending. The reply is
             // cast with "as", so a body of any other type arrives here as null instead of
@@ -38,7 +38,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.userrole>(input)
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.userrole;
+                , cancellationToken: cancellationToken);
 
             // The reply is wrapped with the same client that sent the request, so the returned
             // object is tied to this connection.
@@ -57,7 +57,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // This overload passes no cancellation token, so once the POST has started the caller
             // has no way to cancel it.
             var uriParams = new ViewBase.Params();
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // This is the same request as the cancellable overload, minus the token. Change the
             // path, the verb and the schema type in both places together.
@@ -65,7 +65,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/roles"
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.userrole>(input)
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.userrole;
+                , uriParams: uriParams);
 
             // A null from the "as" cast above is passed through to FromSchemaObject unchanged.
             return ViewBase.FromSchemaObject<Userrole>(rest, result);
@@ -103,7 +103,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/roles/{roleName}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.userrole;
+                , uriParams: uriParams);
 
             // The blocking form passes this.Client as it is. The async forms pass the same client
             // cast to IRestOperations.
@@ -135,7 +135,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // value.
             ViewBase.AddTemplateArgument(uriParams,  "roleName", roleName);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The token is forwarded to the exchange, so cancelling it can abort the GET while it
             // is in flight.
@@ -144,7 +144,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.userrole;
+                , cancellationToken: cancellationToken);
 
             // FromSchemaObject gets the IRestOperations view of the client. That is null if the
             // client does not implement the interface.
@@ -173,7 +173,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddTemplateArgument(uriParams,  "roleName", roleName);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // There is no token, so this request runs until the server answers or the client gives
             // up.
@@ -181,7 +181,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/roles/{roleName}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.userrole;
+                , uriParams: uriParams);
 
             // Both async overloads return the same wrapper type, so callers can switch between
             // them freely.
@@ -211,7 +211,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/privileges"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.privileges;
+                , uriParams: uriParams);
 
             // A reply that is not a privileges element reaches this line as null because of the
             // "as" cast.
@@ -237,7 +237,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // used by the blocking form.
             ViewBase.AddQueryArgument(uriParams,  "key", ViewBase.ConvertArrayToString<string>(key));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The token is forwarded so the caller can abandon a slow listing.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.privileges>(
@@ -245,7 +245,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.privileges;
+                , cancellationToken: cancellationToken);
 
             // The result is wrapped against the cast client, as in the other async members.
             return ViewBase.FromSchemaObject<Privileges>(rest, result);
@@ -269,14 +269,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             // produce a different query, depending on ConvertArrayToString.
             ViewBase.AddQueryArgument(uriParams,  "key", ViewBase.ConvertArrayToString<string>(key));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // Without a token the request cannot be cancelled from here.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.privileges>(
                  "./api/auth/privileges"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.privileges;
+                , uriParams: uriParams);
 
             // This returns the same Privileges wrapper as the other two forms.
             return ViewBase.FromSchemaObject<Privileges>(rest, result);
@@ -307,7 +307,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/usergroups"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.userGroups;
+                , uriParams: uriParams);
 
             // Converts the userGroups schema reply into the UserGroups wrapper.
             return ViewBase.FromSchemaObject<UserGroups>(this.Client, result);
@@ -331,7 +331,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             ViewBase.AddQueryArgument(uriParams,  "id", ViewBase.ConvertArrayToString<string>(id));
              ViewBase.AddQueryArgument(uriParams,  "name", ViewBase.ConvertArrayToString<string>(name));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The token is forwarded to allow cancelling the listing.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.userGroups>(
@@ -339,7 +339,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.userGroups;
+                , cancellationToken: cancellationToken);
 
             // The result is wrapped with the IRestOperations view of the client.
             return ViewBase.FromSchemaObject<UserGroups>(rest, result);
@@ -362,14 +362,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             ViewBase.AddQueryArgument(uriParams,  "id", ViewBase.ConvertArrayToString<string>(id));
              ViewBase.AddQueryArgument(uriParams,  "name", ViewBase.ConvertArrayToString<string>(name));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // No token is passed, so the request cannot be cancelled.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.userGroups>(
                  "./api/auth/usergroups"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.userGroups;
+                , uriParams: uriParams);
 
             // This returns the same UserGroups wrapper as the other forms.
             return ViewBase.FromSchemaObject<UserGroups>(rest, result);
@@ -463,7 +463,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/usergroups"
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.usergroup>(input)
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , uriParams: uriParams);
 
             // The server's reply is returned, not the caller's input, so any fields the server
             // fills in appear here.
@@ -484,7 +484,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // This is the cancellable create. Its body and path match CreateUserGroup.
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // Cancelling may abort the POST after it was sent, so the group may or may not have
             // been created.
@@ -493,7 +493,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.usergroup>(input)
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , cancellationToken: cancellationToken);
 
             // Wraps the created group from the reply.
             return ViewBase.FromSchemaObject<Usergroup>(rest, result);
@@ -512,14 +512,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             // This is the token-free async create.
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // No token, so this POST runs to completion.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.usergroup>(
                  "./api/auth/usergroups"
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.usergroup>(input)
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<Usergroup>(rest, result);
         }
@@ -551,7 +551,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/usergroups/{id}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , uriParams: uriParams);
 
             // Wraps the group with the same client that fetched it.
             return ViewBase.FromSchemaObject<Usergroup>(this.Client, result);
@@ -581,7 +581,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             // The placeholder is filled only after validation has passed.
             ViewBase.AddTemplateArgument(uriParams,  "id", id);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The token is forwarded to the GET.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.usergroup>(
@@ -589,7 +589,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<Usergroup>(rest, result);
         }
@@ -615,14 +615,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddTemplateArgument(uriParams,  "id", id);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // No token is passed here.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.usergroup>(
                  "./api/auth/usergroups/{id}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.usergroup;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<Usergroup>(rest, result);
         }
@@ -644,7 +644,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/sourcetypes"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSourceTypes;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSourceTypes>(this.Client, result);
         }
@@ -662,14 +662,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             // This is the cancellable form of the source-type listing.
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSourceTypes>(
                  "./api/auth/sourcetypes"
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.authSourceTypes;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<AuthSourceTypes>(rest, result);
         }
@@ -686,13 +686,13 @@ namespace EvteTo.VimAutomation.VROps.Views
             // This is the token-free form.
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSourceTypes>(
                  "./api/auth/sourcetypes"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSourceTypes;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSourceTypes>(rest, result);
         }
@@ -723,7 +723,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/sourcetypes/{sourceId}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSourceType;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSourceType>(this.Client, result);
         }
@@ -750,14 +750,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddTemplateArgument(uriParams,  "sourceId", sourceId);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSourceType>(
                  "./api/auth/sourcetypes/{sourceId}"
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.authSourceType;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<AuthSourceType>(rest, result);
         }
@@ -783,13 +783,13 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddTemplateArgument(uriParams,  "sourceId", sourceId);
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSourceType>(
                  "./api/auth/sourcetypes/{sourceId}"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSourceType;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSourceType>(rest, result);
         }
@@ -813,7 +813,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/privilegegroups"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.privilegeGroups;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<PrivilegeGroups>(this.Client, result);
         }
@@ -834,14 +834,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddQueryArgument(uriParams,  "key", ViewBase.ConvertArrayToString<string>(key));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.privilegeGroups>(
                  "./api/auth/privilegegroups"
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.privilegeGroups;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<PrivilegeGroups>(rest, result);
         }
@@ -861,13 +861,13 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             ViewBase.AddQueryArgument(uriParams,  "key", ViewBase.ConvertArrayToString<string>(key));
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.privilegeGroups>(
                  "./api/auth/privilegegroups"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.privilegeGroups;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<PrivilegeGroups>(rest, result);
         }
@@ -890,7 +890,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/sources"
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.authSource>(input)
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSource;
+                , uriParams: uriParams);
 
             // This returns the source as the server echoed it back.
             return ViewBase.FromSchemaObject<AuthSource>(this.Client, result);
@@ -909,7 +909,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // Cancelling may leave it unknown whether the source was added.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSource>(
@@ -917,7 +917,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.authSource>(input)
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.authSource;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<AuthSource>(rest, result);
         }
@@ -934,14 +934,14 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // No token is passed, so the POST cannot be cancelled.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSource>(
                  "./api/auth/sources"
                 , HttpMethod.POST
                 , input: ViewBase.ToSchemaObject<EvteTo.VimAutomation.VROps.Schema.authSource>(input)
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSource;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSource>(rest, result);
         }
@@ -962,7 +962,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                  "./api/auth/sources"
                 , HttpMethod.GET
                 , input: null
-                , uriParams: uriParams) as EvteTo.VimAutomation.VROps.Schema.authSources;
+                , uriParams: uriParams);
 
             return ViewBase.FromSchemaObject<AuthSources>(this.Client, result);
         }
@@ -979,7 +979,7 @@ namespace EvteTo.VimAutomation.VROps.Views
             
             var uriParams = new ViewBase.Params();
             
-            var rest = this.Client as IRestOperations;
+            var rest = this.Client;
 
             // The token is forwarded to the listing GET.
             var result = await this.ExchangeForMessageAsync<EvteTo.VimAutomation.VROps.Schema.authSources>(
@@ -987,7 +987,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                 , HttpMethod.GET
                 , input: null
                 , uriParams: uriParams
-                , cancellationToken: cancellationToken) as EvteTo.VimAutomation.VROps.Schema.authSources;
+                , cancellationToken: cancellationToken);
 
             return ViewBase.FromSchemaObject<AuthSources>(rest, result);
         }

@@ -109,7 +109,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			AddTemplateArgument(p, "id", id);
 
 			// Make request
-			Exchange("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>((ViewBase)input), p);
+			Exchange("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>(input), p);
 		}
 
 		/// <summary>
@@ -137,7 +137,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			AddTemplateArgument(p, "id", id);
 
 			// Make request
-			await ExchangeAsync("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>((ViewBase)input), p, cancellationToken);
+			await ExchangeAsync("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>(input), p, cancellationToken);
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			AddTemplateArgument(p, "id", id);
 
 			// Make request
-			await ExchangeAsync("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>((ViewBase)input), p);
+			await ExchangeAsync("./api/actions/{id}", HttpMethod.POST, ToSchemaObject<Schema.actionExecution>(input), p);
 		}
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			AddTemplateArgument(p, "id", id);
 
 			// Make request
-			return FromSchemaObject<PopulatedAction>(this.Client, ExchangeForMessage<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>((ViewBase)input), p));
+			return FromSchemaObject<PopulatedAction>(this.Client, ExchangeForMessage<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>(input), p));
 		}
 
 		/// <summary>
@@ -214,7 +214,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			IRestOperations ops = Client;
 			// ops was captured before this await, so conversion uses the same client instance that
 			// sent the request.
-			Schema.populatedAction result = await ExchangeForMessageAsync<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>((ViewBase)input), p, cancellationToken);
+			Schema.populatedAction result = await ExchangeForMessageAsync<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>(input), p, cancellationToken);
 
 			// Convert result to view object
 			return FromSchemaObject<PopulatedAction>(ops, result);
@@ -242,7 +242,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			IRestOperations ops = Client;
 			// No cancellation token is passed here, so the call runs until the exchange completes
 			// or fails.
-			Schema.populatedAction result = await ExchangeForMessageAsync<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>((ViewBase)input), p);
+			Schema.populatedAction result = await ExchangeForMessageAsync<Schema.populatedAction>("./api/actions/{id}/query", HttpMethod.POST, ToSchemaObject<Schema.actionPopulation>(input), p);
 
 			// Convert result to view object
 			return FromSchemaObject<PopulatedAction>(ops, result);
@@ -438,7 +438,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			Params p = new Params();
 
 			// Make request
-			Exchange("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>((ViewBase)input), p);
+			Exchange("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>(input), p);
 		}
 
 		/// <summary>
@@ -453,7 +453,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			Params p = new Params();
 
 			// Make request
-			await ExchangeAsync("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>((ViewBase)input), p, cancellationToken);
+			await ExchangeAsync("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>(input), p, cancellationToken);
 		}
 
 		/// <summary>
@@ -468,7 +468,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			Params p = new Params();
 
 			// Make request
-			await ExchangeAsync("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>((ViewBase)input), p);
+			await ExchangeAsync("./api/auth/users/passwordchange", HttpMethod.PUT, ToSchemaObject<Schema.passwordChange>(input), p);
 		}
 
 		/// <summary>
@@ -632,7 +632,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			Params p = new Params();
 
 			// Make request
-			return FromSchemaObject<AuthToken>(this.Client, ExchangeForMessage<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>((ViewBase)input), p));
+			return FromSchemaObject<AuthToken>(this.Client, ExchangeForMessage<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>(input), p));
 		}
 
 		/// <summary>
@@ -649,7 +649,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 			// Make request
 			IRestOperations ops = Client;
 			// The result is converted with the client captured before the await.
-			Schema.authToken result = await ExchangeForMessageAsync<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>((ViewBase)input), p, cancellationToken);
+			Schema.authToken result = await ExchangeForMessageAsync<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>(input), p, cancellationToken);
 
 			// Convert result to view object
 			return FromSchemaObject<AuthToken>(ops, result);
@@ -667,7 +667,7 @@ namespace EvteTo.VimAutomation.VROps.Views
 
 			// Make request
 			IRestOperations ops = Client;
-			Schema.authToken result = await ExchangeForMessageAsync<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>((ViewBase)input), p);
+			Schema.authToken result = await ExchangeForMessageAsync<Schema.authToken>("./api/auth/token/acquire", HttpMethod.POST, ToSchemaObject<Schema.usernamePassword>(input), p);
 
 			// Convert result to view object
 			return FromSchemaObject<AuthToken>(ops, result);

@@ -208,7 +208,7 @@ namespace EvteTo.VimAutomation.VROps.Views
          var requestParameters = new Params();
          // The whole view is sent as the body, and the server's reply is turned into a new view.
          // This instance is left unchanged, so callers should use the returned object.
-         return FromSchemaObject<SymptomDefinition>(Client, (object)ExchangeForMessage<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters));
+         return FromSchemaObject<SymptomDefinition>(Client, ExchangeForMessage<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters));
       }
 
       /// <summary>
@@ -225,7 +225,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       {
          var requestParameters = new Params();
          // Same as UpdateSymptomDefinition, but the token can cancel the exchange.
-         return FromSchemaObject<SymptomDefinition>(Client, (object)await ExchangeForMessageAsync<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters, cancellationToken));
+         return FromSchemaObject<SymptomDefinition>(Client, await ExchangeForMessageAsync<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters, cancellationToken));
       }
 
       /// <summary>
@@ -242,7 +242,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       {
          var requestParameters = new Params();
          // Same as UpdateSymptomDefinition, without a cancellation token.
-         return FromSchemaObject<SymptomDefinition>(Client, (object)await ExchangeForMessageAsync<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters));
+         return FromSchemaObject<SymptomDefinition>(Client, await ExchangeForMessageAsync<Schema.symptomDefinition>("./api/symptomdefinitions", Spring.Http.HttpMethod.PUT, ToSchemaObject<Schema.symptomDefinition>(this), requestParameters));
       }
    }
 }

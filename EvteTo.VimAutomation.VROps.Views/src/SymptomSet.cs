@@ -19,7 +19,7 @@ namespace EvteTo.VimAutomation.VROps.Views
       /// The cast lets the base constructor fill the shared base fields; the local populate step
       /// then adds the fields of this subtype.
       /// </summary>
-      public SymptomSet(IRestOperations client, Schema.symptomSet schemaObject) : base(client, (Schema.baseSymptomSet) schemaObject)
+      public SymptomSet(IRestOperations client, Schema.symptomSet schemaObject) : base(client, schemaObject)
       {
          PopulateFromSchemaObject(schemaObject);
       }
