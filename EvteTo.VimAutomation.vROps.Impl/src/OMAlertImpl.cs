@@ -52,7 +52,7 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1
       /// Impact is not stored on the alert but read through the definition, so this is null if
       /// AlertDefinition is null, as it always is after the id-only constructor.
       /// </summary>
-      public OMImpact? Impact { get { return AlertDefinition == null ? (OMImpact?)null : AlertDefinition.Impact; } }
+      public OMImpact? Impact { get { return AlertDefinition == null ? null : AlertDefinition.Impact; } }
       public OMCriticality? Criticality { get; private set; }
       public DateTime? StartTime { get; private set; }
       public DateTime? UpdateTime { get; private set; }

@@ -62,7 +62,7 @@ namespace EvteTo.VumAutomation.Client40
                                                 VimException.VimExceptionSeverity.SevereError, entity);
          }
          List<BaselineCompliance> baselineCompliances = new List<BaselineCompliance>();
-         var entityMoRef = (IntegrityApi.ManagedObjectReference) VIObjectConverter.ToMoRef(entity);
+         var entityMoRef = VIObjectConverter.ToMoRef(entity);
          Dictionary<int, ComplianceStatus> baselineIdToComplianceStatus = GetComplianceStatusFilterByStatusAndBaseline(entityMoRef,
                                                                                                                         complianceStatus,
                                                                                                                         baselines);
@@ -243,7 +243,7 @@ namespace EvteTo.VumAutomation.Client40
 
          foreach (InventoryItem inventoryItem in entities)
          {
-            var entityMoref = (IntegrityApi.ManagedObjectReference) VIObjectConverter.ToMoRef(inventoryItem);
+            var entityMoref = VIObjectConverter.ToMoRef(inventoryItem);
             entityMorefs.Add(entityMoref);
          }
          // All entities go out in one request, so a single task is returned for the whole set.
@@ -363,7 +363,7 @@ namespace EvteTo.VumAutomation.Client40
                                                                      Dictionary<int, ComplianceStatus> baselineIdToComplianceStatus)
       {
          var vmUpgradeComplianceInfos = new List<BaselineCompliance>();
-         var entityMoRef = (IntegrityApi.ManagedObjectReference) VIObjectConverter.ToMoRef(entity);
+         var entityMoRef = VIObjectConverter.ToMoRef(entity);
          IntegrityApi.BaselineManagerVmHWScanResult[] scanResults = null;
          IntegrityApi.BaselineManagerVmToolsStatus[] vmToolsStatus = null;
 
@@ -418,7 +418,7 @@ namespace EvteTo.VumAutomation.Client40
       ICollection<BaselineCompliance> GetPatchBaselineCompliance(InventoryItem entity, ICollection<PatchBaseline> patchBaselines, Dictionary<int, ComplianceStatus> baselineIdToComplianceStatus, IDictionary<int, Patch> allPatches)
       {
          var patchComplianceInfos = new List<BaselineCompliance>();
-         var entityMoRef = (IntegrityApi.ManagedObjectReference) VIObjectConverter.ToMoRef(entity);
+         var entityMoRef = VIObjectConverter.ToMoRef(entity);
 
          IDictionary<int, PatchBaseline> allPatchBaselines = new Dictionary<int, PatchBaseline>();
          foreach (PatchBaseline baseline in patchBaselines)

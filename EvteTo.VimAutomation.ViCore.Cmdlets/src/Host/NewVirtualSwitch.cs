@@ -224,9 +224,9 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Host
             // Uses the client that owns the host object rather than the client argument, so the
             // call goes to the server the host belongs to.
             VirtualSwitchInterop vSwitch = moList[0].Client.VirtualNetworkService.NewVirtualSwitch(
-                                                        (VMHostInterop)moList[0], _name, (_numPortsSpecified ? (int?)_numPorts : null),
+                                                        (VMHostInterop)moList[0], _name, (_numPortsSpecified ? _numPorts : null),
                                                         nics != null ? nics.ToArray() : null,
-                                                        (_mtuSpecified ? (int?)_mtu : null));
+                                                        (_mtuSpecified ? _mtu : null));
             WriteObject(vSwitch);
          }
 

@@ -143,7 +143,7 @@ namespace EvteTo.VimAutomation.ViCore.Cmdlets.Commands.Srm
             result = new List<VIConnection>();
             foreach (SrmServer server in servers)
             {
-               result.Add((VIConnection)server);
+               result.Add(server);
             }
          }
 

@@ -93,7 +93,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service
                return new ResourcePoolImpl(id, name, _client);
             case "VirtualMachine":
                return true.Equals(GetProperty(content, "config.template"))
-                  ? (VIObjectImpl)new TemplateImpl(id, name, _client)
+                  ? new TemplateImpl(id, name, _client)
                   : new VirtualMachineImpl(id, name, _client);
             case "Datastore":
                return new DatastoreImpl(id, (VimBinding.DatastoreSummary)GetProperty(content, "summary"),

@@ -122,7 +122,7 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
          // Value, which throws if it holds no value.
          Expression getObjectPropertyAdjusted = IsNullable(outputObjectType, filterData.TargetObjectPropertyName)
                                                    ? Expression.Property(getObjectProperty, "Value")
-                                                   : (Expression)getObjectProperty;
+                                                   : getObjectProperty;
 
          return Expression.Call(containsMethod, getCmdletParmeter, getObjectPropertyAdjusted);
       }

@@ -131,10 +131,10 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                         null,
                         ImplCommonUtil.DateTimeToApiTime(to),
                         intervalCount,
-                        intervalType == null ? (string)null : intervalType.ToString().ToUpper(),
+                        intervalType == null ? null : intervalType.ToString().ToUpper(),
                         null,
                         new[] { resourceId },
-                        rollupType == null ? (string)null : rollupType.ToString().ToUpper(),
+                        rollupType == null ? null : rollupType.ToString().ToUpper(),
                         keyGroup);
                 }
                 catch (Exception ex)
@@ -308,9 +308,9 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                                 resource: this._resource,
                                 time: times[i].Value,
                                 key: stat.StatKey.Key,
-                                rollupType: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
-                                intervalType: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
-                                intervalCount: stat.IntervalUnit.IntervalType == null ? (int?)null : stat.IntervalUnit.Quantifier,
+                                rollupType: stat.RollUpType == null ? null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
+                                intervalType: stat.IntervalUnit.IntervalType == null ? null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
+                                intervalCount: stat.IntervalUnit.IntervalType == null ? null : stat.IntervalUnit.Quantifier,
                                 value: values[i],
                                 extensionData: stat);
                     }
@@ -329,9 +329,9 @@ namespace EvteTo.VimAutomation.vROps.Impl.V1.Service
                                     resource: this._resource,
                                     time: times[i].Value,
                                     key: stat.StatKey.Key,
-                                    rollupType: stat.RollUpType == null ? (OMStatRollupType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
-                                    intervalType: stat.IntervalUnit.IntervalType == null ? (OMStatIntervalType?)null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
-                                    intervalCount: stat.IntervalUnit.IntervalType == null ? (int?)null : stat.IntervalUnit.Quantifier,
+                                    rollupType: stat.RollUpType == null ? null : SdkCommonUtil.ConvertEnumNameBased<OMStatRollupType>(stat.RollUpType),
+                                    intervalType: stat.IntervalUnit.IntervalType == null ? null : SdkCommonUtil.ConvertEnumNameBased<OMStatIntervalType>(stat.IntervalUnit.IntervalType),
+                                    intervalCount: stat.IntervalUnit.IntervalType == null ? null : stat.IntervalUnit.Quantifier,
                                     value: values[i],
                                     extensionData: stat);
                         }

@@ -77,7 +77,7 @@ namespace EvteTo.VumAutomation.Client40.Converters
             return
                 (from option in options
                     where string.Equals(option.key, key, System.StringComparison.OrdinalIgnoreCase)
-                    select (T)(object)option.value).FirstOrDefault();
+                    select (T)option.value).FirstOrDefault();
         }
     }
 }

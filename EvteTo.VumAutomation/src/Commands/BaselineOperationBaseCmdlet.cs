@@ -125,8 +125,8 @@ namespace EvteTo.VumAutomation.Commands
          {
             // The entity's client is looked up again for every baseline, even though it never
             // changes inside the loop.
-            IVumClient vumClient1 = GetVUMClient(((VIObjectCoreInterop)((InventoryItemInterop)entity)).Client);
-            IVumClient vumClient2 = GetVUMClient(((VIObjectCoreInterop)baselines[i]).Client);
+            IVumClient vumClient1 = GetVUMClient(((InventoryItemInterop)entity).Client);
+            IVumClient vumClient2 = GetVUMClient(baselines[i].Client);
             // Only baselines served by the same update-manager client as the entity are kept; the
             // rest are dropped here and counted later by the caller.
             if (vumClient2 == vumClient1)

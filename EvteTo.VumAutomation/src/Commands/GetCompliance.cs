@@ -220,7 +220,7 @@ namespace EvteTo.VumAutomation.Commands
                                                                 null,
                                                                 containers,
                                                                 true,
-                                                                null) as List<VirtualMachineInterop>;
+                                                                null);
             }
             catch (VimException vimException)
             {
@@ -230,7 +230,7 @@ namespace EvteTo.VumAutomation.Commands
 
          foreach (var vm in vms)
          {
-            retValue.Add(vm as InventoryItemInterop);
+            retValue.Add(vm);
          }
 
          return retValue;
@@ -265,7 +265,7 @@ namespace EvteTo.VumAutomation.Commands
 
          foreach (var host in hosts)
          {
-            retValue.Add(host as InventoryItemInterop);
+            retValue.Add(host);
          }
 
          return retValue;
@@ -286,7 +286,7 @@ namespace EvteTo.VumAutomation.Commands
                                                                             null,
                                                                             null,
                                                                             containers,
-                                                                            true) as List<TemplateInterop>;
+                                                                            true);
             }
             catch (VimException vimException)
             {
@@ -296,7 +296,7 @@ namespace EvteTo.VumAutomation.Commands
 
          foreach (var template in templates)
          {
-            retValue.Add(template as InventoryItemInterop);
+            retValue.Add(template);
          }
 
          return retValue;

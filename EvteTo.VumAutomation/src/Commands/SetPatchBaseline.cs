@@ -273,7 +273,7 @@ namespace EvteTo.VumAutomation.Commands
             }
 
             // Patches must come from the same server as the baseline being edited.
-            ReportErrorIfAllPatchesAreNotFromTheSameServer (((VIObjectCoreInterop) _baseline).Client, IncludePatch, ExcludePatch);
+            ReportErrorIfAllPatchesAreNotFromTheSameServer (_baseline.Client, IncludePatch, ExcludePatch);
             ReportErrorIfPatchesDuplicates (IncludePatch, ExcludePatch);
         }
 
@@ -293,7 +293,7 @@ namespace EvteTo.VumAutomation.Commands
                     errorMsg,
                     VimExceptionSeverity.Critical,
                     baseline, null, null,
-                    ((VIObjectCoreInterop) baseline).Client.ConnectionId);
+                    baseline.Client.ConnectionId);
                 MessageHelper.WriteNonTerminatingError (exc);
                 return false;
             }
@@ -323,7 +323,7 @@ namespace EvteTo.VumAutomation.Commands
                     ErrorCategory.InvalidArgument,
                     errorMsg,
                     VimExceptionSeverity.Critical,
-                    _baseline, null, null, ((VIObjectCoreInterop) _baseline).Client.ConnectionId);
+                    _baseline, null, null, _baseline.Client.ConnectionId);
                 MessageHelper.WriteNonTerminatingError (exc);
                 return false;
             }
@@ -348,7 +348,7 @@ namespace EvteTo.VumAutomation.Commands
                             ErrorCategory.InvalidArgument,
                             errorMsg,
                             VimExceptionSeverity.Critical,
-                            _baseline, null, null, ((VIObjectCoreInterop) _baseline).Client.ConnectionId);
+                            _baseline, null, null, _baseline.Client.ConnectionId);
                         MessageHelper.WriteNonTerminatingError (exc);
                         return false;
                     }

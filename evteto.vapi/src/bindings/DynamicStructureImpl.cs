@@ -83,7 +83,7 @@ namespace evteto.vapi.bindings
                 }
                 break;
             }
-            return (T)converter.ConvertToCSharp<T>(dataValue, expectedType);
+            return converter.ConvertToCSharp<T>(dataValue, expectedType);
         }
 
         /**

@@ -302,7 +302,7 @@ namespace evteto.vapi.bindings
                 foreach(var et in errorTypes)
                 {
                     // The cast requires every configured error type to be a StructType.
-                    errors.Add(et.Name, (StructType)et);
+                    errors.Add(et.Name, et);
                 }
             }
 

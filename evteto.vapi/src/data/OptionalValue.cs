@@ -185,7 +185,7 @@ namespace evteto.vapi.data
         /// </summary>
         public long? GetIntegerOrNull()
         {
-            return (!IsSet) ? (long?)null : GetInteger();
+            return (!IsSet) ? null : GetInteger();
         }
 
         private double GetDoubleInternal(bool throwOnUnset, double orElse)
@@ -219,7 +219,7 @@ namespace evteto.vapi.data
 
         public double? GetDoubleOrNull()
         {
-            return (!IsSet) ? (double?) null : GetDouble();
+            return (!IsSet) ? null : GetDouble();
         }
 
         private bool GetBooleanInternal(bool throwOnUnset, bool orElse)
@@ -256,7 +256,7 @@ namespace evteto.vapi.data
 
         public bool? GetBooleanOrNull()
         {
-            return (!IsSet) ? (bool?) null : GetBoolean();
+            return (!IsSet) ? null : GetBoolean();
         }
 
         private String GetStringInternal(bool throwOnUnset, string orElse)

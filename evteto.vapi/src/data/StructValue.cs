@@ -52,7 +52,7 @@ namespace evteto.vapi.data
       /// <summary>Sets a string field.</summary>
       public void SetField(string field, string value)
       {
-         SetField(field, (IDataValue)new StringValue(value));
+         SetField(field, new StringValue(value));
       }
 
       public IDataValue GetFieldValue(string field)

@@ -170,7 +170,7 @@ public List<PermissionTypes.Info> List(DynamicID resourceId,
                 new TypeReferenceImpl(new Lazy<IType>(() => evteto.vapi.std.errors.StructDefinitions.invalidArgument.Value))
                 },
             _invocationConfig, _progress);
-    return (List<PermissionTypes.Info>) _returnValue;
+    return _returnValue;
 }
 /**
  * Asynchronous counterpart of <code>PermissionStub</code> for
@@ -221,7 +221,7 @@ public bool HasPrivileges(DynamicID resourceId, string user, List<string> groups
     bool? _returnValue = null;
     // The boolean result is boxed into bool? and then read with .Value. A null result would throw
     // InvalidOperationException at that read.
-    _returnValue = (bool?)
+    _returnValue =
         this.InvokeMethod<bool>(
             new IMethodId(interfaceId, "has_privileges"), _builder,
             PermissionDefinitions.hasPrivilegesInput.Value, PermissionDefinitions.hasPrivilegesOutput.Value,

@@ -364,7 +364,7 @@ namespace EvteTo.VimAutomation.ViCore.Impl.V1.Service.Tagging
             _inventoryServiceClient = new DataserviceService();
          }
  
-         _inventoryServiceClient.Url = InventoryServiceEndpointHelper.AppendApiEndpointPath((string)InventoryServiceInfo.serviceUri.ToString());
+         _inventoryServiceClient.Url = InventoryServiceEndpointHelper.AppendApiEndpointPath(InventoryServiceInfo.serviceUri.ToString());
          // Any old session cookie is dropped whenever the endpoint is set, so a cookie for the
          // previous host or session is never sent.
          CleanupISClientState();

@@ -155,7 +155,7 @@ namespace EvteTo.VimAutomation.ViCore.Util10Ps.Certificate
                   ErrorCategory.InvalidCertificate,
                   message,
                   null,
-                  (Exception)null,
+                  null,
                   null,
                   null,
                   host,

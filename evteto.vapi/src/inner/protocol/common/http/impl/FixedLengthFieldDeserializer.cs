@@ -70,7 +70,7 @@
                {
                   // The arithmetic is done in long so that doubling a large buffer cannot overflow
                   // int before the capacity cap is applied.
-                  int newSize = (int) Math.Min((long) capacity, (long) data.Length * 2);
+                  int newSize = (int) Math.Min(capacity, (long) data.Length * 2);
                   Array.Resize(ref data, newSize);
                }
                int p = currentSize;
