@@ -52,8 +52,6 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
             // A host and thumbprint pair with a stored exception is accepted without a prompt.
             if(!TrustedCertificateStore.HasCertificateException(Host, CertificateThumbprint))
             {
-               var warningMessage = string.Empty;
-
                var sb = new StringBuilder();
                SslPolicyErrorsInformation.BuildErrorList(sslPolicyErrors, chain, xcert, SslPolicyErrors.None, sb);
 
@@ -65,11 +63,9 @@ namespace EvteTo.VimAutomation.vROps.Commands.Util
                else if(action == BadCertificateAction.Unset)
                   action = BadCertificateAction.Fail;
 
-               // The list of certificate problems is passed on for every action, Warn included.
-               warningMessage = sb.ToString();
-
-               // This blocks until the UI reports that the warning was written.
-               Mediator.WriteValidationWarning(warningMessage);
+               // The list of certificate problems is passed on for every action, Warn included. This
+               // blocks until the UI reports that the warning was written.
+               Mediator.WriteValidationWarning(sb.ToString());
                approved = SharedCertificateHelper.PromptForInvalidCertificateActionCallback(action, this);
             }
          }
