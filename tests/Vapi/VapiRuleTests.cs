@@ -164,5 +164,30 @@ namespace EvteTo.VimAutomation.Tests.Vapi
          predicate.SetComparableList(new List<IDataValue> { new StringValue("Gold") });
          Assert.Throws<evteto.vapi.CoreException>(() => predicate._Validate());
       }
+
+      [Fact]
+      public void DeepVisitorWalksASelfReferencingStructureOnce()
+      {
+         var next = new StructRefDefinition("node");
+         var node = new StructDefinition("node", new[] { new KeyValuePair<string, DataDefinition>("next", new OptionalDefinition(next)) });
+         StructRefDefinition.ResolveReferences(node);
+
+         var visitor = new StructCountingVisitor();
+         node.Accept(visitor);
+
+         Assert.Same(node, next.TargetStructDefinition);
+         Assert.Equal(2, visitor.Structures);
+      }
+
+      private sealed class StructCountingVisitor : evteto.vapi.data.impl.DeepDefinitionVisitor
+      {
+         public int Structures { get; private set; }
+
+         public override void Visit(StructDefinition def)
+         {
+            Structures++;
+            base.Visit(def);
+         }
+      }
    }
 }

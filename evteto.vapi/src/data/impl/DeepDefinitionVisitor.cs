@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace evteto.vapi.data.impl
 {
 	/// <summary>
@@ -6,6 +8,8 @@ namespace evteto.vapi.data.impl
 	/// </summary>
 	public class DeepDefinitionVisitor : IDefinitionVisitor
 	{
+		private readonly HashSet<string> followedStructures = new HashSet<string>();
+
 		public virtual void Visit(VoidDefinition def)
 		{ }
 
@@ -61,10 +65,9 @@ namespace evteto.vapi.data.impl
 		/// </summary>
 		public virtual void Visit(StructRefDefinition structRefDef)
 		{
-			// Following the target here means a self-referencing structure recurses without end
-			// unless a subclass stops repeat visits.
+			// Each structure is followed once per visitor, so a self-referencing structure ends.
 			StructDefinition def = structRefDef.TargetStructDefinition;
-			if (def != null)
+			if (def != null && followedStructures.Add(structRefDef.Name))
 			{
 				def.Accept(this);
 			}
