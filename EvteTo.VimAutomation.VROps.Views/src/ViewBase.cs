@@ -121,7 +121,8 @@ namespace EvteTo.VimAutomation.VROps.Views
       }
 
       /// <summary>
-      /// Used when the reply body is not needed; only HttpClientErrorException is translated here.
+      /// Used when the reply body is not needed; HttpResponseException is rethrown as the module's
+      /// ViewException.
       /// </summary>
       protected void Exchange(string url, HttpMethod method, object input, Params uriParams)
       {
@@ -136,7 +137,7 @@ namespace EvteTo.VimAutomation.VROps.Views
                input == null ? null : new HttpEntity(input),
                urlArgs);
          }
-         catch (HttpClientErrorException e)
+         catch (HttpResponseException e)
          {
             throw ViewException.TransformHttpException(e);
          }
@@ -147,14 +148,19 @@ namespace EvteTo.VimAutomation.VROps.Views
          var urlArgs = new Dictionary<string, object>();
          var queryUrlFragment = FormatQueryAndUrlArgs(uriParams, urlArgs);
 
-         // HTTP errors are not translated here and reach the caller in Spring's own exception
-         // types.
-         await Client.ExchangeAsync<HttpResponseMessage>(
-            url + "?" + queryUrlFragment,
-            method,
-            input == null ? null : new HttpEntity(input),
-            cancellationToken,
-            urlArgs);
+         try
+         {
+            await Client.ExchangeAsync<HttpResponseMessage>(
+               url + "?" + queryUrlFragment,
+               method,
+               input == null ? null : new HttpEntity(input),
+               cancellationToken,
+               urlArgs);
+         }
+         catch (HttpResponseException e)
+         {
+            throw ViewException.TransformHttpException(e);
+         }
       }
 
       protected Task ExchangeAsync(string url, HttpMethod method, object input, Params uriParams)
@@ -268,9 +274,8 @@ namespace EvteTo.VimAutomation.VROps.Views
 
       private static string BuildUrlQuery(Params parameters, IDictionary<string, object> urlArgs)
       {
-         // With no plain query parameters the map parameters are skipped as well, even when some
-         // were added.
-         if (parameters.QueryParams == null)
+         // With neither plain nor map query parameters there is no query.
+         if (parameters.QueryParams == null && parameters.MapQueryParams == null)
          {
             return string.Empty;
          }

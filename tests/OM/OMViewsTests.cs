@@ -2,7 +2,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using EvteTo.VimAutomation.VROps.Views;
+using Microsoft.AspNetCore.Http;
+using Spring.Rest.Client;
 using StandIn.Servers;
 using Xunit;
 
@@ -86,6 +89,29 @@ namespace EvteTo.VimAutomation.Tests.OM
       }
 
       [Fact]
+      public async Task BodylessExchangesTurnServerErrorsIntoViewExceptions()
+      {
+         using var server = new ServerErrorServer();
+         server.Start();
+         var client = new OMClient(server.Address + "om/", null);
+
+         Assert.Throws<ViewException>(() => client.ServerApi.ReleaseToken());
+         await Assert.ThrowsAsync<ViewException>(() => client.ServerApi.ReleaseTokenAsync());
+      }
+
+      [Fact]
+      public void MapQueryArgumentsAloneGoIntoTheUrl()
+      {
+         using var server = new ServerErrorServer();
+         server.Start();
+         var kind = new ResourceKind(new RestTemplate(server.Address), new VROps.Schema.resourceKind { adapterKind = "VMWARE", key = "VirtualMachine" });
+
+         Assert.Throws<ViewException>(() => kind.GetResourcesWithAdapterAndResourceKind(new Dictionary<string, string> { { "VMEntityName", "vm-1" } }));
+
+         Assert.Equal("?identifiers[VMEntityName]=vm-1", server.LastQuery);
+      }
+
+      [Fact]
       public void RefusedConnectionBecomesViewException()
       {
          var port = _server.Port;
@@ -96,6 +122,23 @@ namespace EvteTo.VimAutomation.Tests.OM
 
          Assert.Null(error.ServerError);
          Assert.Contains("127.0.0.1:" + port, error.Message);
+      }
+
+      /// <summary>Answers every request with a server error and no body, and keeps the last request's query.</summary>
+      private sealed class ServerErrorServer : StandInServer
+      {
+         public ServerErrorServer() : base(0, false) { }
+
+         public override string Name => "server error";
+
+         public string LastQuery { get; private set; }
+
+         protected override Task HandleAsync(HttpContext context)
+         {
+            LastQuery = Uri.UnescapeDataString(context.Request.QueryString.Value ?? string.Empty);
+            context.Response.StatusCode = 500;
+            return Task.CompletedTask;
+         }
       }
    }
 }
