@@ -187,9 +187,14 @@ namespace EvteTo.VumAutomation.Client40.Converters
             remediationOption.HostDisableMediaDevices = hostRemediationScheduleOption.disconnectRemovableDevices;
          }
 
-         if (hostRemediationScheduleOption.disconnectRemovableDevicesSpecified)
+         if (hostRemediationScheduleOption.concurrentRemediationInClusterSpecified)
          {
-            remediationOption.HostDisableMediaDevices = hostRemediationScheduleOption.disconnectRemovableDevices;
+            remediationOption.ClusterEnableParallelRemediation = hostRemediationScheduleOption.concurrentRemediationInCluster;
+         }
+
+         if (hostRemediationScheduleOption.allowStatelessRemediationSpecified)
+         {
+            remediationOption.HostEnablePXEbootHostPatching = hostRemediationScheduleOption.allowStatelessRemediation;
          }
 
          if (hostRemediationScheduleOption.disableDpmSpecified)
