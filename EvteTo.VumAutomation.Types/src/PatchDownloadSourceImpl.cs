@@ -5,8 +5,8 @@ using ServiceInterfaces = EvteTo.VumAutomation.Types.ServiceInterfaces;
 namespace EvteTo.VumAutomation.Types
 {
    /// <summary>
-   /// Uid uses a fixed key and an empty value, so every source on one connection has the same uid;
-   /// the Url tells the sources apart.
+   /// Uid is made from the Url it is created with, the value that tells the sources of one
+   /// connection apart.
    /// </summary>
    public class PatchDownloadSourceImpl : VumObjectCoreImpl, PatchDownloadSource
    {
@@ -29,7 +29,7 @@ namespace EvteTo.VumAutomation.Types
       public PatchDownloadSourceImpl(ServiceInterfaces.IVumClient client, string url, bool isSystemDefined) : base(client.VimClient)
       {
          _systemDefined = isSystemDefined;
-         _uid = DND.AppendRdn(client.ConnectionId, "PatchDownloadSource", "");
+         _uid = DND.AppendRdn(client.ConnectionId, "PatchDownloadSource", url);
          _url = url;
       }
 
