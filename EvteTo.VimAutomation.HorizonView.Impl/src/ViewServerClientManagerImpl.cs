@@ -126,6 +126,13 @@ namespace EvteTo.VimAutomation.HorizonView.Impl.V1
                      client.ConnectionService.LogoutViewServer();
                   }
                }
+
+               // A later connect of the same user replaced this object's client in the map; the
+               // session of its own is closed here.
+               if (vs.Client != client)
+               {
+                  vs.Client.ConnectionService.LogoutViewServer();
+               }
             }
          }
       }

@@ -119,6 +119,8 @@ namespace EvteTo.VimAutomation.Tests.HVCmdlets
 
          Assert.Equal("0 False", s.Value("\"$($c.RefCount) $($c.IsConnected)\""));
          Assert.Equal("0", s.Value(HVConnectionCount));
+         // Each connect logged in a session of its own; each disconnect closed its object's.
+         Assert.Equal(0, s.Server.SessionCount);
       }
 
       [Fact]
